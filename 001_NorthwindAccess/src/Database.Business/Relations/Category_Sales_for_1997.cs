@@ -1,0 +1,249 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Northwind.Business.Relations
+{
+    public class Category_Sales_for_1997 : RelationsDataHandler
+    {
+       private CustomWhereParameter _whereParameter;
+        public CustomWhereParameter WhereParameter
+        {
+            get { return _whereParameter; }
+            set { _whereParameter = value; }
+        }
+
+        private CustomOrderByParameter _orderByParameter;
+        public CustomOrderByParameter OrderByParameter
+        {
+            get { return _orderByParameter; }
+            set { _orderByParameter = value; }
+        }
+
+        private CustomGroupByParameter _groupByParameter;
+        public CustomGroupByParameter GroupByParameter
+        {
+            get { return _groupByParameter; }
+            set { _groupByParameter = value; }
+        }
+
+        private CustomAggregateParameter _aggregateParameter;
+        public CustomAggregateParameter AggregateParameter
+        {
+            get { return _aggregateParameter; }
+            set { _aggregateParameter = value; }
+        }
+
+        /// <summary>
+        /// Items to add/update
+        /// items are added/updated once transaction is committed (call UpdateCache)
+        /// </summary>
+        protected List<Entities.Relations.Category_Sales_for_1997> _cacheItemList = new List<Entities.Relations.Category_Sales_for_1997>();
+
+        /// <summary>
+        /// Creates/retrieve a data entity
+        /// </summary>
+        protected List<Entities.Relations.Category_Sales_for_1997> _entities = null;
+
+        /// <summary>
+        /// Creates/retrieve a data entity
+        /// </summary>
+        public Category_Sales_for_1997()
+        {
+            this._dataItem = new Entities.Relations.Category_Sales_for_1997();
+            this.WhereParameter = new CustomWhereParameter();
+            this.OrderByParameter = new CustomOrderByParameter();
+            this.GroupByParameter = new CustomGroupByParameter();
+           }
+
+        /// <summary>
+        /// Items to transact once UpdateCache is called
+        /// </summary>
+        public void AddToCache(Entities.Relations.Category_Sales_for_1997 item)
+        {
+            this._cacheItemList.Add(item);
+        }
+
+        /// <summary>
+        /// Commits transaction and updates items to db
+        /// </summary>
+        public void UpdateCache()
+        {
+            this.BeginTransaction();
+            foreach (IDataItem item in _cacheItemList) base.Add(item);
+            EndTransaction(true);
+        }
+
+        #region [ Add ]
+        public Entities.Relations.Category_Sales_for_1997 Add(string CategoryName, decimal CategorySales)
+        {
+			return (Entities.Relations.Category_Sales_for_1997)base.Add(new Entities.Relations.Category_Sales_for_1997( CategoryName, CategorySales));
+        }
+        #endregion
+
+        #region [ Items ]
+
+        public List<Entities.Relations.Category_Sales_for_1997> Items()
+        {
+            RelationsDataHandler relationsDataHandler = new RelationsDataHandler(_dataItem);
+            relationsDataHandler.WhereParameter = this.WhereParameter.whereParameter;
+            relationsDataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
+            relationsDataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
+            _entities = relationsDataHandler.Items().Cast<Entities.Relations.Category_Sales_for_1997>().ToList();
+            return _entities; 
+        }
+
+        public List<Entities.Relations.Category_Sales_for_1997> Items(string CategoryName, decimal? CategorySales)
+        {
+            this.WhereParameter.whereParameter.Clear();
+
+            if (CategoryName != null)
+            {
+                if (this.WhereParameter.whereParameter.Count == 0)
+                {
+                    WhereParameter.Add(Category_Sales_for_1997.ColumnEnum.CategoryName, sqlEnum.OperandEnum.Equal, CategoryName);
+                }
+                else
+                {
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, Category_Sales_for_1997.ColumnEnum.CategoryName, sqlEnum.OperandEnum.Equal, CategoryName);
+                }
+            }
+
+            if (CategorySales != null)
+            {
+                if (this.WhereParameter.whereParameter.Count == 0)
+                {
+                    WhereParameter.Add(Category_Sales_for_1997.ColumnEnum.CategorySales, sqlEnum.OperandEnum.Equal, CategorySales);
+                }
+                else
+                {
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, Category_Sales_for_1997.ColumnEnum.CategorySales, sqlEnum.OperandEnum.Equal, CategorySales);
+                }
+            }
+
+            return this.Items();
+        }
+
+        public List<Entities.Relations.Category_Sales_for_1997> Result
+        {
+            get { return _entities; }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Add item to database
+        /// </summary>
+        public Entities.Relations.Category_Sales_for_1997 Add(Entities.Relations.Category_Sales_for_1997 item)
+        {
+            RelationsDataHandler relationsDataHandler = new RelationsDataHandler(_dataItem);
+			return (Entities.Relations.Category_Sales_for_1997)base.Add(item);
+        }
+		
+		public enum ColumnEnum
+            {
+            CategoryName,      CategorySales      }
+		
+		#region [ CustomAggregateParameter ]
+
+        /// <summary>
+        /// custom aggregateParameter class that can limit condition to only the items declared in the enum ColumnEnum
+        /// </summary>
+        public class CustomAggregateParameter : AggregateParameter
+        {
+            /// <summary>
+            /// aggregateParameter.Add
+            /// </summary>    
+          	public void Add(sqlEnum.FunctionEnum functionEnum, Category_Sales_for_1997.ColumnEnum column)
+            {
+                this.aggregateParameter.Add(functionEnum, Enum.GetName(typeof(Category_Sales_for_1997.ColumnEnum), column));
+            }
+
+            internal AggregateParameter aggregateParameter = new AggregateParameter();
+                    
+        }        
+
+        #endregion         
+		
+		#region [ CustomWhereParameter ]
+
+        /// <summary>
+        /// custom whereParameter class that can limit condition to only the items declared in the enum ColumnEnum
+        /// </summary>
+        public class CustomWhereParameter : WhereParameter
+        {
+            /// <summary>
+            /// WhereParameter.BETWEEN
+            /// </summary>    
+	          public void Add(Category_Sales_for_1997.ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            {
+                this.whereParameter.Add(Enum.GetName(typeof(Category_Sales_for_1997.ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+            /// <summary>
+            /// WhereParameter.OP
+            /// </summary>    
+	          public void Add(Category_Sales_for_1997.ColumnEnum column, sqlEnum.OperandEnum operand, object value)
+            {
+                this.whereParameter.Add(Enum.GetName(typeof(Category_Sales_for_1997.ColumnEnum), column), operand, value);
+            }
+            /// <summary>
+            /// WhereParameter.AND_BETWEEN
+            /// </summary>    
+	          public void Add(sqlEnum.ConjunctionEnum conjunction, Category_Sales_for_1997.ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            {
+                this.whereParameter.Add(conjunction, Enum.GetName(typeof(Category_Sales_for_1997.ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+            /// <summary>
+            /// WhereParameter.AND_OP
+            /// </summary>    
+	          public void Add(sqlEnum.ConjunctionEnum conjunction, Category_Sales_for_1997.ColumnEnum column, sqlEnum.OperandEnum operand, object value)
+            {
+                this.whereParameter.Add(conjunction, Enum.GetName(typeof(Category_Sales_for_1997.ColumnEnum), column), operand, value);
+            }
+            internal WhereParameter whereParameter = new WhereParameter();
+                        }        
+
+        #endregion         		
+        #region [ CustomOrderByParameter ]
+
+        /// <summary>
+        /// custom orderByParameter class that can limit condition to only the items declared in the enum ColumnEnum
+        /// </summary>
+        public class CustomOrderByParameter : OrderByParameter
+        {
+            /// <summary>
+            /// orderByParameter.ADD
+            /// </summary>    
+          	public void Add(Category_Sales_for_1997.ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
+            {
+                this.orderByParameter.Add(Enum.GetName(typeof(Category_Sales_for_1997.ColumnEnum),column), direction);
+            }
+
+            internal OrderByParameter orderByParameter = new OrderByParameter();
+                    
+        }        
+
+        #endregion         
+        		
+        #region [ CustomGroupByParameter ]
+
+        /// <summary>
+        /// custom groupByParameter class that can limit condition to only the items declared in the enum ColumnEnum
+        /// </summary>
+        public class CustomGroupByParameter : GroupByParameter
+        {
+            /// <summary>
+            /// groupByParameter.Add
+            /// </summary>    
+          	public void Add(Category_Sales_for_1997.ColumnEnum column)
+            {
+                this.groupByParameter.Add(Enum.GetName(typeof(Category_Sales_for_1997.ColumnEnum),column));
+            }
+
+            internal GroupByParameter groupByParameter = new GroupByParameter();
+                    
+        }        
+
+        #endregion         
+    }
+}

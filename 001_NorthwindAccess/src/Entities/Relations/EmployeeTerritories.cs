@@ -1,0 +1,99 @@
+using System;
+using System.Linq;
+using Northwind.Business.Relations;
+
+namespace Northwind.Entities.Relations
+{
+    [System.SerializableAttribute()]
+    [Northwind.Entities.DataItemAttributeObjectTypeAttribute(Northwind.Entities.DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+    [Northwind.Entities.DataItemAttributeObjectNameAttribute("EmployeeTerritories", "EmployeeTerritories")]
+    [Northwind.Entities.DataItemAttributeSchemaNameAttribute("")]
+    public class EmployeeTerritories : Northwind.Entities.Relations.IRelationsDataITem
+    {
+        #region Class-level Declarations
+
+        private Employees EmployeeID_ = null;
+
+        private Territories TerritoryID_ = null;
+
+        #endregion
+
+        #region Class Methods
+
+        public EmployeeTerritories()
+        {
+        
+        }
+
+        public EmployeeTerritories(Employees EmployeeID, Territories TerritoryID)
+        {
+            this.EmployeeID = EmployeeID;
+            this.TerritoryID = TerritoryID;
+        }
+
+        #endregion
+
+        #region Class Property Declarations
+
+        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Exclude)]
+        [Northwind.Entities.DataItemAttributeFieldNameAttribute("EmployeeID", "EmployeeID")]
+        internal int _EmployeeID { get; set; }
+
+        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Fk)]
+        [Northwind.Entities.PropertyAttributeForeignKeyObjectName("Employees")]
+        public Northwind.Entities.Relations.Employees EmployeeID 
+        { 
+            get
+            {
+                if (EmployeeID_ == null)
+                {
+                    EmployeeID = new Northwind.Business.Relations.Employees().Items(this._EmployeeID).FirstOrDefault();
+                }
+                return EmployeeID_;
+            }
+            set
+            {
+                EmployeeID_ = value;
+            }
+        }
+
+        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Exclude)]
+        [Northwind.Entities.DataItemAttributeFieldNameAttribute("TerritoryID", "TerritoryID")]
+        internal string _TerritoryID { get; set; }
+
+        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Fk)]
+        [Northwind.Entities.PropertyAttributeForeignKeyObjectName("Territories")]
+        public Northwind.Entities.Relations.Territories TerritoryID 
+        { 
+            get
+            {
+                if (TerritoryID_ == null)
+                {
+                    TerritoryID = new Northwind.Business.Relations.Territories().Items(this._TerritoryID).FirstOrDefault();
+                }
+                return TerritoryID_;
+            }
+            set
+            {
+                TerritoryID_ = value;
+            }
+        }
+        #endregion
+
+        #region Enums
+
+        public class ColumnNames
+        {
+            public const string EmployeeID = "EmployeeID";
+            public const string TerritoryID = "TerritoryID";
+        }
+
+        public enum FieldEnum
+        {
+            EmployeeID,
+            TerritoryID,
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,316 @@
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using Northwind.Entities;
+using Northwind.Entities.Relations;
+
+namespace Northwind.Business.Relations
+{
+
+    public class Customer_and_Suppliers_by_City : RelationsDataHandler
+    {
+        #region Where parameters
+
+        public CustomWhereParameter WhereParameter
+        {
+            get { return whereParameter; }
+            set { whereParameter = value; }
+        }
+        #endregion
+
+        #region OrderBy parameters
+
+        public CustomOrderByParameter OrderByParameter
+        {
+            get { return orderByParameter; }
+            set { orderByParameter = value; }
+        }
+        #endregion
+
+        #region GroupBy parameters
+
+        public CustomGroupByParameter GroupByParameter
+        {
+            get { return groupByParameter; }
+            set { groupByParameter = value; }
+        }
+        #endregion
+
+        #region Aggregate parameters
+
+        public CustomAggregateParameter AggregateParameter
+        {
+            get { return aggregateParameter; }
+            set { aggregateParameter = value; }
+        }
+        #endregion
+
+        #region Column enum
+
+        public enum ColumnEnum
+        {
+            City
+            , CompanyName
+            , ContactName
+            , Relationship
+        }
+        #endregion
+
+        #region CustomWhereParameter class
+
+        public class CustomWhereParameter : WhereParameter
+        {
+            #region Between overloaded method
+
+            /// <summary>
+            ///		Add where column Between Value1 And Value2 condition
+            /// </summary>
+            public void Add(ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            {
+                whereParameter.Add(System.Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+
+            // Where Column Between Value1 And Value2 and ...
+            /// <summary>
+            ///		Add where column Between Value1 And Value2 condition
+            /// </summary>
+            public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            {
+                whereParameter.Add(conjunction, System.Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+            #endregion
+
+            #region Add overloaded
+
+            /// <summary>
+            ///		Add where column {<, <=, =, >, >=, <>} condition
+            /// </summary>
+            public void Add(ColumnEnum column, sqlEnum.OperandEnum operand, object value)
+            {
+                whereParameter.Add(System.Enum.GetName(typeof(ColumnEnum), column), operand, value);
+            }
+
+            /// <summary>
+            ///		Add where clause column {<, <=, =, >, >=, <>} condition 
+            /// </summary>
+            /// <param name="conjunction">Operator before actual condition (AND/OR)</param>
+            /// <param name="column">Database Table column</param>
+            /// <param name="operand">Operand  {<, <=, =, >, >=, <>} enum</param>
+            /// <param name="value">Value (database data type)</param>
+            public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, sqlEnum.OperandEnum operand, object value)
+            {
+                whereParameter.Add(conjunction, System.Enum.GetName(typeof(ColumnEnum), column), operand, value);
+            }
+            #endregion
+
+            internal WhereParameter whereParameter = new WhereParameter();
+        }
+        #endregion
+
+        #region CustomOrderByParameter class
+
+        public class CustomOrderByParameter : OrderByParameter
+        {
+            #region Add overloaded
+
+            /// <summary>
+            ///		Add order by column {Ascending, Descending} 
+            /// </summary>
+            /// <param name="column">Database Table columns enum {...}</param>
+            /// <param name="direction">Direction enum {ASC, DES}</param>
+            public void Add(ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
+            {
+                orderByParameter.Add(System.Enum.GetName(typeof(ColumnEnum), column),direction);
+            }
+            #endregion
+
+            internal OrderByParameter orderByParameter = new OrderByParameter();
+        }
+        #endregion
+
+        #region CustomGroupByParameter class
+
+        public class CustomGroupByParameter : GroupByParameter
+        {
+            #region Where overloaded
+
+            /// <summary>
+            ///		Add assigned group column
+            /// </summary>
+            /// <param name="column">Database Table columns enum {...}</param>
+            public void Add(ColumnEnum column)
+            {
+                groupByParameter.Add(System.Enum.GetName(typeof(ColumnEnum), column));
+            }
+            #endregion
+
+            internal GroupByParameter groupByParameter = new GroupByParameter();
+        }
+        #endregion
+
+        #region CustomAggregateParameter class
+
+        public class CustomAggregateParameter : AggregateParameter
+        {
+            #region Add overloaded
+
+            /// <summary>
+            ///		Add having column
+            /// </summary>
+            /// <param name = "functionEnum" > Sql aggregate function{AVG, COUNT,...}</param>
+            /// <param name = "column" > Database Table columns enum {...}</param>
+            public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+            {
+                aggregateParameter.Add(functionEnum, System.Enum.GetName(typeof(ColumnEnum), column));
+            }
+            #endregion
+
+            internal AggregateParameter aggregateParameter = new AggregateParameter();
+        }
+        #endregion
+
+        #region Fields
+
+        private CustomWhereParameter whereParameter;
+        private CustomOrderByParameter orderByParameter;
+        private CustomGroupByParameter groupByParameter;
+        private CustomAggregateParameter aggregateParameter;
+        #endregion
+
+        #region class Properties
+
+        protected List<Northwind.Entities.Relations.Customer_and_Suppliers_by_City> _cacheItemList = new List<Northwind.Entities.Relations.Customer_and_Suppliers_by_City>();
+        protected List<Northwind.Entities.Relations.Customer_and_Suppliers_by_City> _entities = null;
+        #endregion
+
+        #region Contructors
+
+        public Customer_and_Suppliers_by_City()
+        {
+            this._dataItem = new Northwind.Entities.Relations.Customer_and_Suppliers_by_City();
+            WhereParameter = new CustomWhereParameter();
+            OrderByParameter = new CustomOrderByParameter();
+            GroupByParameter = new CustomGroupByParameter();
+        }
+        #endregion
+
+        #region Cache
+
+        /// <summary>
+        ///		Add Customer_and_Suppliers_by_City entity in cache (List<Customer_and_Suppliers_by_City.cs>) and is not persisted to database !!!
+        /// </summary>
+        public void AddToCache(Northwind.Entities.Relations.Customer_and_Suppliers_by_City item)
+        {
+            _cacheItemList.Add(item);
+        }
+
+        /// <summary>
+        ///		Store all Customer_and_Suppliers_by_City entities in cache (List<Customer_and_Suppliers_by_City.cs>) to database
+        /// </summary>
+        public void UpdateCache()
+        {
+            this.@BeginTransaction();
+            foreach (Northwind.Entities.Relations.Customer_and_Suppliers_by_City item in _cacheItemList)
+            {
+                base.Add(item);
+            }
+            this.@EndTransaction(true);
+        }
+        #endregion
+
+        #region Add, Items, Item overloaded
+
+        /// <summary>
+        ///		Add new Customer_and_Suppliers_by_City
+        /// </summary>
+        public Northwind.Entities.Relations.Customer_and_Suppliers_by_City Add(string City, string CompanyName, string ContactName, string Relationship)
+        {
+            return (Northwind.Entities.Relations.Customer_and_Suppliers_by_City)base.Add(new Northwind.Entities.Relations.Customer_and_Suppliers_by_City(City, CompanyName, ContactName, Relationship));
+        }
+
+        /// <summary>
+        /// 		Retrieve list of Customer_and_Suppliers_by_City taking under consideration optional { where conditions, group by, order by}
+        /// </summary>
+        public List<Northwind.Entities.Relations.Customer_and_Suppliers_by_City> Items()
+        {
+            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
+            dao.WhereParameter = this.WhereParameter.whereParameter;
+            dao.OrderByParameter = this.OrderByParameter.orderByParameter;
+            dao.GroupByParameter = this.GroupByParameter.groupByParameter;
+            _entities = dao.Items().Cast<Northwind.Entities.Relations.Customer_and_Suppliers_by_City>().ToList();
+            return _entities;
+        }
+
+        /// <summary>
+        /// 		Retrieve Customer_and_Suppliers_by_City by additional optional attribut { City, CompanyName, ContactName, Relationship}
+        /// </summary>
+        public List<Northwind.Entities.Relations.Customer_and_Suppliers_by_City> Items(string City, string CompanyName, string ContactName, string Relationship)
+        {
+            whereParameter.whereParameter.Clear();
+            if (City != null)
+            {
+                if (whereParameter.whereParameter.Count == 0)
+                {
+                    whereParameter.Add(Customer_and_Suppliers_by_City.ColumnEnum.City, sqlEnum.OperandEnum.Equal, City);
+                }
+                else
+                {
+                    whereParameter.Add(sqlEnum.ConjunctionEnum.AND, Relations.Customer_and_Suppliers_by_City.ColumnEnum.City, sqlEnum.OperandEnum.Equal, City);
+                }
+            }
+            if (CompanyName != null)
+            {
+                if (whereParameter.whereParameter.Count == 0)
+                {
+                    whereParameter.Add(Customer_and_Suppliers_by_City.ColumnEnum.CompanyName, sqlEnum.OperandEnum.Equal, CompanyName);
+                }
+                else
+                {
+                    whereParameter.Add(sqlEnum.ConjunctionEnum.AND, Relations.Customer_and_Suppliers_by_City.ColumnEnum.CompanyName, sqlEnum.OperandEnum.Equal, CompanyName);
+                }
+            }
+            if (ContactName != null)
+            {
+                if (whereParameter.whereParameter.Count == 0)
+                {
+                    whereParameter.Add(Customer_and_Suppliers_by_City.ColumnEnum.ContactName, sqlEnum.OperandEnum.Equal, ContactName);
+                }
+                else
+                {
+                    whereParameter.Add(sqlEnum.ConjunctionEnum.AND, Relations.Customer_and_Suppliers_by_City.ColumnEnum.ContactName, sqlEnum.OperandEnum.Equal, ContactName);
+                }
+            }
+            if (Relationship != null)
+            {
+                if (whereParameter.whereParameter.Count == 0)
+                {
+                    whereParameter.Add(Customer_and_Suppliers_by_City.ColumnEnum.Relationship, sqlEnum.OperandEnum.Equal, Relationship);
+                }
+                else
+                {
+                    whereParameter.Add(sqlEnum.ConjunctionEnum.AND, Relations.Customer_and_Suppliers_by_City.ColumnEnum.Relationship, sqlEnum.OperandEnum.Equal, Relationship);
+                }
+            }
+
+            return Items();
+        }
+
+        /// <summary>
+        ///		 Retrieve entity set from last executed query 
+        /// </summary>
+        public List<Northwind.Entities.Relations.Customer_and_Suppliers_by_City> Result
+        {
+            get { return _entities; }
+        }
+
+        /// <summary>
+        ///		Add new Customer_and_Suppliers_by_City.cs
+        /// </summary>
+        public Northwind.Entities.Relations.Customer_and_Suppliers_by_City Add(Northwind.Entities.Relations.Customer_and_Suppliers_by_City item)
+        {
+            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
+            return (Northwind.Entities.Relations.Customer_and_Suppliers_by_City)base.Add(item);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using sqlEnum;
+
+
+namespace Northwind.Business.Tables
+{
+    public class CustomerCustomerDemo : DataHandler
+    {
+      
+        public CustomWhereParameter Where { get; set; }
+               
+        public CustomOrderByParameter OrderBy { get; set; }
+                
+        public CustomGroupByParameter GroupBy { get; set; }
+      
+        public CustomAggregateParameter Aggregate { get; set; }
+        
+        protected List<Northwind.Entities.Tables.CustomerCustomerDemo> _entities = new List<Northwind.Entities.Tables.CustomerCustomerDemo>();
+        protected List<IDataItem> _cacheItemList = new List<IDataItem>();
+
+        public CustomerCustomerDemo()
+        {
+            _dataItem = new Northwind.Entities.Tables.CustomerCustomerDemo();
+            Where = new CustomWhereParameter();
+            OrderBy = new CustomOrderByParameter();
+            GroupBy = new CustomGroupByParameter();
+
+        }
+
+        public CustomerCustomerDemo(IDataHandler dataHandler)
+            : base(dataHandler)
+        {
+            _transaction = dataHandler.GetTransaction();
+            _dataItem = new Northwind.Entities.Tables.CustomerCustomerDemo();
+            Where = new CustomWhereParameter();
+            OrderBy = new CustomOrderByParameter();
+            GroupBy = new CustomGroupByParameter();
+        }
+
+        public void AddToCache(Northwind.Entities.Tables.CustomerCustomerDemo item)
+        {
+            _cacheItemList.Add(item);
+        }
+
+        public void UpdateCache()
+        {
+            BeginTransaction();
+            foreach (IDataItem item in _cacheItemList)
+            {
+                Add(item);
+            }
+            EndTransaction(true);
+        }
+
+        public Northwind.Entities.Tables.CustomerCustomerDemo Add(string CustomerID, string CustomerTypeID)
+        {
+            return (Northwind.Entities.Tables.CustomerCustomerDemo)Add(new Northwind.Entities.Tables.CustomerCustomerDemo(CustomerID, CustomerTypeID));
+        }      
+
+        public List<Northwind.Entities.Tables.CustomerCustomerDemo> Items()
+        {
+            DataHandler dh = new DataHandler(_dataItem);
+
+            dh.WhereParameter = Where.whereParameter;
+            dh.OrderByParameter = OrderBy.orderByParameter;
+            dh.GroupByParameter = GroupBy.groupByParameter;
+            
+            _entities = dh.Items().Cast<Northwind.Entities.Tables.CustomerCustomerDemo>().ToList();
+            return _entities;
+        }
+
+        public List<Northwind.Entities.Tables.CustomerCustomerDemo> Items(string CustomerID, string CustomerTypeID)
+        {
+                      
+            Where.whereParameter.Clear();
+               if (CustomerID != null)
+               {
+                if (Where.whereParameter.Count == 0)
+                {
+                    Where.Add(ColumnEnum.CustomerID, OperandEnum.Equal, CustomerID);
+                }
+                else
+                {
+                    Where.Add(ConjunctionEnum.AND, ColumnEnum.CustomerID, OperandEnum.Equal, CustomerID);
+                }
+               }
+               if (CustomerTypeID != null)
+               {
+                if (Where.whereParameter.Count == 0)
+                {
+                    Where.Add(ColumnEnum.CustomerTypeID, OperandEnum.Equal, CustomerTypeID);
+                }
+                else
+                {
+                    Where.Add(ConjunctionEnum.AND, ColumnEnum.CustomerTypeID, OperandEnum.Equal, CustomerTypeID);
+                }
+               }
+            
+            return (Items());
+        }
+
+
+        public Northwind.Entities.Tables.CustomerCustomerDemo Add(Northwind.Entities.Tables.CustomerCustomerDemo item)
+        {
+            return (Northwind.Entities.Tables.CustomerCustomerDemo)base.Add(item);
+        }
+
+        public long Update(Northwind.Entities.Tables.CustomerCustomerDemo item)
+        {
+            return (base.Update(item));
+        }
+
+        public long Delete(Northwind.Entities.Tables.CustomerCustomerDemo item)
+        {
+            return (base.DeleteItem(item));
+        }
+
+        public long Delete()
+        {
+            return (base.Delete());
+        }
+
+        public List<Northwind.Entities.Tables.CustomerCustomerDemo> Result
+        { get { return _entities; } }
+
+
+        public enum ColumnEnum
+        {
+      CustomerID,
+      CustomerTypeID
+        };
+
+        public class CustomAggregateParameter : AggregateParameter
+        {
+            internal AggregateParameter aggregateParameter = new AggregateParameter();
+
+
+            public void Add(FunctionEnum functionEnum, ColumnEnum column)
+            {
+                aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
+            }
+        }
+
+        public class CustomWhereParameter : WhereParameter
+        {
+            internal WhereParameter whereParameter = new WhereParameter();
+                       
+            public void Add(ColumnEnum betweenColumn, OperandEnum operand, object valueFrom, object valueTo)
+            {
+                whereParameter.Add(Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+
+            public void Add(ColumnEnum column, OperandEnum operand, object value)
+            {
+                whereParameter.Add(Enum.GetName(typeof(ColumnEnum), column), operand, value);
+            }
+
+            public void Add(ConjunctionEnum conjunction, ColumnEnum betweenColumn, OperandEnum operand, object valueFrom, object valueTo)
+            {
+                whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+
+            public void Add(ConjunctionEnum conjunction, ColumnEnum column, OperandEnum operand, object value)
+            {
+                whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), column), operand, value);
+            }
+            
+        }
+
+        public class CustomOrderByParameter : OrderByParameter
+        {
+            internal OrderByParameter orderByParameter = new OrderByParameter();
+
+            public void Add(ColumnEnum column, DirEnum direction = DirEnum.ASC)
+            {
+                orderByParameter.Add(Enum.GetName(typeof(ColumnEnum), column), direction);
+
+            }
+           
+        }
+
+        public class CustomGroupByParameter : GroupByParameter
+        {
+            internal GroupByParameter groupByParameter = new GroupByParameter();
+
+            public void Add(ColumnEnum column)
+            {
+                groupByParameter.Add(Enum.GetName(typeof(ColumnEnum), column));
+
+            }
+
+            
+        }
+
+    }
+
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Data.Common;
+using Northwind.Core;
+namespace Northwind.Entities.Relations
+{
+	/// <summary>
+	/// Represents the Summary_of_Sales_by_Quarter object.
+	/// </summary>
+	[Serializable]
+	[DataItemAttribute.ObjectName("Summary of Sales by Quarter","Summary of Sales by Quarter")]
+	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
+	[DataItemAttribute.SchemaName("")]
+	public class Summary_of_Sales_by_Quarter : IRelationsDataITem
+	{
+		#region Public Constructor
+
+        /// <summary>
+		/// Public Empty Constructor for Serialization
+		/// </summary>
+        public Summary_of_Sales_by_Quarter()
+        {
+        }
+
+		/// <summary>
+        /// Public All Columns Constructor
+		/// </summary>
+        public Summary_of_Sales_by_Quarter(DateTime ShippedDate, int OrderID, decimal Subtotal)
+        {
+            this.ShippedDate = ShippedDate;
+            this.OrderID = OrderID;
+            this.Subtotal = Subtotal;
+			
+        }
+		#endregion
+		#region Data Item Instance
+		
+        DateTime shippedDate;
+		[DataItemAttribute.FieldName("ShippedDate", "ShippedDate")]
+		public DateTime ShippedDate
+        {
+            get { return this.shippedDate; }
+            set { this.shippedDate = value; }
+        }
+        
+        int orderID;
+		[DataItemAttribute.FieldName("OrderID", "OrderID")]
+		public int OrderID
+        {
+            get { return this.orderID; }
+            set { this.orderID = value; }
+        }
+        
+        decimal subtotal;
+		[DataItemAttribute.FieldName("Subtotal", "Subtotal")]
+		public decimal Subtotal
+        {
+            get { return this.subtotal; }
+            set { this.subtotal = value; }
+        }
+        
+		#endregion
+
+        /// <summary>
+		/// Enumerate the Fields of Summary_of_Sales_by_Quarter
+		/// </summary>
+        public enum FieldEnum
+        {
+			ShippedDate = 0,
+			OrderID = 1,
+			Subtotal = 2,
+        }
+
+		public class ColumnNames
+		{
+
+            public const string ShippedDate = "ShippedDate";
+            public const string OrderID = "OrderID";
+            public const string Subtotal = "Subtotal";
+        }
+    }
+}

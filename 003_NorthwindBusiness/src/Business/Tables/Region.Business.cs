@@ -1,0 +1,281 @@
+using Northwind.Entities.Tables.dbo;
+using Northwind.Data.Tables.dbo;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Linq;
+
+
+namespace Northwind.Business.Tables.dbo
+{
+    public class Region : DataHandler
+    {
+        #region Properties
+
+        public CustomWhereParameter Where { get; set; }
+
+        public CustomOrderByParameter OrderBy { get; set; }
+
+        public CustomGroupByParameter GroupBy { get; set; }
+
+        public CustomAggregateParameter Aggregate { get; set; }
+
+        #endregion
+
+        #region Constructors
+        protected List<Entities.Tables.dbo.Region> _entities = new List<Entities.Tables.dbo.Region>();
+        protected List<IDataItem> _cacheItemList = new List<IDataItem>();
+
+
+        public Region()
+        {
+            _dataItem = new Entities.Tables.dbo.Region();
+            this.Where = new CustomWhereParameter();
+            this.OrderBy = new CustomOrderByParameter();
+            this.GroupBy = new CustomGroupByParameter();
+        }
+
+        public Region(IDataHandler dataHandler)
+            : base(dataHandler)
+        {
+            _transaction = dataHandler.GetTransaction();
+            _dataItem = new Entities.Tables.dbo.Region();
+            this.Where = new CustomWhereParameter();
+            this.OrderBy = new CustomOrderByParameter();
+            this.GroupBy = new CustomGroupByParameter();
+        }
+        #endregion
+
+        #region Enums for Columns
+        public enum ColumnEnum
+        {
+            RegionID = 0,
+            RegionDescription = 1,
+        }
+        #endregion
+
+        #region Custom Parameters
+
+
+        public class CustomAggregateParameter : AggregateParameter
+        {
+            internal AggregateParameter aggregateParameter = new AggregateParameter();
+
+            public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+            {
+                aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
+            }
+        }
+
+        public class CustomWhereParameter : WhereParameter
+        {
+            internal WhereParameter whereParameter = new WhereParameter();
+
+            public void Add(
+                ColumnEnum betweenColumn,
+                sqlEnum.OperandEnum operand,
+                object valueFrom,
+                object valueTo)
+            {
+                this.whereParameter.Add(
+                    Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+
+            public void Add(
+                ColumnEnum column,
+                sqlEnum.OperandEnum operand,
+                object value)
+            {
+                this.whereParameter.Add(
+                    Enum.GetName(typeof(ColumnEnum), column),
+                    operand,
+                    value);
+            }
+
+
+            public void Add(
+                sqlEnum.ConjunctionEnum conjunction,
+                ColumnEnum betweenColumn,
+                sqlEnum.OperandEnum operand,
+                object valueFrom,
+                object valueTo)
+            {
+                this.whereParameter.Add(
+                    conjunction,
+                    Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+
+            public void Add(
+                sqlEnum.ConjunctionEnum conjunction,
+                ColumnEnum column,
+                sqlEnum.OperandEnum operand,
+                object value)
+            {
+                this.whereParameter.Add(
+                    conjunction,
+                    Enum.GetName(typeof(ColumnEnum), column),
+                    operand,
+                    value);
+            }
+        }
+
+        public class CustomOrderByParameter : OrderByParameter
+        {
+            internal OrderByParameter orderByParameter = new OrderByParameter();
+
+            public void Add(
+                ColumnEnum column, DataHandler.sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
+            {
+                this.orderByParameter.Add(
+                    Enum.GetName(typeof(ColumnEnum), column), direction);
+            }
+        }
+
+        public class CustomGroupByParameter : GroupByParameter
+        {
+            internal GroupByParameter groupByParameter = new GroupByParameter();
+
+            public void Add(
+                ColumnEnum column)
+            {
+                this.groupByParameter.Add(Enum.GetName(typeof(ColumnEnum), column));
+            }
+        }
+        #endregion
+
+        #region Cache
+        public void AddToCache(Entities.Tables.dbo.Region item)
+        {
+            _cacheItemList.Add(item);
+        }
+
+        public void UpdateCache()
+        {
+            this.BeginTransaction();
+
+            foreach (IDataItem item in _cacheItemList)
+            {
+                base.Add(item);
+            }
+
+            this.EndTransaction(true);
+        }
+
+        #endregion
+
+        #region public Add, Update and Delete (overload)
+        public Entities.Tables.dbo.Region Add(
+            int RegionID,
+            string RegionDescription)
+        {
+            return base.Add(
+                new Entities.Tables.dbo.Region(
+                    RegionID,
+                    RegionDescription)) as Entities.Tables.dbo.Region;
+        }
+        #endregion
+
+        #region public Items (overload + IEnumerable)
+        public List<Entities.Tables.dbo.Region> Items()
+        {
+            var dataHandler = new DataHandler(_dataItem);
+
+            dataHandler.WhereParameter = Where.whereParameter;
+            dataHandler.OrderByParameter = OrderBy.orderByParameter;
+            dataHandler.GroupByParameter = GroupBy.groupByParameter;
+
+            _entities = dataHandler.Items().Cast<Entities.Tables.dbo.Region>().ToList();
+            return _entities;
+        }
+
+        public List<Entities.Tables.dbo.Region> Items(
+            int RegionID
+          )
+        {
+            Where.whereParameter.Clear();
+
+            if (Where.whereParameter.Count == 0)
+                Where.Add(
+                ColumnEnum.RegionID,
+                DataHandler.sqlEnum.OperandEnum.Equal,
+                RegionID);
+            else
+                Where.Add(
+                DataHandler.sqlEnum.ConjunctionEnum.AND,
+                ColumnEnum.RegionID,
+                DataHandler.sqlEnum.OperandEnum.Equal,
+                RegionID);
+
+            return Items();
+        }
+
+        public List<Entities.Tables.dbo.Region> Items(
+            int? RegionID,
+            string RegionDescription
+          )
+        {
+            Where.whereParameter.Clear();
+
+            if (RegionID != null)
+            {
+                if (Where.whereParameter.Count == 0)
+                    Where.Add(
+                    ColumnEnum.RegionID,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    RegionID);
+                else
+                    Where.Add(
+                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    ColumnEnum.RegionID,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    RegionID);
+            }
+            if (RegionDescription != null)
+            {
+                if (Where.whereParameter.Count == 0)
+                    Where.Add(
+                    ColumnEnum.RegionDescription,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    RegionDescription);
+                else
+                    Where.Add(
+                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    ColumnEnum.RegionDescription,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    RegionDescription);
+            }
+
+            return Items();
+        }
+        #endregion
+        #region public Add, Update and Delete (item)
+        public new Entities.Tables.dbo.Region Add(Entities.Tables.dbo.Region item)
+        {
+            return base.Add(item) as Entities.Tables.dbo.Region;
+        }
+
+        public new long Update(Entities.Tables.dbo.Region item)
+        {
+            return base.Update(item);
+        }
+
+        public new long Delete(Entities.Tables.dbo.Region item)
+        {
+            return base.DeleteItem(item);
+        }
+
+        public new long Delete()
+        {
+            return base.Delete();
+        }
+        #endregion
+
+        #region Results
+        public List<Entities.Tables.dbo.Region> Result { get { return _entities; } }
+        #endregion
+
+    } // class Region
+} // Namespace Northwind.Business.Tables.dbo

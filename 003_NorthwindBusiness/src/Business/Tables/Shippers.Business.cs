@@ -1,0 +1,297 @@
+using Northwind.Entities.Tables.dbo;
+using Northwind.Data.Tables.dbo;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Linq;
+
+
+namespace Northwind.Business.Tables.dbo
+{
+    public class Shippers : DataHandler
+    {
+        #region Properties
+
+        public CustomWhereParameter Where { get; set; }
+
+        public CustomOrderByParameter OrderBy { get; set; }
+
+        public CustomGroupByParameter GroupBy { get; set; }
+
+        public CustomAggregateParameter Aggregate { get; set; }
+
+        #endregion
+
+        #region Constructors
+        protected List<Entities.Tables.dbo.Shippers> _entities = new List<Entities.Tables.dbo.Shippers>();
+        protected List<IDataItem> _cacheItemList = new List<IDataItem>();
+
+
+        public Shippers()
+        {
+            _dataItem = new Entities.Tables.dbo.Shippers();
+            this.Where = new CustomWhereParameter();
+            this.OrderBy = new CustomOrderByParameter();
+            this.GroupBy = new CustomGroupByParameter();
+        }
+
+        public Shippers(IDataHandler dataHandler)
+            : base(dataHandler)
+        {
+            _transaction = dataHandler.GetTransaction();
+            _dataItem = new Entities.Tables.dbo.Shippers();
+            this.Where = new CustomWhereParameter();
+            this.OrderBy = new CustomOrderByParameter();
+            this.GroupBy = new CustomGroupByParameter();
+        }
+        #endregion
+
+        #region Enums for Columns
+        public enum ColumnEnum
+        {
+            ShipperID = 0,
+            CompanyName = 1,
+            Phone = 2,
+        }
+        #endregion
+
+        #region Custom Parameters
+
+
+        public class CustomAggregateParameter : AggregateParameter
+        {
+            internal AggregateParameter aggregateParameter = new AggregateParameter();
+
+            public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+            {
+                aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
+            }
+        }
+
+        public class CustomWhereParameter : WhereParameter
+        {
+            internal WhereParameter whereParameter = new WhereParameter();
+
+            public void Add(
+                ColumnEnum betweenColumn,
+                sqlEnum.OperandEnum operand,
+                object valueFrom,
+                object valueTo)
+            {
+                this.whereParameter.Add(
+                    Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+
+            public void Add(
+                ColumnEnum column,
+                sqlEnum.OperandEnum operand,
+                object value)
+            {
+                this.whereParameter.Add(
+                    Enum.GetName(typeof(ColumnEnum), column),
+                    operand,
+                    value);
+            }
+
+
+            public void Add(
+                sqlEnum.ConjunctionEnum conjunction,
+                ColumnEnum betweenColumn,
+                sqlEnum.OperandEnum operand,
+                object valueFrom,
+                object valueTo)
+            {
+                this.whereParameter.Add(
+                    conjunction,
+                    Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
+            }
+
+            public void Add(
+                sqlEnum.ConjunctionEnum conjunction,
+                ColumnEnum column,
+                sqlEnum.OperandEnum operand,
+                object value)
+            {
+                this.whereParameter.Add(
+                    conjunction,
+                    Enum.GetName(typeof(ColumnEnum), column),
+                    operand,
+                    value);
+            }
+        }
+
+        public class CustomOrderByParameter : OrderByParameter
+        {
+            internal OrderByParameter orderByParameter = new OrderByParameter();
+
+            public void Add(
+                ColumnEnum column, DataHandler.sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
+            {
+                this.orderByParameter.Add(
+                    Enum.GetName(typeof(ColumnEnum), column), direction);
+            }
+        }
+
+        public class CustomGroupByParameter : GroupByParameter
+        {
+            internal GroupByParameter groupByParameter = new GroupByParameter();
+
+            public void Add(
+                ColumnEnum column)
+            {
+                this.groupByParameter.Add(Enum.GetName(typeof(ColumnEnum), column));
+            }
+        }
+        #endregion
+
+        #region Cache
+        public void AddToCache(Entities.Tables.dbo.Shippers item)
+        {
+            _cacheItemList.Add(item);
+        }
+
+        public void UpdateCache()
+        {
+            this.BeginTransaction();
+
+            foreach (IDataItem item in _cacheItemList)
+            {
+                base.Add(item);
+            }
+
+            this.EndTransaction(true);
+        }
+
+        #endregion
+
+        #region public Add, Update and Delete (overload)
+        public Entities.Tables.dbo.Shippers Add(
+            string CompanyName,
+            string Phone)
+        {
+            return base.Add(
+                new Entities.Tables.dbo.Shippers(
+                    CompanyName,
+                    Phone)) as Entities.Tables.dbo.Shippers;
+        }
+        #endregion
+
+        #region public Items (overload + IEnumerable)
+        public List<Entities.Tables.dbo.Shippers> Items()
+        {
+            var dataHandler = new DataHandler(_dataItem);
+
+            dataHandler.WhereParameter = Where.whereParameter;
+            dataHandler.OrderByParameter = OrderBy.orderByParameter;
+            dataHandler.GroupByParameter = GroupBy.groupByParameter;
+
+            _entities = dataHandler.Items().Cast<Entities.Tables.dbo.Shippers>().ToList();
+            return _entities;
+        }
+
+        public List<Entities.Tables.dbo.Shippers> Items(
+            int ShipperID
+          )
+        {
+            Where.whereParameter.Clear();
+
+            if (Where.whereParameter.Count == 0)
+                Where.Add(
+                ColumnEnum.ShipperID,
+                DataHandler.sqlEnum.OperandEnum.Equal,
+                ShipperID);
+            else
+                Where.Add(
+                DataHandler.sqlEnum.ConjunctionEnum.AND,
+                ColumnEnum.ShipperID,
+                DataHandler.sqlEnum.OperandEnum.Equal,
+                ShipperID);
+
+            return Items();
+        }
+
+        public List<Entities.Tables.dbo.Shippers> Items(
+            int? ShipperID,
+            string CompanyName,
+            string Phone
+          )
+        {
+            Where.whereParameter.Clear();
+
+            if (ShipperID != null)
+            {
+                if (Where.whereParameter.Count == 0)
+                    Where.Add(
+                    ColumnEnum.ShipperID,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    ShipperID);
+                else
+                    Where.Add(
+                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    ColumnEnum.ShipperID,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    ShipperID);
+            }
+            if (CompanyName != null)
+            {
+                if (Where.whereParameter.Count == 0)
+                    Where.Add(
+                    ColumnEnum.CompanyName,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    CompanyName);
+                else
+                    Where.Add(
+                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    ColumnEnum.CompanyName,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    CompanyName);
+            }
+            if (Phone != null)
+            {
+                if (Where.whereParameter.Count == 0)
+                    Where.Add(
+                    ColumnEnum.Phone,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    Phone);
+                else
+                    Where.Add(
+                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    ColumnEnum.Phone,
+                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    Phone);
+            }
+
+            return Items();
+        }
+        #endregion
+        #region public Add, Update and Delete (item)
+        public new Entities.Tables.dbo.Shippers Add(Entities.Tables.dbo.Shippers item)
+        {
+            return base.Add(item) as Entities.Tables.dbo.Shippers;
+        }
+
+        public new long Update(Entities.Tables.dbo.Shippers item)
+        {
+            return base.Update(item);
+        }
+
+        public new long Delete(Entities.Tables.dbo.Shippers item)
+        {
+            return base.DeleteItem(item);
+        }
+
+        public new long Delete()
+        {
+            return base.Delete();
+        }
+        #endregion
+
+        #region Results
+        public List<Entities.Tables.dbo.Shippers> Result { get { return _entities; } }
+        #endregion
+
+    } // class Shippers
+} // Namespace Northwind.Business.Tables.dbo

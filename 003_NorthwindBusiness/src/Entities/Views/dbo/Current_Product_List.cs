@@ -1,0 +1,85 @@
+using System;
+using System.Data.SqlTypes;
+using System.Data.SqlClient;
+using Garrotra.MemberPortal.Metadata;
+
+namespace Northwind.Entities.Views.dbo
+{
+/// <summary>
+/// Create a Garrotra.MemberPortal.MetaData.DataItem from wrapping the found datatable and return it.<br />
+/// The <see cref="DataItem" /> can be viewed as an efficient custom class collection.<br />
+/// The Entities <see cref="Current_Product_List" /> class gives direct access to the underlying table columns through the .NET property model.<br />
+/// </summary>
+[Serializable, DataItemAttribute.ObjectName("Current Product List", "Current Product List"), DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.View), DataItemAttribute.SchemaName("dbo")]
+public class Current_Product_List : IDataItem
+{
+	#region Constructors
+
+	/// <summary>
+	/// Parameterless constructor.
+	/// </summary>
+	public Current_Product_List()
+	{
+	}
+
+	/// <summary>
+	/// Construct an item with required fields
+	/// </summary>
+	public Current_Product_List(int ProductID,string ProductName)
+	{
+	    this.ProductID = ProductID;
+	    this.ProductName = ProductName;
+	}
+
+	#endregion // Constructors
+
+	#region Class Schema
+
+	/// <summary>
+	/// The Field enumeration designates all the fields in the view and their ordinal orders.
+	/// </summary>
+	public enum FieldEnum
+	{
+		ProductID	= 0,
+		ProductName	= 1
+	} // enum FieldEnum
+
+	/// <summary>
+	/// The ColumnNames class designates all the fields in the view.
+	/// </summary>
+	public class ColumnNames
+	{
+		/// <summary>Friendly column name.</summary>
+		public const string ProductID = "ProductID";
+		/// <summary>Friendly column name.</summary>
+		public const string ProductName = "ProductName";
+
+	} // ColumnNames
+
+	#endregion // Class Schema
+
+	private int productID;
+	/// <summary>
+	/// Column Name:   ProductID<br />
+	/// Native type: int NOT NULL
+	/// </summary>
+	[DataItemAttribute.FieldName("ProductID", "ProductID")]
+	public int ProductID
+	{
+		get { return productID; }
+		set { productID = value; }
+	}
+
+	private string productName;
+	/// <summary>
+	/// Column Name:   ProductName<br />
+	/// Native type: nvarchar(40) NOT NULL
+	/// </summary>
+	[DataItemAttribute.FieldName("ProductName", "ProductName")]
+	public string ProductName
+	{
+		get { return productName; }
+		set { productName = value; }
+	}
+} // class Current_Product_List
+} // namespace

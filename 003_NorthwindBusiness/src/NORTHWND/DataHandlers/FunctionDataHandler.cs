@@ -1,0 +1,42 @@
+using DALGenX.Core.DataHandlers;
+using DALGenX.Core.ItemBase;
+using DALGenX.DbProvider;
+using System;
+using System.Collections.Generic;
+
+public class FunctionDataHandler : DataHandlerBase
+{
+	public FunctionDataHandler() { }
+	public FunctionDataHandler(IDataItem dataItem)
+	{
+		_dataItem = dataItem;
+	}
+
+	public virtual List<IDataItem> Items(params object[] parameters)
+	{
+		_commandText = "SELECT " + GetFullDataEntityName() + " (";
+		foreach (object parameter in parameters)
+		{
+			if (parameter.GetType().FullName.Equals("System.String") || parameter.GetType().FullName.Equals("System.DateTime"))
+				_commandText = _commandText + "'" + parameter.ToString().Replace("'", "''") + "',";
+			else
+				_commandText = _commandText + parameter.ToString() + ",";				
+		}
+
+		if (parameters.Length > 0)
+			_commandText = _commandText.Substring(0, _commandText.Length - 1) + ")";
+		else
+			_commandText = _commandText + ")";
+
+		if (_transaction == null)
+		{
+			_datareader = ExecuteReader(_commandText, _transaction);
+		}
+		else
+		{
+			_datareader = ExecuteReader(_commandText, _transaction);
+		}
+
+		return MapDataReaderToDataItem<IDataItem>(_datareader, _dataItem);
+	}
+}
