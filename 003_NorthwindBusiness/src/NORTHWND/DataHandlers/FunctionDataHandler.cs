@@ -1,6 +1,3 @@
-using DALGenX.Core.DataHandlers;
-using DALGenX.Core.ItemBase;
-using DALGenX.DbProvider;
 using System;
 using System.Collections.Generic;
 

@@ -195,6 +195,7 @@ namespace Northwind.Business.Tables.dbo
         /// </summary>
         public long Delete()
         {
+            base.WhereParameter = Where.whereParameter;
             return base.Delete();
         }
         /// <summary>

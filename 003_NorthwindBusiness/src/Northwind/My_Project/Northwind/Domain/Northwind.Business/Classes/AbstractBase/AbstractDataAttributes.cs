@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Northwind.BusinessLogic;
 
 [AttributeUsage(AttributeTargets.Class, Inherited = true, AllowMultiple = true)]
 public class DataItemAttributeSchemaName : Attribute

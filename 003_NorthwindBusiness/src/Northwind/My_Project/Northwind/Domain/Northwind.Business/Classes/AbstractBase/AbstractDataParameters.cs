@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Linq;
+using sqlEnum;
+
+public class WhereParameter
+{
+    private static readonly string[] m_operands = { "=", "<>", ">", "<", ">=", "<=" };
+    private readonly List<string> m_conditions = new List<string>();
+    private readonly List<object[]> m_values = new List<object[]>();
+
+    public int Count
+    {
+        get { return m_conditions.Count; }
+    }
+    public void Add(string betweenColumn, object valueFrom, object valueTo)
+    {
+        Add(ConjunctionEnum.AND, betweenColumn, valueFrom, valueTo);
+    }
+    public void Add(string column, OperandEnum operand, object value)
+    {
+        Add(ConjunctionEnum.AND, column, operand, value);
+    }
+    public void Add(ConjunctionEnum conjunction, string betweenColumn, object valueFrom, object valueTo)
+    {
+        AddCondition(conjunction, "[" + betweenColumn + "] BETWEEN {0} AND {1}", valueFrom, valueTo);
+    }
+    public void Add(ConjunctionEnum conjunction, string column, OperandEnum operand, object value)
+    {
+        AddCondition(conjunction, "[" + column + "] " + m_operands[(int)operand] + " {0}", value);
+    }
+    public void Clear()
+    {
+        m_conditions.Clear();
+        m_values.Clear();
+    }
+    private void AddCondition(ConjunctionEnum conjunction, string condition, params object[] values)
+    {
+        m_conditions.Add((m_conditions.Count == 0 ? "" : " " + conjunction + " ") + condition);
+        m_values.Add(values);
+    }
+    /// <summary>
+    /// Returns the where clause; its values go to the parameters list as @p0, @p1, ...
+    /// </summary>
+    internal string ToSql(List<object> parameters)
+    {
+        if (m_conditions.Count == 0)
+            return "";
+        string sql = " WHERE ";
+        for (int i = 0; i < m_conditions.Count; i++)
+        {
+            string[] names = m_values[i].Select(value => DataHandlerBase.AddParameter(parameters, value)).ToArray();
+            sql += string.Format(m_conditions[i], names);
+        }
+        return sql;
+    }
+}
+public class OrderByParameter
+{
+    private readonly List<string> m_columns = new List<string>();
+
+    public void Add(string column, DirEnum direction = DirEnum.ASC)
+    {
+        m_columns.Add("[" + column + "] " + direction);
+    }
+    internal string ToSql()
+    {
+        return m_columns.Count == 0 ? "" : " ORDER BY " + string.Join(", ", m_columns);
+    }
+}
+public class GroupByParameter
+{
+    private readonly List<string> m_columns = new List<string>();
+
+    public void Add(string column)
+    {
+        m_columns.Add("[" + column + "]");
+    }
+    internal string Columns
+    {
+        get { return string.Join(", ", m_columns); }
+    }
+    internal string ToSql()
+    {
+        return m_columns.Count == 0 ? "" : " GROUP BY " + Columns;
+    }
+}
+public class AggregateParameter
+{
+    private readonly List<string> m_aggregates = new List<string>();
+
+    public void Add(FunctionEnum functionEnum, string column)
+    {
+        m_aggregates.Add(functionEnum + "([" + column + "])");
+    }
+}
