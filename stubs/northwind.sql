@@ -71,6 +71,22 @@ CREATE TABLE EmployeeTerritories (
   PRIMARY KEY (EmployeeID, TerritoryID)
 );
 
+CREATE TABLE [Employee Territories] (
+  EmployeeID int NOT NULL REFERENCES Employees (EmployeeID),
+  TerritoryID nvarchar(20) NOT NULL REFERENCES Territories (TerritoryID),
+  [Test Field] nvarchar(50),
+  PRIMARY KEY (EmployeeID, TerritoryID)
+);
+
+CREATE TABLE Images (
+  ID INTEGER PRIMARY KEY,
+  ShortDescription nvarchar(50),
+  LongDescription ntext,
+  ShortImage nvarchar(255),
+  LongImage nvarchar(255),
+  Priority int
+);
+
 CREATE TABLE Shippers (
   ShipperID INTEGER PRIMARY KEY,
   CompanyName nvarchar(40) NOT NULL,

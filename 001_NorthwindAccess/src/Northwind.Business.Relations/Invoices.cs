@@ -1,12 +1,7 @@
 using System;
 using System.Collections.Generic;
-using sqlEnum = Northwind.Data.AppCode.SqlClient.sqlEnum;
 using System.Linq;
 using System.Data.SqlTypes;
-using Northwind.Data.Access;
-using Northwind.Data.AppCode.SqlClient;
-using Northwind.Data.AppCode.Exceptions;
-using IDataItem = Northwind.Data.AppCode.IDataItem;
 
 namespace Northwind.Business.Relations {
 	#region Class Invoices

@@ -107,12 +107,12 @@ namespace Northwind.Business.Tables
 			set { _aggregate = value; } 
 		}
 
-		protected List<Northwind.Entities.Tables.Invoices> _entities = new List<Northwind.Entities.Tables.Invoices>();
+		protected List<Northwind.Entities.Relations.Invoices> _entities = new List<Northwind.Entities.Relations.Invoices>();
 		protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
         public Invoices()
         {
-			_dataItem = new Northwind.Entities.Tables.Invoices();
+			_dataItem = new Northwind.Entities.Relations.Invoices();
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
@@ -121,12 +121,12 @@ namespace Northwind.Business.Tables
 		public Invoices(IDataHandler dataHandler) : base(dataHandler)
 		{
             _transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Tables.Invoices();
+			_dataItem = new Northwind.Entities.Relations.Invoices();
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
-		public void AddToCache(Northwind.Entities.Tables.Invoices item)
+		public void AddToCache(Northwind.Entities.Relations.Invoices item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -138,7 +138,7 @@ namespace Northwind.Business.Tables
 			EndTransaction(true);
 		}
 
-		public Northwind.Entities.Tables.Invoices Add(
+		public Northwind.Entities.Relations.Invoices Add(
 			  string ShipName
 			, string ShipAddress
 			, string ShipCity
@@ -167,7 +167,7 @@ namespace Northwind.Business.Tables
 			, decimal Freight
 		)
 		{
-			return (Northwind.Entities.Tables.Invoices)base.Add(new Northwind.Entities.Tables.Invoices(
+			return (Northwind.Entities.Relations.Invoices)base.Add(new Northwind.Entities.Relations.Invoices(
 				  ShipName
 				, ShipAddress
 				, ShipCity
@@ -196,7 +196,7 @@ namespace Northwind.Business.Tables
 				, Freight
 			));
 		}	
-		public new List<Northwind.Entities.Tables.Invoices> Items()
+		public new List<Northwind.Entities.Relations.Invoices> Items()
 		{
 			var dataHandler = new DataHandler(_dataItem);
 			dataHandler.WhereParameter = Where.whereParameter;
@@ -204,11 +204,11 @@ namespace Northwind.Business.Tables
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
 
 			_entities = 
-				  dataHandler.Items().Cast<Northwind.Entities.Tables.Invoices>()
+				  dataHandler.Items().Cast<Northwind.Entities.Relations.Invoices>()
 				.ToList();
 			return _entities;
 		}
-		public List<Northwind.Entities.Tables.Invoices> Items(int OrderID, int ProductID)
+		public List<Northwind.Entities.Relations.Invoices> Items(int OrderID, int ProductID)
 		{
 			Where.whereParameter.Clear();
 			if (Where.whereParameter.Count == 0)
@@ -221,7 +221,7 @@ namespace Northwind.Business.Tables
 				Where.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, ProductID);
 			return Items();
 		}
-		public List<Northwind.Entities.Tables.Invoices> Items(
+		public List<Northwind.Entities.Relations.Invoices> Items(
 			  string ShipName
 			, string ShipAddress
 			, string ShipCity
@@ -436,15 +436,15 @@ namespace Northwind.Business.Tables
 			return Items();
 		}
 
-		public Northwind.Entities.Tables.Invoices Add(Northwind.Entities.Tables.Invoices item)
+		public Northwind.Entities.Relations.Invoices Add(Northwind.Entities.Relations.Invoices item)
         {
-            return (Northwind.Entities.Tables.Invoices)base.Add(item);
+            return (Northwind.Entities.Relations.Invoices)base.Add(item);
         }
-        public Int64 Update(Northwind.Entities.Tables.Invoices item)
+        public Int64 Update(Northwind.Entities.Relations.Invoices item)
         {
             return base.Update(item);
         }
-        public Int64 Delete(Northwind.Entities.Tables.Invoices item)
+        public Int64 Delete(Northwind.Entities.Relations.Invoices item)
         {
             return base.DeleteItem(item);
         }
@@ -452,6 +452,6 @@ namespace Northwind.Business.Tables
         {
             return base.Delete();
         }
-        public List<Northwind.Entities.Tables.Invoices> Result { get { return _entities; } }
+        public List<Northwind.Entities.Relations.Invoices> Result { get { return _entities; } }
     }
 }

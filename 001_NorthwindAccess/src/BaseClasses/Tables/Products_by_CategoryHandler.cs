@@ -3,9 +3,8 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using Northwind.Entities.Tables;
-using sqlEnum = Northwind.SqlEnum;
 using Northwind;
-using Products_by_CategoryEntity = Northwind.Entities.Tables.Products_by_Category;
+using Products_by_CategoryEntity = Northwind.Entities.Relations.Products_by_Category;
 
 namespace Northwind.Business.Tables 
 {

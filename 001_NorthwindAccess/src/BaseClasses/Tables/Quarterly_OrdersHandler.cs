@@ -3,9 +3,8 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using Northwind.Entities.Tables;
-using sqlEnum = Northwind.SqlEnum;
 using Northwind;
-using Quarterly_OrdersEntity = Northwind.Entities.Tables.Quarterly_Orders;
+using Quarterly_OrdersEntity = Northwind.Entities.Relations.Quarterly_Orders;
 
 namespace Northwind.Business.Tables 
 {

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using Northwind.Entities.Tables;
-using sqlEnum = Northwind.SqlEnum;
 using Northwind;
 using RegionEntity = Northwind.Entities.Tables.Region;
 

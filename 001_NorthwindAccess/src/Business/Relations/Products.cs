@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Northwind.Base;
 
 namespace Northwind.Business.Relations
 {
@@ -66,7 +65,7 @@ namespace Northwind.Business.Relations
         public class CustomAggregateParameter : AggregateParameter
 		{
 			internal AggregateParameter aggregateParameter = new AggregateParameter();
-			public void Add(Northwind.Base.sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+			public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
 			{
 				aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
 			}

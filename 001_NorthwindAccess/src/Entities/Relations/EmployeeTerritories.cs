@@ -5,10 +5,10 @@ using Northwind.Business.Relations;
 namespace Northwind.Entities.Relations
 {
     [System.SerializableAttribute()]
-    [Northwind.Entities.DataItemAttributeObjectTypeAttribute(Northwind.Entities.DataItemAttributeObjectType.ObjectTypeEnum.Table)]
-    [Northwind.Entities.DataItemAttributeObjectNameAttribute("EmployeeTerritories", "EmployeeTerritories")]
-    [Northwind.Entities.DataItemAttributeSchemaNameAttribute("")]
-    public class EmployeeTerritories : Northwind.Entities.Relations.IRelationsDataITem
+    [DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+    [DataItemAttributeObjectName("EmployeeTerritories", "EmployeeTerritories")]
+    [DataItemAttributeSchemaName("")]
+    public class EmployeeTerritories : IRelationsDataITem
     {
         #region Class-level Declarations
 
@@ -35,12 +35,12 @@ namespace Northwind.Entities.Relations
 
         #region Class Property Declarations
 
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Exclude)]
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("EmployeeID", "EmployeeID")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Exclude)]
+        [DataItemAttributeFieldName("EmployeeID", "EmployeeID")]
         internal int _EmployeeID { get; set; }
 
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Fk)]
-        [Northwind.Entities.PropertyAttributeForeignKeyObjectName("Employees")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Fk)]
+        [PropertyAttributeForeignKeyObjectName("Employees")]
         public Northwind.Entities.Relations.Employees EmployeeID 
         { 
             get
@@ -57,12 +57,12 @@ namespace Northwind.Entities.Relations
             }
         }
 
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Exclude)]
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("TerritoryID", "TerritoryID")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Exclude)]
+        [DataItemAttributeFieldName("TerritoryID", "TerritoryID")]
         internal string _TerritoryID { get; set; }
 
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Fk)]
-        [Northwind.Entities.PropertyAttributeForeignKeyObjectName("Territories")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Fk)]
+        [PropertyAttributeForeignKeyObjectName("Territories")]
         public Northwind.Entities.Relations.Territories TerritoryID 
         { 
             get

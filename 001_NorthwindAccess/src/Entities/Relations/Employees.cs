@@ -5,10 +5,10 @@ using Northwind.Business.Relations;
 namespace Northwind.Entities.Relations
 {
     [System.SerializableAttribute()]
-    [Northwind.Entities.DataItemAttributeObjectTypeAttribute(Northwind.Entities.DataItemAttributeObjectType.ObjectTypeEnum.Table)]
-    [Northwind.Entities.DataItemAttributeObjectNameAttribute("Employees", "Employees")]
-    [Northwind.Entities.DataItemAttributeSchemaNameAttribute("")]
-    public class Employees : Northwind.Entities.Relations.IRelationsDataITem
+    [DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+    [DataItemAttributeObjectName("Employees", "Employees")]
+    [DataItemAttributeSchemaName("")]
+    public class Employees : IRelationsDataITem
     {
 
         #region Class Methods
@@ -45,79 +45,79 @@ namespace Northwind.Entities.Relations
 
         #region Class Property Declarations
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("EmployeeID", "EmployeeID")]
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Pk)]
+        [DataItemAttributeFieldName("EmployeeID", "EmployeeID")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
         public int EmployeeID { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("LastName", "LastName")]
+        [DataItemAttributeFieldName("LastName", "LastName")]
         public string LastName { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("FirstName", "FirstName")]
+        [DataItemAttributeFieldName("FirstName", "FirstName")]
         public string FirstName { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Title", "Title")]
+        [DataItemAttributeFieldName("Title", "Title")]
         public string Title { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("TitleOfCourtesy", "TitleOfCourtesy")]
+        [DataItemAttributeFieldName("TitleOfCourtesy", "TitleOfCourtesy")]
         public string TitleOfCourtesy { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("BirthDate", "BirthDate")]
+        [DataItemAttributeFieldName("BirthDate", "BirthDate")]
         public System.DateTime BirthDate { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("HireDate", "HireDate")]
+        [DataItemAttributeFieldName("HireDate", "HireDate")]
         public System.DateTime HireDate { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Address", "Address")]
+        [DataItemAttributeFieldName("Address", "Address")]
         public string Address { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("City", "City")]
+        [DataItemAttributeFieldName("City", "City")]
         public string City { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Region", "Region")]
+        [DataItemAttributeFieldName("Region", "Region")]
         public string Region { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("PostalCode", "PostalCode")]
+        [DataItemAttributeFieldName("PostalCode", "PostalCode")]
         public string PostalCode { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Country", "Country")]
+        [DataItemAttributeFieldName("Country", "Country")]
         public string Country { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("HomePhone", "HomePhone")]
+        [DataItemAttributeFieldName("HomePhone", "HomePhone")]
         public string HomePhone { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Extension", "Extension")]
+        [DataItemAttributeFieldName("Extension", "Extension")]
         public string Extension { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Photo", "Photo")]
+        [DataItemAttributeFieldName("Photo", "Photo")]
         public byte[] Photo { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Notes", "Notes")]
+        [DataItemAttributeFieldName("Notes", "Notes")]
         public string Notes { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ReportsTo", "ReportsTo")]
+        [DataItemAttributeFieldName("ReportsTo", "ReportsTo")]
         public int ReportsTo { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("PhotoPath", "PhotoPath")]
+        [DataItemAttributeFieldName("PhotoPath", "PhotoPath")]
         public string PhotoPath { get; set; }
 
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Exclude)]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Exclude)]
         public List<Northwind.Entities.Relations.EmployeeTerritories> ListOf_EmployeeTerritories_EmployeeID
         {
             get
             {
                 Northwind.Business.Relations.EmployeeTerritories objEmployeeTerritories = new Northwind.Business.Relations.EmployeeTerritories();
-                objEmployeeTerritories.WhereParameter.Add(Northwind.Business.Relations.EmployeeTerritories.ColumnEnum.EmployeeID, Northwind.Entities.sqlEnum.OperandEnum.Equal, this.EmployeeID);
+                objEmployeeTerritories.WhereParameter.Add(Northwind.Business.Relations.EmployeeTerritories.ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, this.EmployeeID);
                 return objEmployeeTerritories.Items();
             }
         }
 
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Exclude)]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Exclude)]
         public List<Northwind.Entities.Relations.Orders> ListOf_Orders_EmployeeID
         {
             get
             {
                 Northwind.Business.Relations.Orders objOrders = new Northwind.Business.Relations.Orders();
-                objOrders.WhereParameter.Add(Northwind.Business.Relations.Orders.ColumnEnum.EmployeeID, Northwind.Entities.sqlEnum.OperandEnum.Equal, this.EmployeeID);
+                objOrders.WhereParameter.Add(Northwind.Business.Relations.Orders.ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, this.EmployeeID);
                 return objOrders.Items();
             }
         }

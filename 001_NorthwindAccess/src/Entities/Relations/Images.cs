@@ -3,10 +3,10 @@ using System;
 namespace Northwind.Entities.Relations
 {
     [System.SerializableAttribute()]
-    [Northwind.Entities.DataItemAttributeSchemaNameAttribute("")]
-    [Northwind.Entities.DataItemAttributeObjectNameAttribute("Images", "Images")]
-    [Northwind.Entities.DataItemAttributeObjectTypeAttribute(Northwind.Entities.DataItemAttributeObjectType.ObjectTypeEnum.Table)]
-    public class Images : Northwind.Entities.Relations.IRelationsDataITem
+    [DataItemAttributeSchemaName("")]
+    [DataItemAttributeObjectName("Images", "Images")]
+    [DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+    public class Images : IRelationsDataITem
     {
 
         #region Class Methods
@@ -31,23 +31,23 @@ namespace Northwind.Entities.Relations
 
         #region Class Property Declarations
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ID", "ID")]
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Pk)]
+        [DataItemAttributeFieldName("ID", "ID")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
         public int ID { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShortDescription", "ShortDescription")]
+        [DataItemAttributeFieldName("ShortDescription", "ShortDescription")]
         public string ShortDescription { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("LongDescription", "LongDescription")]
+        [DataItemAttributeFieldName("LongDescription", "LongDescription")]
         public string LongDescription { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShortImage", "ShortImage")]
+        [DataItemAttributeFieldName("ShortImage", "ShortImage")]
         public string ShortImage { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("LongImage", "LongImage")]
+        [DataItemAttributeFieldName("LongImage", "LongImage")]
         public string LongImage { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Priority", "Priority")]
+        [DataItemAttributeFieldName("Priority", "Priority")]
         public int Priority { get; set; }
 
         #endregion

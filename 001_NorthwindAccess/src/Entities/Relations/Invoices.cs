@@ -3,10 +3,10 @@ using System;
 namespace Northwind.Entities.Relations
 {
     [System.SerializableAttribute()]
-    [Northwind.Entities.DataItemAttributeObjectTypeAttribute(Northwind.Entities.DataItemAttributeObjectType.ObjectTypeEnum.Table)]
-    [Northwind.Entities.DataItemAttributeSchemaNameAttribute("")]
-    [Northwind.Entities.DataItemAttributeObjectNameAttribute("Invoices", "Invoices")]
-    public class Invoices : Northwind.Entities.Relations.IRelationsDataITem
+    [DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+    [DataItemAttributeSchemaName("")]
+    [DataItemAttributeObjectName("Invoices", "Invoices")]
+    public class Invoices : IRelationsDataITem
     {
 
         #region Class Methods
@@ -51,84 +51,84 @@ namespace Northwind.Entities.Relations
 
         #region Class Property Declarations
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShipName", "ShipName")]
+        [DataItemAttributeFieldName("ShipName", "ShipName")]
         public string ShipName { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShipAddress", "ShipAddress")]
+        [DataItemAttributeFieldName("ShipAddress", "ShipAddress")]
         public string ShipAddress { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShipCity", "ShipCity")]
+        [DataItemAttributeFieldName("ShipCity", "ShipCity")]
         public string ShipCity { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShipRegion", "ShipRegion")]
+        [DataItemAttributeFieldName("ShipRegion", "ShipRegion")]
         public string ShipRegion { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShipPostalCode", "ShipPostalCode")]
+        [DataItemAttributeFieldName("ShipPostalCode", "ShipPostalCode")]
         public string ShipPostalCode { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShipCountry", "ShipCountry")]
+        [DataItemAttributeFieldName("ShipCountry", "ShipCountry")]
         public string ShipCountry { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("CustomerID", "CustomerID")]
+        [DataItemAttributeFieldName("CustomerID", "CustomerID")]
         public string CustomerID { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("CustomerName", "CustomerName")]
+        [DataItemAttributeFieldName("CustomerName", "CustomerName")]
         public string CustomerName { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Address", "Address")]
+        [DataItemAttributeFieldName("Address", "Address")]
         public string Address { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("City", "City")]
+        [DataItemAttributeFieldName("City", "City")]
         public string City { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Region", "Region")]
+        [DataItemAttributeFieldName("Region", "Region")]
         public string Region { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("PostalCode", "PostalCode")]
+        [DataItemAttributeFieldName("PostalCode", "PostalCode")]
         public string PostalCode { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Country", "Country")]
+        [DataItemAttributeFieldName("Country", "Country")]
         public string Country { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Salesperson", "Salesperson")]
+        [DataItemAttributeFieldName("Salesperson", "Salesperson")]
         public string Salesperson { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("OrderID", "OrderID")]
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Pk)]
+        [DataItemAttributeFieldName("OrderID", "OrderID")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
         public int OrderID { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("OrderDate", "OrderDate")]
+        [DataItemAttributeFieldName("OrderDate", "OrderDate")]
         public System.DateTime OrderDate { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("RequiredDate", "RequiredDate")]
+        [DataItemAttributeFieldName("RequiredDate", "RequiredDate")]
         public System.DateTime RequiredDate { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShippedDate", "ShippedDate")]
+        [DataItemAttributeFieldName("ShippedDate", "ShippedDate")]
         public System.DateTime ShippedDate { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ShipperName", "ShipperName")]
+        [DataItemAttributeFieldName("ShipperName", "ShipperName")]
         public string ShipperName { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ProductID", "ProductID")]
-        [Northwind.Entities.Property(Northwind.Entities.PropertyAttribute.PropertyAttributeEnum.Pk)]
+        [DataItemAttributeFieldName("ProductID", "ProductID")]
+        [Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
         public int ProductID { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ProductName", "ProductName")]
+        [DataItemAttributeFieldName("ProductName", "ProductName")]
         public string ProductName { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("UnitPrice", "UnitPrice")]
+        [DataItemAttributeFieldName("UnitPrice", "UnitPrice")]
         public decimal UnitPrice { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Quantity", "Quantity")]
+        [DataItemAttributeFieldName("Quantity", "Quantity")]
         public short Quantity { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Discount", "Discount")]
+        [DataItemAttributeFieldName("Discount", "Discount")]
         public float Discount { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("ExtendedPrice", "ExtendedPrice")]
+        [DataItemAttributeFieldName("ExtendedPrice", "ExtendedPrice")]
         public decimal ExtendedPrice { get; set; }
 
-        [Northwind.Entities.DataItemAttributeFieldNameAttribute("Freight", "Freight")]
+        [DataItemAttributeFieldName("Freight", "Freight")]
         public decimal Freight { get; set; }
 
         #endregion

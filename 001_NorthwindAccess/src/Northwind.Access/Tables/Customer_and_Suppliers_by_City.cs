@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.OleDb;
 using Northwind.Entities.Tables;
-using sqlEnum = Northwind.Entities.SQLsentenceHelper;
 namespace Northwind.Business.Tables
 {
 	

@@ -105,8 +105,8 @@ namespace Northwind.Business.Tables
         private CustomAggregateParameter _aggregate;
         public CustomAggregateParameter Aggregate { get { return _aggregate; } set { _aggregate = value; } }
 
-        #region List<Northwind.Entities.Tables.Images>
-        protected System.Collections.Generic.List<Northwind.Entities.Tables.Images> _entities = new System.Collections.Generic.List<Northwind.Entities.Tables.Images>();
+        #region List<Northwind.Entities.Relations.Images>
+        protected System.Collections.Generic.List<Northwind.Entities.Relations.Images> _entities = new System.Collections.Generic.List<Northwind.Entities.Relations.Images>();
         #endregion
 
         #region List<IDataItem> CacheItems
@@ -114,7 +114,7 @@ namespace Northwind.Business.Tables
 
         public Images()
         {
-            _dataItem = new Northwind.Entities.Tables.Images();
+            _dataItem = new Northwind.Entities.Relations.Images();
             
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
@@ -125,7 +125,7 @@ namespace Northwind.Business.Tables
             : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Northwind.Entities.Tables.Images();
+            _dataItem = new Northwind.Entities.Relations.Images();
             
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
@@ -136,7 +136,7 @@ namespace Northwind.Business.Tables
         /// Do not use this method!!! Only CACHE project using
         /// </summary>
         /// <param name="item">Any entity</param>
-        public void AddToCache(Northwind.Entities.Tables.Images item)
+        public void AddToCache(Northwind.Entities.Relations.Images item)
         {
             _cacheItemList.Add(item);
         }
@@ -155,14 +155,14 @@ namespace Northwind.Business.Tables
         }
         #endregion
 
-        public Northwind.Entities.Tables.Images Add(
+        public Northwind.Entities.Relations.Images Add(
             System.String ShortDescription,
             System.String LongDescription,
             System.String ShortImage,
             System.String LongImage,
             System.Int32 Priority)
         {
-            return (Northwind.Entities.Tables.Images)base.Add(new Northwind.Entities.Tables.Images(
+            return (Northwind.Entities.Relations.Images)base.Add(new Northwind.Entities.Relations.Images(
                 ShortDescription,
                 LongDescription,
                 ShortImage,
@@ -171,17 +171,17 @@ namespace Northwind.Business.Tables
                 ));
         }
 
-        public System.Collections.Generic.List<Northwind.Entities.Tables.Images> Items()
+        public System.Collections.Generic.List<Northwind.Entities.Relations.Images> Items()
         {
             DataHandler Items = new DataHandler(_dataItem);
             Items.WhereParameter = Where.whereParameter;
             Items.OrderByParameter = OrderBy.orderByParameter;
             Items.GroupByParameter = GroupBy.groupByParameter;
-            _entities = Items.Items().Cast<Northwind.Entities.Tables.Images>().ToList();
+            _entities = Items.Items().Cast<Northwind.Entities.Relations.Images>().ToList();
             return _entities;
         }
 
-        public System.Collections.Generic.List<Northwind.Entities.Tables.Images> Items(System.Int32 ID)
+        public System.Collections.Generic.List<Northwind.Entities.Relations.Images> Items(System.Int32 ID)
         {
             Where.whereParameter.Clear();
             if (Where.whereParameter.Count == 0)
@@ -195,7 +195,7 @@ namespace Northwind.Business.Tables
             return Items();
         }
 
-        public System.Collections.Generic.List<Northwind.Entities.Tables.Images> Items(
+        public System.Collections.Generic.List<Northwind.Entities.Relations.Images> Items(
             System.Int32? ID,
             System.String ShortDescription,
             System.String LongDescription,
@@ -272,17 +272,17 @@ namespace Northwind.Business.Tables
             }
             return Items();
         }
-        public Northwind.Entities.Tables.Images Add(Northwind.Entities.Tables.Images item)
+        public Northwind.Entities.Relations.Images Add(Northwind.Entities.Relations.Images item)
         {
-            return (Northwind.Entities.Tables.Images)base.Add(item);
+            return (Northwind.Entities.Relations.Images)base.Add(item);
         }
 
-        public Int64 Update(Northwind.Entities.Tables.Images item)
+        public Int64 Update(Northwind.Entities.Relations.Images item)
         {
             return base.Update(item);
         }
 
-        public Int64 Delete(Northwind.Entities.Tables.Images item)
+        public Int64 Delete(Northwind.Entities.Relations.Images item)
         {
             return base.DeleteItem(item);
         }
@@ -292,7 +292,7 @@ namespace Northwind.Business.Tables
             return base.Delete();
         }
 
-        public System.Collections.Generic.List<Northwind.Entities.Tables.Images> Result
+        public System.Collections.Generic.List<Northwind.Entities.Relations.Images> Result
         {
             get
             {

@@ -11,7 +11,7 @@ namespace Northwind.Business.Tables
 
         public Summary_of_Sales_by_Year()
         {
-            _dataItem = new Northwind.Entities.Tables.Summary_of_Sales_by_Year();
+            _dataItem = new Northwind.Entities.Relations.Summary_of_Sales_by_Year();
             //Prepare Where
             Where = new CustomWhereParameter();
             //Prepare OrderBy
@@ -23,7 +23,7 @@ namespace Northwind.Business.Tables
         public Summary_of_Sales_by_Year(IDataHandler dataHandler) : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Northwind.Entities.Tables.Summary_of_Sales_by_Year();
+            _dataItem = new Northwind.Entities.Relations.Summary_of_Sales_by_Year();
             //Prepare Where
             Where = new CustomWhereParameter();
             //Prepare OrderBy
@@ -103,7 +103,7 @@ namespace Northwind.Business.Tables
 
         #region Properties
 
-        public List<Northwind.Entities.Tables.Summary_of_Sales_by_Year> Result
+        public List<Northwind.Entities.Relations.Summary_of_Sales_by_Year> Result
         {
             get
             {
@@ -119,7 +119,7 @@ namespace Northwind.Business.Tables
 
         #region Cache
 
-        protected List<Northwind.Entities.Tables.Summary_of_Sales_by_Year> _entities = new List<Northwind.Entities.Tables.Summary_of_Sales_by_Year>();
+        protected List<Northwind.Entities.Relations.Summary_of_Sales_by_Year> _entities = new List<Northwind.Entities.Relations.Summary_of_Sales_by_Year>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
         #endregion
@@ -132,7 +132,7 @@ namespace Northwind.Business.Tables
         /// Adds the item to the current collection without persisting it into database.
         /// If you want to persist this item to database, call UpdateCache method.
         /// </summary>
-        public void AddToCache(Northwind.Entities.Tables.Summary_of_Sales_by_Year item)
+        public void AddToCache(Northwind.Entities.Relations.Summary_of_Sales_by_Year item)
         {
             _cacheItemList.Add(item as IDataItem);
         }
@@ -154,9 +154,9 @@ namespace Northwind.Business.Tables
         /// Adds new item to database.
         /// </summary>
         /// <returns>Returns added item.</returns>
-        public Northwind.Entities.Tables.Summary_of_Sales_by_Year Add(System.DateTime ShippedDate, int OrderID, decimal Subtotal)
+        public Northwind.Entities.Relations.Summary_of_Sales_by_Year Add(System.DateTime ShippedDate, int OrderID, decimal Subtotal)
         {
-            Northwind.Entities.Tables.Summary_of_Sales_by_Year item = new Northwind.Entities.Tables.Summary_of_Sales_by_Year(ShippedDate, OrderID, Subtotal);
+            Northwind.Entities.Relations.Summary_of_Sales_by_Year item = new Northwind.Entities.Relations.Summary_of_Sales_by_Year(ShippedDate, OrderID, Subtotal);
             return this.Add(item);
         }
 
@@ -164,13 +164,13 @@ namespace Northwind.Business.Tables
         /// Returns all items.
         /// </summary>
         /// <returns>Returns List of Summary_of_Sales_by_Year</returns>
-        public List<Northwind.Entities.Tables.Summary_of_Sales_by_Year> Items()
+        public List<Northwind.Entities.Relations.Summary_of_Sales_by_Year> Items()
         {
             DataHandler dh = new DataHandler(_dataItem);
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
-            _entities = dh.Items().Cast<Northwind.Entities.Tables.Summary_of_Sales_by_Year>().ToList();
+            _entities = dh.Items().Cast<Northwind.Entities.Relations.Summary_of_Sales_by_Year>().ToList();
             return _entities;
         }
 
@@ -178,7 +178,7 @@ namespace Northwind.Business.Tables
         /// Returns item collection by given parameter(s)
         /// </summary>
         /// <returns>Returns List of Summary_of_Sales_by_Year</returns>
-        public List<Northwind.Entities.Tables.Summary_of_Sales_by_Year> Items(DateTime? ShippedDate, int? OrderID, decimal? Subtotal)
+        public List<Northwind.Entities.Relations.Summary_of_Sales_by_Year> Items(DateTime? ShippedDate, int? OrderID, decimal? Subtotal)
         {
             Where.whereParameter.Clear();
             if (ShippedDate != null)
@@ -222,9 +222,9 @@ namespace Northwind.Business.Tables
         /// </summary>
         /// <param name="item">Summary_of_Sales_by_Year item</param>
         /// <returns>Returns added item.</returns>
-        public new Northwind.Entities.Tables.Summary_of_Sales_by_Year Add(Northwind.Entities.Tables.Summary_of_Sales_by_Year item)
+        public new Northwind.Entities.Relations.Summary_of_Sales_by_Year Add(Northwind.Entities.Relations.Summary_of_Sales_by_Year item)
         {
-            return (Northwind.Entities.Tables.Summary_of_Sales_by_Year)(object)base.Add(item);
+            return (Northwind.Entities.Relations.Summary_of_Sales_by_Year)(object)base.Add(item);
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         /// <param name="item">Summary_of_Sales_by_Year item</param>
         /// <returns>Returns count of affected records.</returns>
-        public long Update(Northwind.Entities.Tables.Summary_of_Sales_by_Year item)
+        public long Update(Northwind.Entities.Relations.Summary_of_Sales_by_Year item)
         {
             return base.Update(item);
         }
@@ -242,7 +242,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         /// <param name="item">Summary_of_Sales_by_Year item</param>
         /// <returns>Returns count of affected records.</returns>
-        public long Delete(Northwind.Entities.Tables.Summary_of_Sales_by_Year item)
+        public long Delete(Northwind.Entities.Relations.Summary_of_Sales_by_Year item)
         {
             return DeleteItem(item);
         }

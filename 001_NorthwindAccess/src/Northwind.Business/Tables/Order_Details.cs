@@ -9,7 +9,7 @@ namespace Northwind.Business.Tables
 {
 	public partial class Order_Details : DataHandler
 	{
-		protected List<Northwind.Entities.Tables.Order_Details> _entities = new List<Northwind.Entities.Tables.Order_Details>();
+		protected List<Northwind.Entities.Relations.Order_Details> _entities = new List<Northwind.Entities.Relations.Order_Details>();
 		protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
 		public enum ColumnEnum
@@ -23,7 +23,7 @@ namespace Northwind.Business.Tables
 
 		public Order_Details() 
 		{
-			_dataItem = new Northwind.Entities.Tables.Order_Details();
+			_dataItem = new Northwind.Entities.Relations.Order_Details();
 
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -34,7 +34,7 @@ namespace Northwind.Business.Tables
 			: base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Tables.Order_Details();
+			_dataItem = new Northwind.Entities.Relations.Order_Details();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -42,7 +42,7 @@ namespace Northwind.Business.Tables
 		}
 
 		//Local cache of items, that can be added later with UpdateCache
-		public void AddToCache(Northwind.Entities.Tables.Order_Details item)
+		public void AddToCache(Northwind.Entities.Relations.Order_Details item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -59,26 +59,26 @@ namespace Northwind.Business.Tables
 			EndTransaction(true);
 		}
 
-		public Northwind.Entities.Tables.Order_Details Add(int OrderID, int ProductID, decimal UnitPrice, short Quantity, float Discount)
+		public Northwind.Entities.Relations.Order_Details Add(int OrderID, int ProductID, decimal UnitPrice, short Quantity, float Discount)
         {
-           return (Northwind.Entities.Tables.Order_Details) base.Add(new Northwind.Entities.Tables.Order_Details(OrderID, ProductID, UnitPrice, Quantity, Discount));
+           return (Northwind.Entities.Relations.Order_Details) base.Add(new Northwind.Entities.Relations.Order_Details(OrderID, ProductID, UnitPrice, Quantity, Discount));
         }
 
         /// <summary>
         /// Returns List of Order_Details
         /// </summary>
-        public List<Northwind.Entities.Tables.Order_Details> Items()
+        public List<Northwind.Entities.Relations.Order_Details> Items()
         {
             DataHandler dh = new DataHandler(_dataItem);
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
 
-            _entities = dh.Items().Cast<Northwind.Entities.Tables.Order_Details>().ToList();
+            _entities = dh.Items().Cast<Northwind.Entities.Relations.Order_Details>().ToList();
             return _entities;
         }
 
-		public List<Northwind.Entities.Tables.Order_Details> Items(int OrderID, int ProductID)
+		public List<Northwind.Entities.Relations.Order_Details> Items(int OrderID, int ProductID)
         {
             Where.whereParameter.Clear();
             if (Where.whereParameter.Count == 0) 
@@ -93,7 +93,7 @@ namespace Northwind.Business.Tables
             return Items();
 		}
 
-		public List<Northwind.Entities.Tables.Order_Details> Items(int? OrderID, int? ProductID, decimal? UnitPrice, short? Quantity, float? Discount)
+		public List<Northwind.Entities.Relations.Order_Details> Items(int? OrderID, int? ProductID, decimal? UnitPrice, short? Quantity, float? Discount)
         {
             Where.whereParameter.Clear();
             if (OrderID != null) 
@@ -136,19 +136,19 @@ namespace Northwind.Business.Tables
 		}
 
 		//Add a new item to Database, using item values
-		public Northwind.Entities.Tables.Order_Details Add(Northwind.Entities.Tables.Order_Details item)
+		public Northwind.Entities.Relations.Order_Details Add(Northwind.Entities.Relations.Order_Details item)
         {
-            return (Northwind.Entities.Tables.Order_Details) base.Add(item);
+            return (Northwind.Entities.Relations.Order_Details) base.Add(item);
         }
 
 		//Update Database row with given item values
-		public long Update(Northwind.Entities.Tables.Order_Details item)
+		public long Update(Northwind.Entities.Relations.Order_Details item)
 		{
 			return base.Update(item);
 		}
 
 		//Delete the given item from database
-		public long Delete(Northwind.Entities.Tables.Order_Details item)
+		public long Delete(Northwind.Entities.Relations.Order_Details item)
 		{
 			return base.DeleteItem(item);
 		}
@@ -158,7 +158,7 @@ namespace Northwind.Business.Tables
 			return base.Delete();
 		}
 
-		public List<Northwind.Entities.Tables.Order_Details> Result
+		public List<Northwind.Entities.Relations.Order_Details> Result
 		{
 			get
 			{

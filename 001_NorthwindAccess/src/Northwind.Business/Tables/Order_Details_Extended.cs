@@ -9,7 +9,7 @@ namespace Northwind.Business.Tables
 {
 	public partial class Order_Details_Extended : DataHandler
 	{
-		protected List<Northwind.Entities.Tables.Order_Details_Extended> _entities = new List<Northwind.Entities.Tables.Order_Details_Extended>();
+		protected List<Northwind.Entities.Relations.Order_Details_Extended> _entities = new List<Northwind.Entities.Relations.Order_Details_Extended>();
 		protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
 		public enum ColumnEnum
@@ -25,7 +25,7 @@ namespace Northwind.Business.Tables
 
 		public Order_Details_Extended() 
 		{
-			_dataItem = new Northwind.Entities.Tables.Order_Details_Extended();
+			_dataItem = new Northwind.Entities.Relations.Order_Details_Extended();
 
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -36,7 +36,7 @@ namespace Northwind.Business.Tables
 			: base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Tables.Order_Details_Extended();
+			_dataItem = new Northwind.Entities.Relations.Order_Details_Extended();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -44,7 +44,7 @@ namespace Northwind.Business.Tables
 		}
 
 		//Local cache of items, that can be added later with UpdateCache
-		public void AddToCache(Northwind.Entities.Tables.Order_Details_Extended item)
+		public void AddToCache(Northwind.Entities.Relations.Order_Details_Extended item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -61,26 +61,26 @@ namespace Northwind.Business.Tables
 			EndTransaction(true);
 		}
 
-		public Northwind.Entities.Tables.Order_Details_Extended Add(int OrderID, int ProductID, string ProductName, decimal UnitPrice, short Quantity, float Discount, decimal ExtendedPrice)
+		public Northwind.Entities.Relations.Order_Details_Extended Add(int OrderID, int ProductID, string ProductName, decimal UnitPrice, short Quantity, float Discount, decimal ExtendedPrice)
         {
-           return (Northwind.Entities.Tables.Order_Details_Extended) base.Add(new Northwind.Entities.Tables.Order_Details_Extended(OrderID, ProductID, ProductName, UnitPrice, Quantity, Discount, ExtendedPrice));
+           return (Northwind.Entities.Relations.Order_Details_Extended) base.Add(new Northwind.Entities.Relations.Order_Details_Extended(OrderID, ProductID, ProductName, UnitPrice, Quantity, Discount, ExtendedPrice));
         }
 
         /// <summary>
         /// Returns List of Order_Details_Extended
         /// </summary>
-        public List<Northwind.Entities.Tables.Order_Details_Extended> Items()
+        public List<Northwind.Entities.Relations.Order_Details_Extended> Items()
         {
             DataHandler dh = new DataHandler(_dataItem);
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
 
-            _entities = dh.Items().Cast<Northwind.Entities.Tables.Order_Details_Extended>().ToList();
+            _entities = dh.Items().Cast<Northwind.Entities.Relations.Order_Details_Extended>().ToList();
             return _entities;
         }
 
-		public List<Northwind.Entities.Tables.Order_Details_Extended> Items(int? OrderID, int? ProductID, string ProductName, decimal? UnitPrice, short? Quantity, float? Discount, decimal? ExtendedPrice)
+		public List<Northwind.Entities.Relations.Order_Details_Extended> Items(int? OrderID, int? ProductID, string ProductName, decimal? UnitPrice, short? Quantity, float? Discount, decimal? ExtendedPrice)
         {
             Where.whereParameter.Clear();
             if (OrderID != null) 
@@ -137,19 +137,19 @@ namespace Northwind.Business.Tables
 		}
 
 		//Add a new item to Database, using item values
-		public Northwind.Entities.Tables.Order_Details_Extended Add(Northwind.Entities.Tables.Order_Details_Extended item)
+		public Northwind.Entities.Relations.Order_Details_Extended Add(Northwind.Entities.Relations.Order_Details_Extended item)
         {
-            return (Northwind.Entities.Tables.Order_Details_Extended) base.Add(item);
+            return (Northwind.Entities.Relations.Order_Details_Extended) base.Add(item);
         }
 
 		//Update Database row with given item values
-		public long Update(Northwind.Entities.Tables.Order_Details_Extended item)
+		public long Update(Northwind.Entities.Relations.Order_Details_Extended item)
 		{
 			return base.Update(item);
 		}
 
 		//Delete the given item from database
-		public long Delete(Northwind.Entities.Tables.Order_Details_Extended item)
+		public long Delete(Northwind.Entities.Relations.Order_Details_Extended item)
 		{
 			return base.DeleteItem(item);
 		}
@@ -159,7 +159,7 @@ namespace Northwind.Business.Tables
 			return base.Delete();
 		}
 
-		public List<Northwind.Entities.Tables.Order_Details_Extended> Result
+		public List<Northwind.Entities.Relations.Order_Details_Extended> Result
 		{
 			get
 			{

@@ -9,7 +9,7 @@ namespace Northwind.Business.Tables
 {
 	public partial class Order_Subtotals : DataHandler
 	{
-		protected List<Northwind.Entities.Tables.Order_Subtotals> _entities = new List<Northwind.Entities.Tables.Order_Subtotals>();
+		protected List<Northwind.Entities.Relations.Order_Subtotals> _entities = new List<Northwind.Entities.Relations.Order_Subtotals>();
 		protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
 		public enum ColumnEnum
@@ -20,7 +20,7 @@ namespace Northwind.Business.Tables
 
 		public Order_Subtotals() 
 		{
-			_dataItem = new Northwind.Entities.Tables.Order_Subtotals();
+			_dataItem = new Northwind.Entities.Relations.Order_Subtotals();
 
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -31,7 +31,7 @@ namespace Northwind.Business.Tables
 			: base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Tables.Order_Subtotals();
+			_dataItem = new Northwind.Entities.Relations.Order_Subtotals();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -39,7 +39,7 @@ namespace Northwind.Business.Tables
 		}
 
 		//Local cache of items, that can be added later with UpdateCache
-		public void AddToCache(Northwind.Entities.Tables.Order_Subtotals item)
+		public void AddToCache(Northwind.Entities.Relations.Order_Subtotals item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -56,26 +56,26 @@ namespace Northwind.Business.Tables
 			EndTransaction(true);
 		}
 
-		public Northwind.Entities.Tables.Order_Subtotals Add(int OrderID, decimal Subtotal)
+		public Northwind.Entities.Relations.Order_Subtotals Add(int OrderID, decimal Subtotal)
         {
-           return (Northwind.Entities.Tables.Order_Subtotals) base.Add(new Northwind.Entities.Tables.Order_Subtotals(OrderID, Subtotal));
+           return (Northwind.Entities.Relations.Order_Subtotals) base.Add(new Northwind.Entities.Relations.Order_Subtotals(OrderID, Subtotal));
         }
 
         /// <summary>
         /// Returns List of Order_Subtotals
         /// </summary>
-        public List<Northwind.Entities.Tables.Order_Subtotals> Items()
+        public List<Northwind.Entities.Relations.Order_Subtotals> Items()
         {
             DataHandler dh = new DataHandler(_dataItem);
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
 
-            _entities = dh.Items().Cast<Northwind.Entities.Tables.Order_Subtotals>().ToList();
+            _entities = dh.Items().Cast<Northwind.Entities.Relations.Order_Subtotals>().ToList();
             return _entities;
         }
 
-		public List<Northwind.Entities.Tables.Order_Subtotals> Items(int? OrderID, decimal? Subtotal)
+		public List<Northwind.Entities.Relations.Order_Subtotals> Items(int? OrderID, decimal? Subtotal)
         {
             Where.whereParameter.Clear();
             if (OrderID != null) 
@@ -97,19 +97,19 @@ namespace Northwind.Business.Tables
 		}
 
 		//Add a new item to Database, using item values
-		public Northwind.Entities.Tables.Order_Subtotals Add(Northwind.Entities.Tables.Order_Subtotals item)
+		public Northwind.Entities.Relations.Order_Subtotals Add(Northwind.Entities.Relations.Order_Subtotals item)
         {
-            return (Northwind.Entities.Tables.Order_Subtotals) base.Add(item);
+            return (Northwind.Entities.Relations.Order_Subtotals) base.Add(item);
         }
 
 		//Update Database row with given item values
-		public long Update(Northwind.Entities.Tables.Order_Subtotals item)
+		public long Update(Northwind.Entities.Relations.Order_Subtotals item)
 		{
 			return base.Update(item);
 		}
 
 		//Delete the given item from database
-		public long Delete(Northwind.Entities.Tables.Order_Subtotals item)
+		public long Delete(Northwind.Entities.Relations.Order_Subtotals item)
 		{
 			return base.DeleteItem(item);
 		}
@@ -119,7 +119,7 @@ namespace Northwind.Business.Tables
 			return base.Delete();
 		}
 
-		public List<Northwind.Entities.Tables.Order_Subtotals> Result
+		public List<Northwind.Entities.Relations.Order_Subtotals> Result
 		{
 			get
 			{

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 
 using Northwind.Business;
-using Northwind.Data;
 using Northwind.Entities;
 
 #endregion

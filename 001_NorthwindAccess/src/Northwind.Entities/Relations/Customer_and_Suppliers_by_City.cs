@@ -3,7 +3,6 @@
 using System;
 
 using Northwind.Business;
-using Northwind.Data;
 using Northwind.Entities;
 
 #endregion

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Northwind.Entities.Relations;
-using CalnoMex;
 
 #endregion
 namespace Northwind.Business.Relations

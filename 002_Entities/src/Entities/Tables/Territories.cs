@@ -1,19 +1,7 @@
 using System;
-using System.DirectoryServices;
-using System.Web;
-using System.Web.Services;
-using System.Web.UI;
-using System.Drawing.Design;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
 
-using OneTouch.Framework;
-using OneTouch.Framework.Utilities;
-using OneTouch.Framework.ExpressionEngine;
-using OneTouch.Framework.Transactions;
-using OneTouch.Framework.Serialization;
-using OneTouch.Framework.General;
-using OneTouch.Framework.DataEngine;
 
 
 namespace Northwind.Entities.Tables {

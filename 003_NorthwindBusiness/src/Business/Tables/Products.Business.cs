@@ -1,5 +1,4 @@
 using Northwind.Entities.Tables.dbo;
-using Northwind.Data.Tables.dbo;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,13 +25,13 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Constructors
-        protected List<Entities.Tables.dbo.Products> _entities = new List<Entities.Tables.dbo.Products>();
+        protected List<Entities.Tables.Products> _entities = new List<Entities.Tables.Products>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
 
         public Products()
         {
-            _dataItem = new Entities.Tables.dbo.Products();
+            _dataItem = new Entities.Tables.Products();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -42,7 +41,7 @@ namespace Northwind.Business.Tables.dbo
             : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Entities.Tables.dbo.Products();
+            _dataItem = new Entities.Tables.Products();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -135,7 +134,7 @@ namespace Northwind.Business.Tables.dbo
             internal OrderByParameter orderByParameter = new OrderByParameter();
 
             public void Add(
-                ColumnEnum column, DataHandler.sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
+                ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
             {
                 this.orderByParameter.Add(
                     Enum.GetName(typeof(ColumnEnum), column), direction);
@@ -155,7 +154,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Cache
-        public void AddToCache(Entities.Tables.dbo.Products item)
+        public void AddToCache(Entities.Tables.Products item)
         {
             _cacheItemList.Add(item);
         }
@@ -175,7 +174,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region public Add, Update and Delete (overload)
-        public Entities.Tables.dbo.Products Add(
+        public Entities.Tables.Products Add(
             string ProductName,
             int SupplierID,
             int CategoryID,
@@ -187,21 +186,21 @@ namespace Northwind.Business.Tables.dbo
             bool Discontinued)
         {
             return base.Add(
-                new Entities.Tables.dbo.Products(
+                new Entities.Tables.Products(
                     ProductName,
                     SupplierID,
                     CategoryID,
                     QuantityPerUnit,
-                    UnitPrice,
+                    (float)UnitPrice,
                     UnitsInStock,
                     UnitsOnOrder,
                     ReorderLevel,
-                    Discontinued)) as Entities.Tables.dbo.Products;
+                    Convert.ToInt64(Discontinued))) as Entities.Tables.Products;
         }
         #endregion
 
         #region public Items (overload + IEnumerable)
-        public List<Entities.Tables.dbo.Products> Items()
+        public List<Entities.Tables.Products> Items()
         {
             var dataHandler = new DataHandler(_dataItem);
 
@@ -209,11 +208,11 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
 
-            _entities = dataHandler.Items().Cast<Entities.Tables.dbo.Products>().ToList();
+            _entities = dataHandler.Items().Cast<Entities.Tables.Products>().ToList();
             return _entities;
         }
 
-        public List<Entities.Tables.dbo.Products> Items(
+        public List<Entities.Tables.Products> Items(
             int ProductID
           )
         {
@@ -222,19 +221,19 @@ namespace Northwind.Business.Tables.dbo
             if (Where.whereParameter.Count == 0)
                 Where.Add(
                 ColumnEnum.ProductID,
-                DataHandler.sqlEnum.OperandEnum.Equal,
+                sqlEnum.OperandEnum.Equal,
                 ProductID);
             else
                 Where.Add(
-                DataHandler.sqlEnum.ConjunctionEnum.AND,
+                sqlEnum.ConjunctionEnum.AND,
                 ColumnEnum.ProductID,
-                DataHandler.sqlEnum.OperandEnum.Equal,
+                sqlEnum.OperandEnum.Equal,
                 ProductID);
 
             return Items();
         }
 
-        public List<Entities.Tables.dbo.Products> Items(
+        public List<Entities.Tables.Products> Items(
             int? ProductID,
             string ProductName,
             int? SupplierID,
@@ -254,13 +253,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.ProductID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ProductID);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.ProductID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ProductID);
             }
             if (ProductName != null)
@@ -268,13 +267,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.ProductName,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ProductName);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.ProductName,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ProductName);
             }
             if (SupplierID != null)
@@ -282,13 +281,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.SupplierID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     SupplierID);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.SupplierID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     SupplierID);
             }
             if (CategoryID != null)
@@ -296,13 +295,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.CategoryID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     CategoryID);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.CategoryID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     CategoryID);
             }
             if (QuantityPerUnit != null)
@@ -310,13 +309,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.QuantityPerUnit,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     QuantityPerUnit);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.QuantityPerUnit,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     QuantityPerUnit);
             }
             if (UnitPrice != null)
@@ -324,13 +323,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.UnitPrice,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     UnitPrice);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.UnitPrice,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     UnitPrice);
             }
             if (UnitsInStock != null)
@@ -338,13 +337,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.UnitsInStock,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     UnitsInStock);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.UnitsInStock,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     UnitsInStock);
             }
             if (UnitsOnOrder != null)
@@ -352,13 +351,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.UnitsOnOrder,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     UnitsOnOrder);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.UnitsOnOrder,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     UnitsOnOrder);
             }
             if (ReorderLevel != null)
@@ -366,13 +365,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.ReorderLevel,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ReorderLevel);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.ReorderLevel,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ReorderLevel);
             }
             if (Discontinued != null)
@@ -380,13 +379,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.Discontinued,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     Discontinued);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.Discontinued,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     Discontinued);
             }
 
@@ -394,17 +393,17 @@ namespace Northwind.Business.Tables.dbo
         }
         #endregion
         #region public Add, Update and Delete (item)
-        public new Entities.Tables.dbo.Products Add(Entities.Tables.dbo.Products item)
+        public new Entities.Tables.Products Add(Entities.Tables.Products item)
         {
-            return base.Add(item) as Entities.Tables.dbo.Products;
+            return base.Add(item) as Entities.Tables.Products;
         }
 
-        public new long Update(Entities.Tables.dbo.Products item)
+        public new long Update(Entities.Tables.Products item)
         {
             return base.Update(item);
         }
 
-        public new long Delete(Entities.Tables.dbo.Products item)
+        public new long Delete(Entities.Tables.Products item)
         {
             return base.DeleteItem(item);
         }
@@ -416,7 +415,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Results
-        public List<Entities.Tables.dbo.Products> Result { get { return _entities; } }
+        public List<Entities.Tables.Products> Result { get { return _entities; } }
         #endregion
 
     } // class Products

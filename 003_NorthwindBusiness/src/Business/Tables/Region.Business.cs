@@ -1,5 +1,4 @@
 using Northwind.Entities.Tables.dbo;
-using Northwind.Data.Tables.dbo;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,13 +25,13 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Constructors
-        protected List<Entities.Tables.dbo.Region> _entities = new List<Entities.Tables.dbo.Region>();
+        protected List<Entities.Relations.Region> _entities = new List<Entities.Relations.Region>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
 
         public Region()
         {
-            _dataItem = new Entities.Tables.dbo.Region();
+            _dataItem = new Entities.Relations.Region();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -42,7 +41,7 @@ namespace Northwind.Business.Tables.dbo
             : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Entities.Tables.dbo.Region();
+            _dataItem = new Entities.Relations.Region();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -127,7 +126,7 @@ namespace Northwind.Business.Tables.dbo
             internal OrderByParameter orderByParameter = new OrderByParameter();
 
             public void Add(
-                ColumnEnum column, DataHandler.sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
+                ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
             {
                 this.orderByParameter.Add(
                     Enum.GetName(typeof(ColumnEnum), column), direction);
@@ -147,7 +146,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Cache
-        public void AddToCache(Entities.Tables.dbo.Region item)
+        public void AddToCache(Entities.Relations.Region item)
         {
             _cacheItemList.Add(item);
         }
@@ -167,19 +166,19 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region public Add, Update and Delete (overload)
-        public Entities.Tables.dbo.Region Add(
+        public Entities.Relations.Region Add(
             int RegionID,
             string RegionDescription)
         {
             return base.Add(
-                new Entities.Tables.dbo.Region(
+                new Entities.Relations.Region(
                     RegionID,
-                    RegionDescription)) as Entities.Tables.dbo.Region;
+                    RegionDescription)) as Entities.Relations.Region;
         }
         #endregion
 
         #region public Items (overload + IEnumerable)
-        public List<Entities.Tables.dbo.Region> Items()
+        public List<Entities.Relations.Region> Items()
         {
             var dataHandler = new DataHandler(_dataItem);
 
@@ -187,11 +186,11 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
 
-            _entities = dataHandler.Items().Cast<Entities.Tables.dbo.Region>().ToList();
+            _entities = dataHandler.Items().Cast<Entities.Relations.Region>().ToList();
             return _entities;
         }
 
-        public List<Entities.Tables.dbo.Region> Items(
+        public List<Entities.Relations.Region> Items(
             int RegionID
           )
         {
@@ -200,19 +199,19 @@ namespace Northwind.Business.Tables.dbo
             if (Where.whereParameter.Count == 0)
                 Where.Add(
                 ColumnEnum.RegionID,
-                DataHandler.sqlEnum.OperandEnum.Equal,
+                sqlEnum.OperandEnum.Equal,
                 RegionID);
             else
                 Where.Add(
-                DataHandler.sqlEnum.ConjunctionEnum.AND,
+                sqlEnum.ConjunctionEnum.AND,
                 ColumnEnum.RegionID,
-                DataHandler.sqlEnum.OperandEnum.Equal,
+                sqlEnum.OperandEnum.Equal,
                 RegionID);
 
             return Items();
         }
 
-        public List<Entities.Tables.dbo.Region> Items(
+        public List<Entities.Relations.Region> Items(
             int? RegionID,
             string RegionDescription
           )
@@ -224,13 +223,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.RegionID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     RegionID);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.RegionID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     RegionID);
             }
             if (RegionDescription != null)
@@ -238,13 +237,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.RegionDescription,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     RegionDescription);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.RegionDescription,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     RegionDescription);
             }
 
@@ -252,17 +251,17 @@ namespace Northwind.Business.Tables.dbo
         }
         #endregion
         #region public Add, Update and Delete (item)
-        public new Entities.Tables.dbo.Region Add(Entities.Tables.dbo.Region item)
+        public new Entities.Relations.Region Add(Entities.Relations.Region item)
         {
-            return base.Add(item) as Entities.Tables.dbo.Region;
+            return base.Add(item) as Entities.Relations.Region;
         }
 
-        public new long Update(Entities.Tables.dbo.Region item)
+        public new long Update(Entities.Relations.Region item)
         {
             return base.Update(item);
         }
 
-        public new long Delete(Entities.Tables.dbo.Region item)
+        public new long Delete(Entities.Relations.Region item)
         {
             return base.DeleteItem(item);
         }
@@ -274,7 +273,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Results
-        public List<Entities.Tables.dbo.Region> Result { get { return _entities; } }
+        public List<Entities.Relations.Region> Result { get { return _entities; } }
         #endregion
 
     } // class Region

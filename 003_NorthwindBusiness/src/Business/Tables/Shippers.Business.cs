@@ -1,5 +1,4 @@
 using Northwind.Entities.Tables.dbo;
-using Northwind.Data.Tables.dbo;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,13 +25,13 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Constructors
-        protected List<Entities.Tables.dbo.Shippers> _entities = new List<Entities.Tables.dbo.Shippers>();
+        protected List<Entities.Tables.Shippers> _entities = new List<Entities.Tables.Shippers>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
 
         public Shippers()
         {
-            _dataItem = new Entities.Tables.dbo.Shippers();
+            _dataItem = new Entities.Tables.Shippers();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -42,7 +41,7 @@ namespace Northwind.Business.Tables.dbo
             : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Entities.Tables.dbo.Shippers();
+            _dataItem = new Entities.Tables.Shippers();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -128,7 +127,7 @@ namespace Northwind.Business.Tables.dbo
             internal OrderByParameter orderByParameter = new OrderByParameter();
 
             public void Add(
-                ColumnEnum column, DataHandler.sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
+                ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
             {
                 this.orderByParameter.Add(
                     Enum.GetName(typeof(ColumnEnum), column), direction);
@@ -148,7 +147,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Cache
-        public void AddToCache(Entities.Tables.dbo.Shippers item)
+        public void AddToCache(Entities.Tables.Shippers item)
         {
             _cacheItemList.Add(item);
         }
@@ -168,19 +167,19 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region public Add, Update and Delete (overload)
-        public Entities.Tables.dbo.Shippers Add(
+        public Entities.Tables.Shippers Add(
             string CompanyName,
             string Phone)
         {
             return base.Add(
-                new Entities.Tables.dbo.Shippers(
+                new Entities.Tables.Shippers(
                     CompanyName,
-                    Phone)) as Entities.Tables.dbo.Shippers;
+                    Phone)) as Entities.Tables.Shippers;
         }
         #endregion
 
         #region public Items (overload + IEnumerable)
-        public List<Entities.Tables.dbo.Shippers> Items()
+        public List<Entities.Tables.Shippers> Items()
         {
             var dataHandler = new DataHandler(_dataItem);
 
@@ -188,11 +187,11 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
 
-            _entities = dataHandler.Items().Cast<Entities.Tables.dbo.Shippers>().ToList();
+            _entities = dataHandler.Items().Cast<Entities.Tables.Shippers>().ToList();
             return _entities;
         }
 
-        public List<Entities.Tables.dbo.Shippers> Items(
+        public List<Entities.Tables.Shippers> Items(
             int ShipperID
           )
         {
@@ -201,19 +200,19 @@ namespace Northwind.Business.Tables.dbo
             if (Where.whereParameter.Count == 0)
                 Where.Add(
                 ColumnEnum.ShipperID,
-                DataHandler.sqlEnum.OperandEnum.Equal,
+                sqlEnum.OperandEnum.Equal,
                 ShipperID);
             else
                 Where.Add(
-                DataHandler.sqlEnum.ConjunctionEnum.AND,
+                sqlEnum.ConjunctionEnum.AND,
                 ColumnEnum.ShipperID,
-                DataHandler.sqlEnum.OperandEnum.Equal,
+                sqlEnum.OperandEnum.Equal,
                 ShipperID);
 
             return Items();
         }
 
-        public List<Entities.Tables.dbo.Shippers> Items(
+        public List<Entities.Tables.Shippers> Items(
             int? ShipperID,
             string CompanyName,
             string Phone
@@ -226,13 +225,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.ShipperID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ShipperID);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.ShipperID,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     ShipperID);
             }
             if (CompanyName != null)
@@ -240,13 +239,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.CompanyName,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     CompanyName);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.CompanyName,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     CompanyName);
             }
             if (Phone != null)
@@ -254,13 +253,13 @@ namespace Northwind.Business.Tables.dbo
                 if (Where.whereParameter.Count == 0)
                     Where.Add(
                     ColumnEnum.Phone,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     Phone);
                 else
                     Where.Add(
-                    DataHandler.sqlEnum.ConjunctionEnum.AND,
+                    sqlEnum.ConjunctionEnum.AND,
                     ColumnEnum.Phone,
-                    DataHandler.sqlEnum.OperandEnum.Equal,
+                    sqlEnum.OperandEnum.Equal,
                     Phone);
             }
 
@@ -268,17 +267,17 @@ namespace Northwind.Business.Tables.dbo
         }
         #endregion
         #region public Add, Update and Delete (item)
-        public new Entities.Tables.dbo.Shippers Add(Entities.Tables.dbo.Shippers item)
+        public new Entities.Tables.Shippers Add(Entities.Tables.Shippers item)
         {
-            return base.Add(item) as Entities.Tables.dbo.Shippers;
+            return base.Add(item) as Entities.Tables.Shippers;
         }
 
-        public new long Update(Entities.Tables.dbo.Shippers item)
+        public new long Update(Entities.Tables.Shippers item)
         {
             return base.Update(item);
         }
 
-        public new long Delete(Entities.Tables.dbo.Shippers item)
+        public new long Delete(Entities.Tables.Shippers item)
         {
             return base.DeleteItem(item);
         }
@@ -290,7 +289,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region Results
-        public List<Entities.Tables.dbo.Shippers> Result { get { return _entities; } }
+        public List<Entities.Tables.Shippers> Result { get { return _entities; } }
         #endregion
 
     } // class Shippers

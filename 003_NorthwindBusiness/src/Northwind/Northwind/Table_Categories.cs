@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data; 
 using System.Linq; 
 using System.Data.SqlClient;
-using Northwind.Data;
 
 namespace Northwind.Business.Tables.dbo
 {

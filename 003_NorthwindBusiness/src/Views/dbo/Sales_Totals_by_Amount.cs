@@ -72,7 +72,7 @@ namespace Northwind.Business
 		
 		public Sales_Totals_by_Amount()
 		{
-			_dataItem = new Entities.Views.dbo.Sales_Totals_by_Amount();
+			_dataItem = new Entities.Relations.Sales_Totals_by_Amount();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -83,7 +83,7 @@ namespace Northwind.Business
 		{
 			this._transaction = dataHandler.GetTransaction();
 
-			_dataItem = new Entities.Views.dbo.Sales_Totals_by_Amount();
+			_dataItem = new Entities.Relations.Sales_Totals_by_Amount();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -92,7 +92,7 @@ namespace Northwind.Business
 
 		protected System.Collections.Generic.List<IDataItem> _cacheItemList = new System.Collections.Generic.List<IDataItem>();
 		
-		public void AddToCache(Entities.Views.dbo.Sales_Totals_by_Amount item)
+		public void AddToCache(Entities.Relations.Sales_Totals_by_Amount item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -107,13 +107,13 @@ namespace Northwind.Business
 			EndTransaction(true);
 		}
 		
-		public new Entities.Views.dbo.Sales_Totals_by_Amount Add(decimal SaleAmount, int OrderID, string CompanyName, System.DateTime ShippedDate)
+		public new Entities.Relations.Sales_Totals_by_Amount Add(decimal SaleAmount, int OrderID, string CompanyName, System.DateTime ShippedDate)
 		{
-			return (Entities.Views.dbo.Sales_Totals_by_Amount) base.Add(
-				new Entities.Views.dbo.Sales_Totals_by_Amount(SaleAmount, OrderID, CompanyName, ShippedDate));
+			return (Entities.Relations.Sales_Totals_by_Amount) base.Add(
+				new Entities.Relations.Sales_Totals_by_Amount(SaleAmount, OrderID, CompanyName, ShippedDate));
 		}
 		
-		public System.Collections.Generic.List<Entities.Views.dbo.Sales_Totals_by_Amount> Items()
+		public System.Collections.Generic.List<Entities.Relations.Sales_Totals_by_Amount> Items()
 		{
 			DataHandler dataHandler = new DataHandler(this._dataItem);
 
@@ -121,15 +121,15 @@ namespace Northwind.Business
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
 
-			var result = new System.Collections.Generic.List<Entities.Views.dbo.Sales_Totals_by_Amount>();
+			var result = new System.Collections.Generic.List<Entities.Relations.Sales_Totals_by_Amount>();
 			result = System.Linq.Enumerable.ToList(
-				System.Linq.Enumerable.Cast<Entities.Views.dbo.Sales_Totals_by_Amount>(dataHandler.Items())
+				System.Linq.Enumerable.Cast<Entities.Relations.Sales_Totals_by_Amount>(dataHandler.Items())
 			);
 
 			return result;
 		}
 		
-		public System.Collections.Generic.List<Entities.Views.dbo.Sales_Totals_by_Amount> Items(System.Decimal? SaleAmount, System.Int32? OrderID, System.String CompanyName, System.DateTime? ShippedDate)
+		public System.Collections.Generic.List<Entities.Relations.Sales_Totals_by_Amount> Items(System.Decimal? SaleAmount, System.Int32? OrderID, System.String CompanyName, System.DateTime? ShippedDate)
 		{
 			Where.whereParameter.Clear();
 			

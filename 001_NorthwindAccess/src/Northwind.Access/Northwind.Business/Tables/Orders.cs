@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Linq;
 using Northwind.Entities.Tables;
-using Northwind.Data;
-using Northwind.Data.Attributes;
 
 
 namespace Northwind.Business.Tables
@@ -15,7 +13,7 @@ namespace Northwind.Business.Tables
         
         #region Protected Declarations
 
-        protected List<Northwind.Entities.Tables.Orders> _entities = new List<Northwind.Entities.Tables.Orders>();
+        protected List<Northwind.Entities.Tables.dbo.Orders> _entities = new List<Northwind.Entities.Tables.dbo.Orders>();
 
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
@@ -38,7 +36,7 @@ namespace Northwind.Business.Tables
         public Orders()
             : base()
         {
-            _dataItem = new Northwind.Entities.Tables.Orders();
+            _dataItem = new Northwind.Entities.Tables.dbo.Orders();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -48,7 +46,7 @@ namespace Northwind.Business.Tables
             : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Northwind.Entities.Tables.Orders();
+            _dataItem = new Northwind.Entities.Tables.dbo.Orders();
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
@@ -140,7 +138,7 @@ namespace Northwind.Business.Tables
         #endregion //Custom Parameters
 
         #region Wrapper Methods
-        public void AddToCache(Northwind.Entities.Tables.Orders item)
+        public void AddToCache(Northwind.Entities.Tables.dbo.Orders item)
         {
             this._cacheItemList.Add(item);
         }
@@ -155,18 +153,18 @@ namespace Northwind.Business.Tables
             this.EndTransaction(true);
         }
 
-        public Northwind.Entities.Tables.Orders Add(Int32 OrderID, String CustomerID, Int32 EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, Int32 ShipVia, Decimal Freight, String ShipName, String ShipAddress, String ShipCity, String ShipRegion, String ShipPostalCode, String ShipCountry)
+        public Northwind.Entities.Tables.dbo.Orders Add(Int32 OrderID, String CustomerID, Int32 EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, Int32 ShipVia, Decimal Freight, String ShipName, String ShipAddress, String ShipCity, String ShipRegion, String ShipPostalCode, String ShipCountry)
         {
-            return (Northwind.Entities.Tables.Orders)base.Add(new Northwind.Entities.Tables.Orders(OrderID, CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry));
+            return (Northwind.Entities.Tables.dbo.Orders)base.Add(new Northwind.Entities.Tables.dbo.Orders(OrderID, CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry));
         }
 
-        public List<Northwind.Entities.Tables.Orders> Items()
+        public List<Northwind.Entities.Tables.dbo.Orders> Items()
         {
-            _entities = new DataHandler(_dataItem) { WhereParameter = this.Where.whereParameter, OrderByParameter = this.OrderBy.orderByParameter, GroupByParameter = this.GroupBy.groupByParameter }.Items().Cast<Northwind.Entities.Tables.Orders>().ToList();
+            _entities = new DataHandler(_dataItem) { WhereParameter = this.Where.whereParameter, OrderByParameter = this.OrderBy.orderByParameter, GroupByParameter = this.GroupBy.groupByParameter }.Items().Cast<Northwind.Entities.Tables.dbo.Orders>().ToList();
             return _entities;
         }
 
-        public List<Northwind.Entities.Tables.Orders> Items(int OrderID)
+        public List<Northwind.Entities.Tables.dbo.Orders> Items(int OrderID)
         {
             this.Where.whereParameter.Clear();
 
@@ -178,7 +176,7 @@ namespace Northwind.Business.Tables
             return this.Items();
         }
 
-        public List<Northwind.Entities.Tables.Orders> Items(Int32? OrderID, String CustomerID, Int32? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, Int32? ShipVia, Decimal? Freight, String ShipName, String ShipAddress, String ShipCity, String ShipRegion, String ShipPostalCode, String ShipCountry)
+        public List<Northwind.Entities.Tables.dbo.Orders> Items(Int32? OrderID, String CustomerID, Int32? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, Int32? ShipVia, Decimal? Freight, String ShipName, String ShipAddress, String ShipCity, String ShipRegion, String ShipPostalCode, String ShipCountry)
         {
             this.Where.whereParameter.Clear();
 
@@ -297,17 +295,17 @@ namespace Northwind.Business.Tables
             return this.Items();
         }
 
-        public Northwind.Entities.Tables.Orders Add(Northwind.Entities.Tables.Orders item)
+        public Northwind.Entities.Tables.dbo.Orders Add(Northwind.Entities.Tables.dbo.Orders item)
         {
-            return (Northwind.Entities.Tables.Orders)base.Add(item);
+            return (Northwind.Entities.Tables.dbo.Orders)base.Add(item);
         }
 
-        public Int64 Update(Northwind.Entities.Tables.Orders item)
+        public Int64 Update(Northwind.Entities.Tables.dbo.Orders item)
         {
             return base.Update(item);
         }
 
-        public Int64 Delete(Northwind.Entities.Tables.Orders item)
+        public Int64 Delete(Northwind.Entities.Tables.dbo.Orders item)
         {
             return base.DeleteItem(item);
         }
@@ -320,7 +318,7 @@ namespace Northwind.Business.Tables
 
         #region Results
 
-        public List<Northwind.Entities.Tables.Orders> Result
+        public List<Northwind.Entities.Tables.dbo.Orders> Result
         {
             get { return _entities; }
         }

@@ -20,7 +20,7 @@ namespace Northwind.Business.Views.dbo
 		
 		public Products_Above_Average_Price() : base()
 		{
-			_dataItem = new Northwind.Entities.Views.dbo.Products_Above_Average_Price();
+			_dataItem = new Northwind.Entities.Relations.Products_Above_Average_Price();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -29,14 +29,14 @@ namespace Northwind.Business.Views.dbo
 		public Products_Above_Average_Price(IDataHandler dataHandler) : base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Views.dbo.Products_Above_Average_Price();
+			_dataItem = new Northwind.Entities.Relations.Products_Above_Average_Price();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
 		
-		public void AddToCache(Northwind.Entities.Views.dbo.Products_Above_Average_Price item)
+		public void AddToCache(Northwind.Entities.Relations.Products_Above_Average_Price item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -49,24 +49,24 @@ namespace Northwind.Business.Views.dbo
 			EndTransaction(true);
 		}
 		
-		public Northwind.Entities.Views.dbo.Products_Above_Average_Price Add(string ProductName, decimal UnitPrice)
+		public Northwind.Entities.Relations.Products_Above_Average_Price Add(string ProductName, decimal UnitPrice)
 		{
-			return (Northwind.Entities.Views.dbo.Products_Above_Average_Price)(base.Add(new Northwind.Entities.Views.dbo.Products_Above_Average_Price(ProductName,UnitPrice)));
+			return (Northwind.Entities.Relations.Products_Above_Average_Price)(base.Add(new Northwind.Entities.Relations.Products_Above_Average_Price(ProductName,UnitPrice)));
 		}
 		
-		public List<Northwind.Entities.Views.dbo.Products_Above_Average_Price> Items()
+		public List<Northwind.Entities.Relations.Products_Above_Average_Price> Items()
 		{
 			DataHandler dataHandler = new DataHandler(_dataItem);
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
 			
-			List<Northwind.Entities.Views.dbo.Products_Above_Average_Price> products = new List<Northwind.Entities.Views.dbo.Products_Above_Average_Price>();
-			products = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Products_Above_Average_Price>().ToList();
+			List<Northwind.Entities.Relations.Products_Above_Average_Price> products = new List<Northwind.Entities.Relations.Products_Above_Average_Price>();
+			products = dataHandler.Items().Cast<Northwind.Entities.Relations.Products_Above_Average_Price>().ToList();
 			return products;
 		}
 		
-		public List<Northwind.Entities.Views.dbo.Products_Above_Average_Price> Items(string ProductName, decimal? UnitPrice)
+		public List<Northwind.Entities.Relations.Products_Above_Average_Price> Items(string ProductName, decimal? UnitPrice)
 		{
 			Where.whereParameter.Clear();
 			if (ProductName != null)

@@ -20,7 +20,7 @@ namespace Northwind.Business.Views.dbo
 		
 		public Products_by_Category() : base()
 		{
-			_dataItem = new Northwind.Entities.Views.dbo.Products_by_Category();
+			_dataItem = new Northwind.Entities.Relations.Products_by_Category();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -29,14 +29,14 @@ namespace Northwind.Business.Views.dbo
 		public Products_by_Category(IDataHandler dataHandler) : base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Views.dbo.Products_by_Category();
+			_dataItem = new Northwind.Entities.Relations.Products_by_Category();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
 		
-		public void AddToCache(Northwind.Entities.Views.dbo.Products_by_Category item)
+		public void AddToCache(Northwind.Entities.Relations.Products_by_Category item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -49,24 +49,24 @@ namespace Northwind.Business.Views.dbo
 			EndTransaction(true);
 		}
 		
-		public Northwind.Entities.Views.dbo.Products_by_Category Add(string CategoryName, string ProductName, string QuantityPerUnit, short UnitsInStock, bool Discontinued)
+		public Northwind.Entities.Relations.Products_by_Category Add(string CategoryName, string ProductName, string QuantityPerUnit, short UnitsInStock, bool Discontinued)
 		{
-			return (Northwind.Entities.Views.dbo.Products_by_Category)(base.Add(new Northwind.Entities.Views.dbo.Products_by_Category(CategoryName,ProductName,QuantityPerUnit,UnitsInStock,Discontinued)));
+			return (Northwind.Entities.Relations.Products_by_Category)(base.Add(new Northwind.Entities.Relations.Products_by_Category(CategoryName,ProductName,QuantityPerUnit,UnitsInStock,Discontinued)));
 		}
 		
-		public List<Northwind.Entities.Views.dbo.Products_by_Category> Items()
+		public List<Northwind.Entities.Relations.Products_by_Category> Items()
 		{
 			DataHandler dataHandler = new DataHandler(_dataItem);
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
 			
-			List<Northwind.Entities.Views.dbo.Products_by_Category> products = new List<Northwind.Entities.Views.dbo.Products_by_Category>();
-			products = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Products_by_Category>().ToList();
+			List<Northwind.Entities.Relations.Products_by_Category> products = new List<Northwind.Entities.Relations.Products_by_Category>();
+			products = dataHandler.Items().Cast<Northwind.Entities.Relations.Products_by_Category>().ToList();
 			return products;
 		}
 		
-		public List<Northwind.Entities.Views.dbo.Products_by_Category> Items(string CategoryName, string ProductName, string QuantityPerUnit, short? UnitsInStock, bool? Discontinued)
+		public List<Northwind.Entities.Relations.Products_by_Category> Items(string CategoryName, string ProductName, string QuantityPerUnit, short? UnitsInStock, bool? Discontinued)
 		{
 			Where.whereParameter.Clear();
 			if (CategoryName != null)

@@ -20,7 +20,7 @@ namespace Northwind.Business.Views.dbo
 		
 		public Quarterly_Orders() : base()
 		{
-			_dataItem = new Northwind.Entities.Views.dbo.Quarterly_Orders();
+			_dataItem = new Northwind.Entities.Relations.Quarterly_Orders();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -29,14 +29,14 @@ namespace Northwind.Business.Views.dbo
 		public Quarterly_Orders(IDataHandler dataHandler) : base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Views.dbo.Quarterly_Orders();
+			_dataItem = new Northwind.Entities.Relations.Quarterly_Orders();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
 		
-		public void AddToCache(Northwind.Entities.Views.dbo.Quarterly_Orders item)
+		public void AddToCache(Northwind.Entities.Relations.Quarterly_Orders item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -49,24 +49,24 @@ namespace Northwind.Business.Views.dbo
 			EndTransaction(true);
 		}
 		
-		public Northwind.Entities.Views.dbo.Quarterly_Orders Add(string CustomerID, string CompanyName, string City, string Country)
+		public Northwind.Entities.Relations.Quarterly_Orders Add(string CustomerID, string CompanyName, string City, string Country)
 		{
-			return (Northwind.Entities.Views.dbo.Quarterly_Orders)(base.Add(new Northwind.Entities.Views.dbo.Quarterly_Orders(CustomerID,CompanyName,City,Country)));
+			return (Northwind.Entities.Relations.Quarterly_Orders)(base.Add(new Northwind.Entities.Relations.Quarterly_Orders(CustomerID,CompanyName,City,Country)));
 		}
 		
-		public List<Northwind.Entities.Views.dbo.Quarterly_Orders> Items()
+		public List<Northwind.Entities.Relations.Quarterly_Orders> Items()
 		{
 			DataHandler dataHandler = new DataHandler(_dataItem);
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
 			
-			List<Northwind.Entities.Views.dbo.Quarterly_Orders> products = new List<Northwind.Entities.Views.dbo.Quarterly_Orders>();
-			products = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Quarterly_Orders>().ToList();
+			List<Northwind.Entities.Relations.Quarterly_Orders> products = new List<Northwind.Entities.Relations.Quarterly_Orders>();
+			products = dataHandler.Items().Cast<Northwind.Entities.Relations.Quarterly_Orders>().ToList();
 			return products;
 		}
 		
-		public List<Northwind.Entities.Views.dbo.Quarterly_Orders> Items(string CustomerID, string CompanyName, string City, string Country)
+		public List<Northwind.Entities.Relations.Quarterly_Orders> Items(string CustomerID, string CompanyName, string City, string Country)
 		{
 			Where.whereParameter.Clear();
 			if (CustomerID != null)

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using Garrotra.MemberPortal.Metadata;
 
 namespace Northwind.Entities.Views.dbo
 {
@@ -10,7 +9,7 @@ namespace Northwind.Entities.Views.dbo
 /// The <see cref="DataItem" /> can be viewed as an efficient custom class collection.<br />
 /// The Entities <see cref="Category_Sales_for_1997" /> class gives direct access to the underlying table columns through the .NET property model.<br />
 /// </summary>
-[Serializable, DataItemAttribute.ObjectName("Category Sales for 1997", "Category Sales for 1997"), DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.View), DataItemAttribute.SchemaName("dbo")]
+[Serializable, DataItemAttributeObjectName("Category Sales for 1997", "Category Sales for 1997"), DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.View), DataItemAttributeSchemaName("dbo")]
 public class Category_Sales_for_1997 : IDataItem
 {
 	#region Constructors
@@ -63,7 +62,7 @@ public class Category_Sales_for_1997 : IDataItem
 	/// Column Name:   CategoryName<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("CategoryName", "CategoryName")]
+	[DataItemAttributeFieldName("CategoryName", "CategoryName")]
 	public string CategoryName
 	{
 		get { return categoryName; }
@@ -75,7 +74,7 @@ public class Category_Sales_for_1997 : IDataItem
 	/// Column Name:   CategorySales<br />
 	/// Native type: money
 	/// </summary>
-	[DataItemAttribute.FieldName("CategorySales", "CategorySales")]
+	[DataItemAttributeFieldName("CategorySales", "CategorySales")]
 	public decimal CategorySales
 	{
 		get { return categorySales; }

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using Garrotra.MemberPortal.Metadata;
 
 namespace Northwind.Entities.Views.dbo
 {
@@ -10,7 +9,7 @@ namespace Northwind.Entities.Views.dbo
 /// The <see cref="DataItem" /> can be viewed as an efficient custom class collection.<br />
 /// The Entities <see cref="Current_Product_List" /> class gives direct access to the underlying table columns through the .NET property model.<br />
 /// </summary>
-[Serializable, DataItemAttribute.ObjectName("Current Product List", "Current Product List"), DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.View), DataItemAttribute.SchemaName("dbo")]
+[Serializable, DataItemAttributeObjectName("Current Product List", "Current Product List"), DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.View), DataItemAttributeSchemaName("dbo")]
 public class Current_Product_List : IDataItem
 {
 	#region Constructors
@@ -63,7 +62,7 @@ public class Current_Product_List : IDataItem
 	/// Column Name:   ProductID<br />
 	/// Native type: int NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("ProductID", "ProductID")]
+	[DataItemAttributeFieldName("ProductID", "ProductID")]
 	public int ProductID
 	{
 		get { return productID; }
@@ -75,7 +74,7 @@ public class Current_Product_List : IDataItem
 	/// Column Name:   ProductName<br />
 	/// Native type: nvarchar(40) NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("ProductName", "ProductName")]
+	[DataItemAttributeFieldName("ProductName", "ProductName")]
 	public string ProductName
 	{
 		get { return productName; }

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using Garrotra.MemberPortal.Metadata;
 
 namespace Northwind.Entities.Views.dbo
 {
@@ -10,7 +9,7 @@ namespace Northwind.Entities.Views.dbo
 /// The <see cref="DataItem" /> can be viewed as an efficient custom class collection.<br />
 /// The Entities <see cref="Customer_and_Suppliers_by_City" /> class gives direct access to the underlying table columns through the .NET property model.<br />
 /// </summary>
-[Serializable, DataItemAttribute.ObjectName("Customer and Suppliers by City", "Customer and Suppliers by City"), DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.View), DataItemAttribute.SchemaName("dbo")]
+[Serializable, DataItemAttributeObjectName("Customer and Suppliers by City", "Customer and Suppliers by City"), DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.View), DataItemAttributeSchemaName("dbo")]
 public class Customer_and_Suppliers_by_City : IDataItem
 {
 	#region Constructors
@@ -71,7 +70,7 @@ public class Customer_and_Suppliers_by_City : IDataItem
 	/// Column Name:   City<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("City", "City")]
+	[DataItemAttributeFieldName("City", "City")]
 	public string City
 	{
 		get { return city; }
@@ -83,7 +82,7 @@ public class Customer_and_Suppliers_by_City : IDataItem
 	/// Column Name:   CompanyName<br />
 	/// Native type: nvarchar(40) NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("CompanyName", "CompanyName")]
+	[DataItemAttributeFieldName("CompanyName", "CompanyName")]
 	public string CompanyName
 	{
 		get { return companyName; }
@@ -95,7 +94,7 @@ public class Customer_and_Suppliers_by_City : IDataItem
 	/// Column Name:   ContactName<br />
 	/// Native type: nvarchar(30)
 	/// </summary>
-	[DataItemAttribute.FieldName("ContactName", "ContactName")]
+	[DataItemAttributeFieldName("ContactName", "ContactName")]
 	public string ContactName
 	{
 		get { return contactName; }
@@ -107,7 +106,7 @@ public class Customer_and_Suppliers_by_City : IDataItem
 	/// Column Name:   Relationship<br />
 	/// Native type: varchar(9)
 	/// </summary>
-	[DataItemAttribute.FieldName("Relationship", "Relationship")]
+	[DataItemAttributeFieldName("Relationship", "Relationship")]
 	public string Relationship
 	{
 		get { return relationship; }

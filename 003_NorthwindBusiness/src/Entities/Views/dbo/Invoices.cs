@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using Garrotra.MemberPortal.Metadata;
 
 namespace Northwind.Entities.Views.dbo
 {
@@ -10,7 +9,7 @@ namespace Northwind.Entities.Views.dbo
 /// The <see cref="DataItem" /> can be viewed as an efficient custom class collection.<br />
 /// The Entities <see cref="Invoices" /> class gives direct access to the underlying table columns through the .NET property model.<br />
 /// </summary>
-[Serializable, DataItemAttribute.ObjectName("Invoices", "Invoices"), DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.View), DataItemAttribute.SchemaName("dbo")]
+[Serializable, DataItemAttributeObjectName("Invoices", "Invoices"), DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.View), DataItemAttributeSchemaName("dbo")]
 public class Invoices : IDataItem
 {
 	#region Constructors
@@ -159,7 +158,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ShipName<br />
 	/// Native type: nvarchar(40)
 	/// </summary>
-	[DataItemAttribute.FieldName("ShipName", "ShipName")]
+	[DataItemAttributeFieldName("ShipName", "ShipName")]
 	public string ShipName
 	{
 		get { return shipName; }
@@ -171,7 +170,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ShipAddress<br />
 	/// Native type: nvarchar(60)
 	/// </summary>
-	[DataItemAttribute.FieldName("ShipAddress", "ShipAddress")]
+	[DataItemAttributeFieldName("ShipAddress", "ShipAddress")]
 	public string ShipAddress
 	{
 		get { return shipAddress; }
@@ -183,7 +182,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ShipCity<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("ShipCity", "ShipCity")]
+	[DataItemAttributeFieldName("ShipCity", "ShipCity")]
 	public string ShipCity
 	{
 		get { return shipCity; }
@@ -195,7 +194,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ShipRegion<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("ShipRegion", "ShipRegion")]
+	[DataItemAttributeFieldName("ShipRegion", "ShipRegion")]
 	public string ShipRegion
 	{
 		get { return shipRegion; }
@@ -207,7 +206,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ShipPostalCode<br />
 	/// Native type: nvarchar(10)
 	/// </summary>
-	[DataItemAttribute.FieldName("ShipPostalCode", "ShipPostalCode")]
+	[DataItemAttributeFieldName("ShipPostalCode", "ShipPostalCode")]
 	public string ShipPostalCode
 	{
 		get { return shipPostalCode; }
@@ -219,7 +218,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ShipCountry<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("ShipCountry", "ShipCountry")]
+	[DataItemAttributeFieldName("ShipCountry", "ShipCountry")]
 	public string ShipCountry
 	{
 		get { return shipCountry; }
@@ -231,7 +230,7 @@ public class Invoices : IDataItem
 	/// Column Name:   CustomerID<br />
 	/// Native type: nchar(5)
 	/// </summary>
-	[DataItemAttribute.FieldName("CustomerID", "CustomerID")]
+	[DataItemAttributeFieldName("CustomerID", "CustomerID")]
 	public string CustomerID
 	{
 		get { return customerID; }
@@ -243,7 +242,7 @@ public class Invoices : IDataItem
 	/// Column Name:   CustomerName<br />
 	/// Native type: nvarchar(40) NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("CustomerName", "CustomerName")]
+	[DataItemAttributeFieldName("CustomerName", "CustomerName")]
 	public string CustomerName
 	{
 		get { return customerName; }
@@ -255,7 +254,7 @@ public class Invoices : IDataItem
 	/// Column Name:   Address<br />
 	/// Native type: nvarchar(60)
 	/// </summary>
-	[DataItemAttribute.FieldName("Address", "Address")]
+	[DataItemAttributeFieldName("Address", "Address")]
 	public string Address
 	{
 		get { return address; }
@@ -267,7 +266,7 @@ public class Invoices : IDataItem
 	/// Column Name:   City<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("City", "City")]
+	[DataItemAttributeFieldName("City", "City")]
 	public string City
 	{
 		get { return city; }
@@ -279,7 +278,7 @@ public class Invoices : IDataItem
 	/// Column Name:   Region<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("Region", "Region")]
+	[DataItemAttributeFieldName("Region", "Region")]
 	public string Region
 	{
 		get { return region; }
@@ -291,7 +290,7 @@ public class Invoices : IDataItem
 	/// Column Name:   PostalCode<br />
 	/// Native type: nvarchar(10)
 	/// </summary>
-	[DataItemAttribute.FieldName("PostalCode", "PostalCode")]
+	[DataItemAttributeFieldName("PostalCode", "PostalCode")]
 	public string PostalCode
 	{
 		get { return postalCode; }
@@ -303,7 +302,7 @@ public class Invoices : IDataItem
 	/// Column Name:   Country<br />
 	/// Native type: nvarchar(15)
 	/// </summary>
-	[DataItemAttribute.FieldName("Country", "Country")]
+	[DataItemAttributeFieldName("Country", "Country")]
 	public string Country
 	{
 		get { return country; }
@@ -316,7 +315,7 @@ public class Invoices : IDataItem
 	/// Native type: nvarchar(31)<br />
 	/// Allow Nulls:   true
 	/// </summary>
-	[DataItemAttribute.FieldName("Salesperson", "Salesperson")]
+	[DataItemAttributeFieldName("Salesperson", "Salesperson")]
 	public string Salesperson
 	{
 		get { return salesperson; }
@@ -328,7 +327,7 @@ public class Invoices : IDataItem
 	/// Column Name:   OrderID<br />
 	/// Native type: int NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("OrderID", "OrderID")]
+	[DataItemAttributeFieldName("OrderID", "OrderID")]
 	public int OrderID
 	{
 		get { return orderID; }
@@ -340,7 +339,7 @@ public class Invoices : IDataItem
 	/// Column Name:   OrderDate<br />
 	/// Native type: datetime NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("OrderDate", "OrderDate")]
+	[DataItemAttributeFieldName("OrderDate", "OrderDate")]
 	public DateTime OrderDate
 	{
 		get { return orderDate; }
@@ -352,7 +351,7 @@ public class Invoices : IDataItem
 	/// Column Name:   RequiredDate<br />
 	/// Native type: datetime NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("RequiredDate", "RequiredDate")]
+	[DataItemAttributeFieldName("RequiredDate", "RequiredDate")]
 	public DateTime RequiredDate
 	{
 		get { return requiredDate; }
@@ -365,7 +364,7 @@ public class Invoices : IDataItem
 	/// Native type: datetime<br />
 	/// Allow Nulls:   true
 	/// </summary>
-	[DataItemAttribute.FieldName("ShippedDate", "ShippedDate")]
+	[DataItemAttributeFieldName("ShippedDate", "ShippedDate")]
 	public DateTime ShippedDate
 	{
 		get { return shippedDate; }
@@ -377,7 +376,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ShipperName<br />
 	/// Native type: nvarchar(40) NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("ShipperName", "ShipperName")]
+	[DataItemAttributeFieldName("ShipperName", "ShipperName")]
 	public string ShipperName
 	{
 		get { return shipperName; }
@@ -389,7 +388,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ProductID<br />
 	/// Native type: int NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("ProductID", "ProductID")]
+	[DataItemAttributeFieldName("ProductID", "ProductID")]
 	public int ProductID
 	{
 		get { return productID; }
@@ -401,7 +400,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ProductName<br />
 	/// Native type: nvarchar(40) NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("ProductName", "ProductName")]
+	[DataItemAttributeFieldName("ProductName", "ProductName")]
 	public string ProductName
 	{
 		get { return productName; }
@@ -413,7 +412,7 @@ public class Invoices : IDataItem
 	/// Column Name:   UnitPrice<br />
 	/// Native type: money NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("UnitPrice", "UnitPrice")]
+	[DataItemAttributeFieldName("UnitPrice", "UnitPrice")]
 	public decimal UnitPrice
 	{
 		get { return unitPrice; }
@@ -425,7 +424,7 @@ public class Invoices : IDataItem
 	/// Column Name:   Quantity<br />
 	/// Native type: smallint NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("Quantity", "Quantity")]
+	[DataItemAttributeFieldName("Quantity", "Quantity")]
 	public short Quantity
 	{
 		get { return quantity; }
@@ -437,7 +436,7 @@ public class Invoices : IDataItem
 	/// Column Name:   Discount<br />
 	/// Native type: real NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("Discount", "Discount")]
+	[DataItemAttributeFieldName("Discount", "Discount")]
 	public float Discount
 	{
 		get { return discount; }
@@ -449,7 +448,7 @@ public class Invoices : IDataItem
 	/// Column Name:   ExtendedPrice<br />
 	/// Native type: money
 	/// </summary>
-	[DataItemAttribute.FieldName("ExtendedPrice", "ExtendedPrice")]
+	[DataItemAttributeFieldName("ExtendedPrice", "ExtendedPrice")]
 	public decimal ExtendedPrice
 	{
 		get { return extendedPrice; }
@@ -462,7 +461,7 @@ public class Invoices : IDataItem
 	/// Native type: money<br />
 	/// Allow Nulls:   true
 	/// </summary>
-	[DataItemAttribute.FieldName("Freight", "Freight")]
+	[DataItemAttributeFieldName("Freight", "Freight")]
 	public decimal Freight
 	{
 		get { return freight; }

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using Garrotra.MemberPortal.Metadata;
 
 namespace Northwind.Entities.Views.dbo
 {
@@ -10,7 +9,7 @@ namespace Northwind.Entities.Views.dbo
 /// The <see cref="DataItem" /> can be viewed as an efficient custom class collection.<br />
 /// The Entities <see cref="Order_Details_Extended" /> class gives direct access to the underlying table columns through the .NET property model.<br />
 /// </summary>
-[Serializable, DataItemAttribute.ObjectName("Order Details Extended", "Order Details Extended"), DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.View), DataItemAttribute.SchemaName("dbo")]
+[Serializable, DataItemAttributeObjectName("Order Details Extended", "Order Details Extended"), DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.View), DataItemAttributeSchemaName("dbo")]
 public class Order_Details_Extended : IDataItem
 {
 	#region Constructors
@@ -83,7 +82,7 @@ public class Order_Details_Extended : IDataItem
 	/// Column Name:   OrderID<br />
 	/// Native type: int NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("OrderID", "OrderID")]
+	[DataItemAttributeFieldName("OrderID", "OrderID")]
 	public int OrderID
 	{
 		get { return orderID; }
@@ -95,7 +94,7 @@ public class Order_Details_Extended : IDataItem
 	/// Column Name:   ProductID<br />
 	/// Native type: int NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("ProductID", "ProductID")]
+	[DataItemAttributeFieldName("ProductID", "ProductID")]
 	public int ProductID
 	{
 		get { return productID; }
@@ -107,7 +106,7 @@ public class Order_Details_Extended : IDataItem
 	/// Column Name:   ProductName<br />
 	/// Native type: nvarchar(40) NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("ProductName", "ProductName")]
+	[DataItemAttributeFieldName("ProductName", "ProductName")]
 	public string ProductName
 	{
 		get { return productName; }
@@ -119,7 +118,7 @@ public class Order_Details_Extended : IDataItem
 	/// Column Name:   UnitPrice<br />
 	/// Native type: money NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("UnitPrice", "UnitPrice")]
+	[DataItemAttributeFieldName("UnitPrice", "UnitPrice")]
 	public decimal UnitPrice
 	{
 		get { return unitPrice; }
@@ -131,7 +130,7 @@ public class Order_Details_Extended : IDataItem
 	/// Column Name:   Quantity<br />
 	/// Native type: smallint NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("Quantity", "Quantity")]
+	[DataItemAttributeFieldName("Quantity", "Quantity")]
 	public short Quantity
 	{
 		get { return quantity; }
@@ -143,7 +142,7 @@ public class Order_Details_Extended : IDataItem
 	/// Column Name:   Discount<br />
 	/// Native type: real NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("Discount", "Discount")]
+	[DataItemAttributeFieldName("Discount", "Discount")]
 	public float Discount
 	{
 		get { return discount; }
@@ -155,7 +154,7 @@ public class Order_Details_Extended : IDataItem
 	/// Column Name:   ExtendedPrice<br />
 	/// Native type: money
 	/// </summary>
-	[DataItemAttribute.FieldName("ExtendedPrice", "ExtendedPrice")]
+	[DataItemAttributeFieldName("ExtendedPrice", "ExtendedPrice")]
 	public decimal ExtendedPrice
 	{
 		get { return extendedPrice; }

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using Garrotra.MemberPortal.Metadata;
 
 namespace Northwind.Entities.Views.dbo
 {
@@ -10,7 +9,7 @@ namespace Northwind.Entities.Views.dbo
 /// The <see cref="DataItem" /> can be viewed as an efficient custom class collection.<br />
 /// The Entities <see cref="Order_Subtotals" /> class gives direct access to the underlying table columns through the .NET property model.<br />
 /// </summary>
-[Serializable, DataItemAttribute.ObjectName("Order Subtotals", "Order Subtotals"), DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.View), DataItemAttribute.SchemaName("dbo")]
+[Serializable, DataItemAttributeObjectName("Order Subtotals", "Order Subtotals"), DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.View), DataItemAttributeSchemaName("dbo")]
 public class Order_Subtotals : IDataItem
 {
 	#region Constructors
@@ -63,7 +62,7 @@ public class Order_Subtotals : IDataItem
 	/// Column Name:   OrderID<br />
 	/// Native type: int NOT NULL
 	/// </summary>
-	[DataItemAttribute.FieldName("OrderID", "OrderID")]
+	[DataItemAttributeFieldName("OrderID", "OrderID")]
 	public int OrderID
 	{
 		get { return orderID; }
@@ -75,7 +74,7 @@ public class Order_Subtotals : IDataItem
 	/// Column Name:   Subtotal<br />
 	/// Native type: money
 	/// </summary>
-	[DataItemAttribute.FieldName("Subtotal", "Subtotal")]
+	[DataItemAttributeFieldName("Subtotal", "Subtotal")]
 	public decimal Subtotal
 	{
 		get { return subtotal; }

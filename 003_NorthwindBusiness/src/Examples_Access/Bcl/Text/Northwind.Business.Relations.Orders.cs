@@ -13,19 +13,19 @@ namespace Northwind.Business.Relations.dbo
         CustomGroupByParameter _groupByParameter;
         CustomAggregateParameter _aggregateParameter;
 
-        protected List<Northwind.Entities.Relations.dbo.Orders> _cacheItemList = new List<Northwind.Entities.Relations.dbo.Orders>();
-        protected List<Northwind.Entities.Relations.dbo.Orders> _entities = null;
+        protected List<Northwind.Entities.Relations.Orders> _cacheItemList = new List<Northwind.Entities.Relations.Orders>();
+        protected List<Northwind.Entities.Relations.Orders> _entities = null;
       
    
         public Orders()
         {
-            _dataItem = new Northwind.Entities.Relations.dbo.Orders();
+            _dataItem = new Northwind.Entities.Relations.Orders();
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
         }
 
-        public void AddToCache(Northwind.Entities.Relations.dbo.Orders item)
+        public void AddToCache(Northwind.Entities.Relations.Orders item)
         {
             _cacheItemList.Add(item);
         }
@@ -35,7 +35,7 @@ namespace Northwind.Business.Relations.dbo
             IDataItem item;
 
             this.BeginTransaction();
-            foreach(Northwind.Entities.Relations.dbo.Orders itm in _cacheItemList)
+            foreach(Northwind.Entities.Relations.Orders itm in _cacheItemList)
             {
                 item = itm;
                 this.Add(item);
@@ -45,13 +45,13 @@ namespace Northwind.Business.Relations.dbo
 
 
 
-        public Northwind.Entities.Relations.dbo.Orders Add(Northwind.Entities.Relations.dbo.Customers CustomerID, Northwind.Entities.Relations.dbo.Employees EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, Northwind.Entities.Relations.dbo.Shippers ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry)
+        public Northwind.Entities.Relations.Orders Add(Northwind.Entities.Relations.Customers CustomerID, Northwind.Entities.Relations.Employees EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, Northwind.Entities.Relations.Shippers ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry)
         {
-            return (Northwind.Entities.Relations.dbo.Orders)base.Add(new Northwind.Entities.Relations.dbo.Orders(CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry));
+            return (Northwind.Entities.Relations.Orders)base.Add(new Northwind.Entities.Relations.Orders(CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry));
         }
 
 
-        public List<Northwind.Entities.Relations.dbo.Orders> Items()
+        public List<Northwind.Entities.Relations.Orders> Items()
         {
             RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
 
@@ -64,11 +64,11 @@ namespace Northwind.Business.Relations.dbo
             // Use the defined groupby parameter
             dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
            
-            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.dbo.Orders>().ToList();
+            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Orders>().ToList();
             return _entities;
         }
 
-        public List<Northwind.Entities.Relations.dbo.Orders> Items(int OrderID)
+        public List<Northwind.Entities.Relations.Orders> Items(int OrderID)
         {
             this.WhereParameter.whereParameter.Clear();
 
@@ -84,7 +84,7 @@ namespace Northwind.Business.Relations.dbo
             return this.Items();
         }
 
-        public List<Northwind.Entities.Relations.dbo.Orders> Items(int? OrderID, string CustomerID, int? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, int? ShipVia, decimal? Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry)
+        public List<Northwind.Entities.Relations.Orders> Items(int? OrderID, string CustomerID, int? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, int? ShipVia, decimal? Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry)
         {
             this.WhereParameter.whereParameter.Clear();
 
@@ -259,7 +259,7 @@ namespace Northwind.Business.Relations.dbo
             return this.Items();
         }
         
-        public List<Northwind.Entities.Relations.dbo.Orders> Result
+        public List<Northwind.Entities.Relations.Orders> Result
 		{
 			get
 			{
@@ -267,10 +267,10 @@ namespace Northwind.Business.Relations.dbo
 			}
 		}
 		
-		public Northwind.Entities.Relations.dbo.Orders Add(Northwind.Entities.Relations.dbo.Orders item)
+		public Northwind.Entities.Relations.Orders Add(Northwind.Entities.Relations.Orders item)
 		{
 			RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
-			return (Northwind.Entities.Relations.dbo.Orders)base.Add(item);
+			return (Northwind.Entities.Relations.Orders)base.Add(item);
 		}
 
         public enum ColumnEnum

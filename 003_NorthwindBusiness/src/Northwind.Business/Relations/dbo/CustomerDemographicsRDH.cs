@@ -221,7 +221,7 @@ namespace Northwind
 							{
 								whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), column), operand, value);
 							}
-						internal Northwind.Business.Relations.WhereParameter whereParameter = new Northwind.Business.Relations.WhereParameter();
+						internal WhereParameter whereParameter = new WhereParameter();
 						}
 					#endregion
 					
@@ -233,7 +233,7 @@ namespace Northwind
 						{
 							orderByParameter.Add(Enum.GetName(typeof(ColumnEnum), column), direction);
 						}
-					internal Northwind.Business.Relations.OrderByParameter orderByParameter = new Northwind.Business.Relations.OrderByParameter();
+					internal OrderByParameter orderByParameter = new OrderByParameter();
 					}
 					#endregion
 					
@@ -245,14 +245,14 @@ namespace Northwind
 						{
 							groupByParameter.Add(Enum.GetName(typeof(ColumnEnum), column));
 						}
-					internal Northwind.Business.Relations.GroupByParameter groupByParameter = new Northwind.Business.Relations.GroupByParameter();
+					internal GroupByParameter groupByParameter = new GroupByParameter();
 					}
 					#endregion
 					
 				    #region Aggregate Parameter
                     public class CustomAggregateParameter : AggregateParameter
                     {
-					internal Northwind.Business.Relations.AggregateParameter aggregateParameter = new Northwind.Business.Relations.AggregateParameter();
+					internal AggregateParameter aggregateParameter = new AggregateParameter();
 						public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
 						{
 							aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));

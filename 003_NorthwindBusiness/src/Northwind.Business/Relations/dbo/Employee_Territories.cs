@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MyBatisNet.Data.Relational.Query;
 using Northwind.Entities;
 using Northwind.Entities.Relations;
 using Northwind.Entities.Relations.dbo;
@@ -29,9 +28,9 @@ namespace Northwind.Business.Relations.dbo
 
 
         /// <summary> [dbo.Employee_Territories] : Custom Aggregate parameters list class</summary>
-        public class CustomAggregateParameter : MyBatisNet.Data.Relational.Query.AggregateParameter
+        public class CustomAggregateParameter : AggregateParameter
         {
-            public void Add(MyBatisNet.Data.Relational.enums.sqlEnum.FunctionEnum functionEnum,
+            public void Add(sqlEnum.FunctionEnum functionEnum,
                             ColumnEnum column)
             {
                 aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
@@ -41,16 +40,16 @@ namespace Northwind.Business.Relations.dbo
         }
 
         /// <summary>[dbo.Employee_Territories] : Custom Where parameters list class</summary>
-        public class CustomWhereParameter : MyBatisNet.Data.Relational.Query.WhereParameter
+        public class CustomWhereParameter : WhereParameter
         {
             #region | Non-conjuctive methods |
 
-            public void Add(ColumnEnum betweenColumn, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            public void Add(ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
             {
                 whereParameter.Add(Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
             }
 
-            public void Add(ColumnEnum column, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object value)
+            public void Add(ColumnEnum column, sqlEnum.OperandEnum operand, object value)
             {
                 whereParameter.Add(Enum.GetName(typeof(ColumnEnum), column), operand, value);
             }
@@ -59,12 +58,12 @@ namespace Northwind.Business.Relations.dbo
 
             #region | Conjunctive methods |
 
-            public void Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
             {
                 whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
             }
 
-            public void Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object value)
+            public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, sqlEnum.OperandEnum operand, object value)
             {
                 whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), column), operand, value);
             }
@@ -75,9 +74,9 @@ namespace Northwind.Business.Relations.dbo
         }
 
         /// <summary>[dbo.Employee_Territories] : Custom OrderBy parameters list class</summary>
-        public class CustomOrderByParameter : MyBatisNet.Data.Relational.Query.OrderByParameter
+        public class CustomOrderByParameter : OrderByParameter
         {
-            public void Add(ColumnEnum column, MyBatisNet.Data.Relational.enums.sqlEnum.DirEnum direction = MyBatisNet.Data.Relational.enums.sqlEnum.DirEnum.ASC)
+            public void Add(ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
             {
                 orderByParameter.Add(Enum.GetName(typeof(ColumnEnum), column), direction);
             }
@@ -86,7 +85,7 @@ namespace Northwind.Business.Relations.dbo
         }
 
         /// <summary>[dbo.Employee_Territories] : Custom GroupBy parameters list class</summary>
-        public class CustomGroupByParameter : MyBatisNet.Data.Relational.Query.GroupByParameter
+        public class CustomGroupByParameter : GroupByParameter
         {
             public void Add(ColumnEnum column)
             {
@@ -176,21 +175,21 @@ namespace Northwind.Business.Relations.dbo
 			
 				if (WhereParameter.whereParameter.Count == 0)
 				{
-					WhereParameter.Add(ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+					WhereParameter.Add(ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
 
 				}
 				else
 				{
-					WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+					WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
 				}
 				if (WhereParameter.whereParameter.Count == 0)
 				{
-					WhereParameter.Add(ColumnEnum.TerritoryID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, TerritoryID);
+					WhereParameter.Add(ColumnEnum.TerritoryID, sqlEnum.OperandEnum.Equal, TerritoryID);
 
 				}
 				else
 				{
-					WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.TerritoryID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, TerritoryID);
+					WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.TerritoryID, sqlEnum.OperandEnum.Equal, TerritoryID);
 				}
 			return Items();
 		}
@@ -211,33 +210,33 @@ namespace Northwind.Business.Relations.dbo
 		{
 			if(WhereParameter.whereParameter.Count == 0)
 			{
-				WhereParameter.Add(ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+				WhereParameter.Add(ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
 			}
 			else
 			{
-				WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+				WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
 		    }
 		}
 		if(TerritoryID != null)
 		{
 			if(WhereParameter.whereParameter.Count == 0)
 			{
-				WhereParameter.Add(ColumnEnum.TerritoryID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, TerritoryID);
+				WhereParameter.Add(ColumnEnum.TerritoryID, sqlEnum.OperandEnum.Equal, TerritoryID);
 			}
 			else
 			{
-				WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.TerritoryID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, TerritoryID);
+				WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.TerritoryID, sqlEnum.OperandEnum.Equal, TerritoryID);
 		    }
 		}
 		if(Test_Field != null)
 		{
 			if(WhereParameter.whereParameter.Count == 0)
 			{
-				WhereParameter.Add(ColumnEnum.Test_Field, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Test_Field);
+				WhereParameter.Add(ColumnEnum.Test_Field, sqlEnum.OperandEnum.Equal, Test_Field);
 			}
 			else
 			{
-				WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Test_Field, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Test_Field);
+				WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Test_Field, sqlEnum.OperandEnum.Equal, Test_Field);
 		    }
 		}
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MyBatisNet.Data.Relational.Query;
 using Northwind.Entities;
 using Northwind.Entities.Relations;
 using Northwind.Entities.Relations.dbo;
@@ -59,9 +58,9 @@ namespace Northwind.Business.Relations.dbo
 
 
         /// <summary> [dbo.Employees] : Custom Aggregate parameters list class</summary>
-        public class CustomAggregateParameter : MyBatisNet.Data.Relational.Query.AggregateParameter
+        public class CustomAggregateParameter : AggregateParameter
         {
-            public void Add(MyBatisNet.Data.Relational.enums.sqlEnum.FunctionEnum functionEnum,
+            public void Add(sqlEnum.FunctionEnum functionEnum,
                             ColumnEnum column)
             {
                 aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
@@ -71,16 +70,16 @@ namespace Northwind.Business.Relations.dbo
         }
 
         /// <summary>[dbo.Employees] : Custom Where parameters list class</summary>
-        public class CustomWhereParameter : MyBatisNet.Data.Relational.Query.WhereParameter
+        public class CustomWhereParameter : WhereParameter
         {
             #region | Non-conjuctive methods |
 
-            public void Add(ColumnEnum betweenColumn, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            public void Add(ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
             {
                 whereParameter.Add(Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
             }
 
-            public void Add(ColumnEnum column, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object value)
+            public void Add(ColumnEnum column, sqlEnum.OperandEnum operand, object value)
             {
                 whereParameter.Add(Enum.GetName(typeof(ColumnEnum), column), operand, value);
             }
@@ -89,12 +88,12 @@ namespace Northwind.Business.Relations.dbo
 
             #region | Conjunctive methods |
 
-            public void Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+            public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
             {
                 whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
             }
 
-            public void Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum operand, object value)
+            public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, sqlEnum.OperandEnum operand, object value)
             {
                 whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), column), operand, value);
             }
@@ -105,9 +104,9 @@ namespace Northwind.Business.Relations.dbo
         }
 
         /// <summary>[dbo.Employees] : Custom OrderBy parameters list class</summary>
-        public class CustomOrderByParameter : MyBatisNet.Data.Relational.Query.OrderByParameter
+        public class CustomOrderByParameter : OrderByParameter
         {
-            public void Add(ColumnEnum column, MyBatisNet.Data.Relational.enums.sqlEnum.DirEnum direction = MyBatisNet.Data.Relational.enums.sqlEnum.DirEnum.ASC)
+            public void Add(ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
             {
                 orderByParameter.Add(Enum.GetName(typeof(ColumnEnum), column), direction);
             }
@@ -116,7 +115,7 @@ namespace Northwind.Business.Relations.dbo
         }
 
         /// <summary>[dbo.Employees] : Custom GroupBy parameters list class</summary>
-        public class CustomGroupByParameter : MyBatisNet.Data.Relational.Query.GroupByParameter
+        public class CustomGroupByParameter : GroupByParameter
         {
             public void Add(ColumnEnum column)
             {
@@ -228,12 +227,12 @@ namespace Northwind.Business.Relations.dbo
 
             if (WhereParameter.whereParameter.Count == 0)
             {
-                WhereParameter.Add(ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+                WhereParameter.Add(ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
 
             }
             else
             {
-                WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+                WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
             }
             return Items();
         }
@@ -281,187 +280,187 @@ namespace Northwind.Business.Relations.dbo
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+                    WhereParameter.Add(ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, EmployeeID);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);
                 }
             }
             if (LastName != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.LastName, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, LastName);
+                    WhereParameter.Add(ColumnEnum.LastName, sqlEnum.OperandEnum.Equal, LastName);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.LastName, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, LastName);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.LastName, sqlEnum.OperandEnum.Equal, LastName);
                 }
             }
             if (FirstName != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.FirstName, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, FirstName);
+                    WhereParameter.Add(ColumnEnum.FirstName, sqlEnum.OperandEnum.Equal, FirstName);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.FirstName, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, FirstName);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.FirstName, sqlEnum.OperandEnum.Equal, FirstName);
                 }
             }
             if (Title != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.Title, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Title);
+                    WhereParameter.Add(ColumnEnum.Title, sqlEnum.OperandEnum.Equal, Title);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Title, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Title);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Title, sqlEnum.OperandEnum.Equal, Title);
                 }
             }
             if (TitleOfCourtesy != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.TitleOfCourtesy, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, TitleOfCourtesy);
+                    WhereParameter.Add(ColumnEnum.TitleOfCourtesy, sqlEnum.OperandEnum.Equal, TitleOfCourtesy);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.TitleOfCourtesy, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, TitleOfCourtesy);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.TitleOfCourtesy, sqlEnum.OperandEnum.Equal, TitleOfCourtesy);
                 }
             }
             if (BirthDate.HasValue)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.BirthDate, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, BirthDate);
+                    WhereParameter.Add(ColumnEnum.BirthDate, sqlEnum.OperandEnum.Equal, BirthDate);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.BirthDate, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, BirthDate);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.BirthDate, sqlEnum.OperandEnum.Equal, BirthDate);
                 }
             }
             if (HireDate.HasValue)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.HireDate, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, HireDate);
+                    WhereParameter.Add(ColumnEnum.HireDate, sqlEnum.OperandEnum.Equal, HireDate);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.HireDate, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, HireDate);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.HireDate, sqlEnum.OperandEnum.Equal, HireDate);
                 }
             }
             if (Address != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.Address, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Address);
+                    WhereParameter.Add(ColumnEnum.Address, sqlEnum.OperandEnum.Equal, Address);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Address, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Address);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Address, sqlEnum.OperandEnum.Equal, Address);
                 }
             }
             if (City != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.City, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, City);
+                    WhereParameter.Add(ColumnEnum.City, sqlEnum.OperandEnum.Equal, City);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.City, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, City);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.City, sqlEnum.OperandEnum.Equal, City);
                 }
             }
             if (Region != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.Region, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Region);
+                    WhereParameter.Add(ColumnEnum.Region, sqlEnum.OperandEnum.Equal, Region);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Region, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Region);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Region, sqlEnum.OperandEnum.Equal, Region);
                 }
             }
             if (PostalCode != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.PostalCode, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, PostalCode);
+                    WhereParameter.Add(ColumnEnum.PostalCode, sqlEnum.OperandEnum.Equal, PostalCode);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.PostalCode, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, PostalCode);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.PostalCode, sqlEnum.OperandEnum.Equal, PostalCode);
                 }
             }
             if (Country != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.Country, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Country);
+                    WhereParameter.Add(ColumnEnum.Country, sqlEnum.OperandEnum.Equal, Country);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Country, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Country);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Country, sqlEnum.OperandEnum.Equal, Country);
                 }
             }
             if (HomePhone != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.HomePhone, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, HomePhone);
+                    WhereParameter.Add(ColumnEnum.HomePhone, sqlEnum.OperandEnum.Equal, HomePhone);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.HomePhone, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, HomePhone);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.HomePhone, sqlEnum.OperandEnum.Equal, HomePhone);
                 }
             }
             if (Extension != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.Extension, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Extension);
+                    WhereParameter.Add(ColumnEnum.Extension, sqlEnum.OperandEnum.Equal, Extension);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Extension, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Extension);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Extension, sqlEnum.OperandEnum.Equal, Extension);
                 }
             }
             if (Notes != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.Notes, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Notes);
+                    WhereParameter.Add(ColumnEnum.Notes, sqlEnum.OperandEnum.Equal, Notes);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Notes, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, Notes);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Notes, sqlEnum.OperandEnum.Equal, Notes);
                 }
             }
             if (ReportsTo.HasValue)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.ReportsTo, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, ReportsTo);
+                    WhereParameter.Add(ColumnEnum.ReportsTo, sqlEnum.OperandEnum.Equal, ReportsTo);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.ReportsTo, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, ReportsTo);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ReportsTo, sqlEnum.OperandEnum.Equal, ReportsTo);
                 }
             }
             if (PhotoPath != null)
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.PhotoPath, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, PhotoPath);
+                    WhereParameter.Add(ColumnEnum.PhotoPath, sqlEnum.OperandEnum.Equal, PhotoPath);
                 }
                 else
                 {
-                    WhereParameter.Add(MyBatisNet.Data.Relational.enums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.PhotoPath, MyBatisNet.Data.Relational.enums.sqlEnum.OperandEnum.Equal, PhotoPath);
+                    WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.PhotoPath, sqlEnum.OperandEnum.Equal, PhotoPath);
                 }
             }
 

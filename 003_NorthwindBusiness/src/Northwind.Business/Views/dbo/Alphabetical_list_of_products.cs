@@ -90,7 +90,7 @@ namespace Northwind.Business.Views.dbo
 		}
 		
 		public Alphabetical_list_of_products() {
-			_dataItem = new Northwind.Entities.Views.dbo.Alphabetical_list_of_products();
+			_dataItem = new Northwind.Entities.Relations.Alphabetical_list_of_products();
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
@@ -98,7 +98,7 @@ namespace Northwind.Business.Views.dbo
 		
 		public Alphabetical_list_of_products(IDataHandler dataHandler) : base(dataHandler) {
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Views.dbo.Alphabetical_list_of_products();
+			_dataItem = new Northwind.Entities.Relations.Alphabetical_list_of_products();
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
@@ -106,7 +106,7 @@ namespace Northwind.Business.Views.dbo
 
 		protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
-		public void AddToCache(Northwind.Entities.Views.dbo.Alphabetical_list_of_products item) {
+		public void AddToCache(Northwind.Entities.Relations.Alphabetical_list_of_products item) {
 			_cacheItemList.Add(item);
 		}
 		
@@ -119,21 +119,21 @@ namespace Northwind.Business.Views.dbo
 			EndTransaction(true);
 		}
 		
-		public Northwind.Entities.Views.dbo.Alphabetical_list_of_products Add(int ProductID, string ProductName, int SupplierID, int CategoryID, string QuantityPerUnit, decimal UnitPrice, Int16 UnitsInStock, Int16 UnitsOnOrder, Int16 ReorderLevel, bool Discontinued, string CategoryName) {
-			return (Northwind.Entities.Views.dbo.Alphabetical_list_of_products)base.Add(new Northwind.Entities.Views.dbo.Alphabetical_list_of_products(ProductID, ProductName, SupplierID, CategoryID, QuantityPerUnit, UnitPrice, UnitsInStock, UnitsOnOrder, ReorderLevel, Discontinued, CategoryName));
+		public Northwind.Entities.Relations.Alphabetical_list_of_products Add(int ProductID, string ProductName, int SupplierID, int CategoryID, string QuantityPerUnit, decimal UnitPrice, Int16 UnitsInStock, Int16 UnitsOnOrder, Int16 ReorderLevel, bool Discontinued, string CategoryName) {
+			return (Northwind.Entities.Relations.Alphabetical_list_of_products)base.Add(new Northwind.Entities.Relations.Alphabetical_list_of_products(ProductID, ProductName, SupplierID, CategoryID, QuantityPerUnit, UnitPrice, UnitsInStock, UnitsOnOrder, ReorderLevel, Discontinued, CategoryName));
 		}
 
-		public List<Northwind.Entities.Views.dbo.Alphabetical_list_of_products> Items() {
+		public List<Northwind.Entities.Relations.Alphabetical_list_of_products> Items() {
 			DataHandler dataHandler = new DataHandler(_dataItem);
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
-			var list = new List<Northwind.Entities.Views.dbo.Alphabetical_list_of_products>();
-			list = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Alphabetical_list_of_products>().ToList();
+			var list = new List<Northwind.Entities.Relations.Alphabetical_list_of_products>();
+			list = dataHandler.Items().Cast<Northwind.Entities.Relations.Alphabetical_list_of_products>().ToList();
 			return list;
 		}
 		
-		public List<Northwind.Entities.Views.dbo.Alphabetical_list_of_products> Items(int? ProductID, string ProductName, int? SupplierID, int? CategoryID, string QuantityPerUnit, decimal? UnitPrice, Int16? UnitsInStock, Int16? UnitsOnOrder, Int16? ReorderLevel, bool? Discontinued, string CategoryName) {
+		public List<Northwind.Entities.Relations.Alphabetical_list_of_products> Items(int? ProductID, string ProductName, int? SupplierID, int? CategoryID, string QuantityPerUnit, decimal? UnitPrice, Int16? UnitsInStock, Int16? UnitsOnOrder, Int16? ReorderLevel, bool? Discontinued, string CategoryName) {
 			Where.whereParameter.Clear();
 			if (ProductID.HasValue) {
 				if (Where.whereParameter.Count == 0) {

@@ -19,7 +19,7 @@ namespace Northwind.Business.Views.dbo
 		public Orders_Qry() 
 			: base() 
 		{
-			_dataItem = new Northwind.Entities.Views.dbo.Orders_Qry();
+			_dataItem = new Northwind.Entities.Relations.Orders_Qry();
 
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -29,14 +29,14 @@ namespace Northwind.Business.Views.dbo
 			: base(dataHandler) 
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Views.dbo.Orders_Qry();
+			_dataItem = new Northwind.Entities.Relations.Orders_Qry();
 
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
 
-		public void AddToCache(Northwind.Entities.Views.dbo.Orders_Qry item)
+		public void AddToCache(Northwind.Entities.Relations.Orders_Qry item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -50,25 +50,25 @@ namespace Northwind.Business.Views.dbo
 			EndTransaction(true);
 		}
 
-		public Northwind.Entities.Views.dbo.Orders_Qry Add(int OrderID, string CustomerID, int EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, int ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
+		public Northwind.Entities.Relations.Orders_Qry Add(int OrderID, string CustomerID, int EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, int ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
 		{
-			return (Northwind.Entities.Views.dbo.Orders_Qry)base.Add(
-				new Northwind.Entities.Views.dbo.Orders_Qry(OrderID, CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry, CompanyName, Address, City, Region, PostalCode, Country));
+			return (Northwind.Entities.Relations.Orders_Qry)base.Add(
+				new Northwind.Entities.Relations.Orders_Qry(OrderID, CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry, CompanyName, Address, City, Region, PostalCode, Country));
 		}
 
-		public List<Northwind.Entities.Views.dbo.Orders_Qry> Items()
+		public List<Northwind.Entities.Relations.Orders_Qry> Items()
 		{
 			DataHandler dataHandler = new DataHandler(_dataItem);
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
 
-			var List = new List<Northwind.Entities.Views.dbo.Orders_Qry>();
-			List = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Orders_Qry>().ToList();
+			var List = new List<Northwind.Entities.Relations.Orders_Qry>();
+			List = dataHandler.Items().Cast<Northwind.Entities.Relations.Orders_Qry>().ToList();
 			return List;
 		}
 
-		public List<Northwind.Entities.Views.dbo.Orders_Qry> Items(int? OrderID, string CustomerID, int? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, int? ShipVia, decimal? Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
+		public List<Northwind.Entities.Relations.Orders_Qry> Items(int? OrderID, string CustomerID, int? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, int? ShipVia, decimal? Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
 		{
 			Where.whereParameter.Clear();
 			if (OrderID != null)

@@ -19,7 +19,7 @@ namespace Northwind.Business.Views.dbo
 		public Product_Sales_for_1997() 
 			: base() 
 		{
-			_dataItem = new Northwind.Entities.Views.dbo.Product_Sales_for_1997();
+			_dataItem = new Northwind.Entities.Relations.Product_Sales_for_1997();
 
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -29,14 +29,14 @@ namespace Northwind.Business.Views.dbo
 			: base(dataHandler) 
 		{
 			_transaction = dataHandler.GetTransaction();
-			_dataItem = new Northwind.Entities.Views.dbo.Product_Sales_for_1997();
+			_dataItem = new Northwind.Entities.Relations.Product_Sales_for_1997();
 
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
 
-		public void AddToCache(Northwind.Entities.Views.dbo.Product_Sales_for_1997 item)
+		public void AddToCache(Northwind.Entities.Relations.Product_Sales_for_1997 item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -50,25 +50,25 @@ namespace Northwind.Business.Views.dbo
 			EndTransaction(true);
 		}
 
-		public Northwind.Entities.Views.dbo.Product_Sales_for_1997 Add(string CategoryName, string ProductName, decimal ProductSales)
+		public Northwind.Entities.Relations.Product_Sales_for_1997 Add(string CategoryName, string ProductName, decimal ProductSales)
 		{
-			return (Northwind.Entities.Views.dbo.Product_Sales_for_1997)base.Add(
-				new Northwind.Entities.Views.dbo.Product_Sales_for_1997(CategoryName, ProductName, ProductSales));
+			return (Northwind.Entities.Relations.Product_Sales_for_1997)base.Add(
+				new Northwind.Entities.Relations.Product_Sales_for_1997(CategoryName, ProductName, ProductSales));
 		}
 
-		public List<Northwind.Entities.Views.dbo.Product_Sales_for_1997> Items()
+		public List<Northwind.Entities.Relations.Product_Sales_for_1997> Items()
 		{
 			DataHandler dataHandler = new DataHandler(_dataItem);
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
 
-			var List = new List<Northwind.Entities.Views.dbo.Product_Sales_for_1997>();
-			List = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Product_Sales_for_1997>().ToList();
+			var List = new List<Northwind.Entities.Relations.Product_Sales_for_1997>();
+			List = dataHandler.Items().Cast<Northwind.Entities.Relations.Product_Sales_for_1997>().ToList();
 			return List;
 		}
 
-		public List<Northwind.Entities.Views.dbo.Product_Sales_for_1997> Items(string CategoryName, string ProductName, decimal? ProductSales)
+		public List<Northwind.Entities.Relations.Product_Sales_for_1997> Items(string CategoryName, string ProductName, decimal? ProductSales)
 		{
 			Where.whereParameter.Clear();
 			if (CategoryName != null)

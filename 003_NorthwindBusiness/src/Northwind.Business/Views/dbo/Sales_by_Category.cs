@@ -72,7 +72,7 @@ namespace Northwind.Business
 		
 		public Sales_by_Category()
 		{
-			_dataItem = new Entities.Views.dbo.Sales_by_Category();
+			_dataItem = new Entities.Relations.Sales_by_Category();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -83,7 +83,7 @@ namespace Northwind.Business
 		{
 			this._transaction = dataHandler.GetTransaction();
 
-			_dataItem = new Entities.Views.dbo.Sales_by_Category();
+			_dataItem = new Entities.Relations.Sales_by_Category();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -92,7 +92,7 @@ namespace Northwind.Business
 
 		protected System.Collections.Generic.List<IDataItem> _cacheItemList = new System.Collections.Generic.List<IDataItem>();
 		
-		public void AddToCache(Entities.Views.dbo.Sales_by_Category item)
+		public void AddToCache(Entities.Relations.Sales_by_Category item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -107,13 +107,13 @@ namespace Northwind.Business
 			EndTransaction(true);
 		}
 		
-		public new Entities.Views.dbo.Sales_by_Category Add(int CategoryID, string CategoryName, string ProductName, decimal ProductSales)
+		public new Entities.Relations.Sales_by_Category Add(int CategoryID, string CategoryName, string ProductName, decimal ProductSales)
 		{
-			return (Entities.Views.dbo.Sales_by_Category) base.Add(
-				new Entities.Views.dbo.Sales_by_Category(CategoryID, CategoryName, ProductName, ProductSales));
+			return (Entities.Relations.Sales_by_Category) base.Add(
+				new Entities.Relations.Sales_by_Category(CategoryID, CategoryName, ProductName, ProductSales));
 		}
 		
-		public System.Collections.Generic.List<Entities.Views.dbo.Sales_by_Category> Items()
+		public System.Collections.Generic.List<Entities.Relations.Sales_by_Category> Items()
 		{
 			DataHandler dataHandler = new DataHandler(this._dataItem);
 
@@ -121,15 +121,15 @@ namespace Northwind.Business
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
 
-			var result = new System.Collections.Generic.List<Entities.Views.dbo.Sales_by_Category>();
+			var result = new System.Collections.Generic.List<Entities.Relations.Sales_by_Category>();
 			result = System.Linq.Enumerable.ToList(
-				System.Linq.Enumerable.Cast<Entities.Views.dbo.Sales_by_Category>(dataHandler.Items())
+				System.Linq.Enumerable.Cast<Entities.Relations.Sales_by_Category>(dataHandler.Items())
 			);
 
 			return result;
 		}
 		
-		public System.Collections.Generic.List<Entities.Views.dbo.Sales_by_Category> Items(System.Int32? CategoryID, System.String CategoryName, System.String ProductName, System.Decimal? ProductSales)
+		public System.Collections.Generic.List<Entities.Relations.Sales_by_Category> Items(System.Int32? CategoryID, System.String CategoryName, System.String ProductName, System.Decimal? ProductSales)
 		{
 			Where.whereParameter.Clear();
 			

@@ -71,7 +71,7 @@ namespace Northwind.Business
 		
 		public Summary_of_Sales_by_Quarter()
 		{
-			_dataItem = new Entities.Views.dbo.Summary_of_Sales_by_Quarter();
+			_dataItem = new Entities.Relations.Summary_of_Sales_by_Quarter();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -82,7 +82,7 @@ namespace Northwind.Business
 		{
 			this._transaction = dataHandler.GetTransaction();
 
-			_dataItem = new Entities.Views.dbo.Summary_of_Sales_by_Quarter();
+			_dataItem = new Entities.Relations.Summary_of_Sales_by_Quarter();
 			
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
@@ -91,7 +91,7 @@ namespace Northwind.Business
 
 		protected System.Collections.Generic.List<IDataItem> _cacheItemList = new System.Collections.Generic.List<IDataItem>();
 		
-		public void AddToCache(Entities.Views.dbo.Summary_of_Sales_by_Quarter item)
+		public void AddToCache(Entities.Relations.Summary_of_Sales_by_Quarter item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -106,13 +106,13 @@ namespace Northwind.Business
 			EndTransaction(true);
 		}
 		
-		public new Entities.Views.dbo.Summary_of_Sales_by_Quarter Add(System.DateTime ShippedDate, int OrderID, decimal Subtotal)
+		public new Entities.Relations.Summary_of_Sales_by_Quarter Add(System.DateTime ShippedDate, int OrderID, decimal Subtotal)
 		{
-			return (Entities.Views.dbo.Summary_of_Sales_by_Quarter) base.Add(
-				new Entities.Views.dbo.Summary_of_Sales_by_Quarter(ShippedDate, OrderID, Subtotal));
+			return (Entities.Relations.Summary_of_Sales_by_Quarter) base.Add(
+				new Entities.Relations.Summary_of_Sales_by_Quarter(ShippedDate, OrderID, Subtotal));
 		}
 		
-		public System.Collections.Generic.List<Entities.Views.dbo.Summary_of_Sales_by_Quarter> Items()
+		public System.Collections.Generic.List<Entities.Relations.Summary_of_Sales_by_Quarter> Items()
 		{
 			DataHandler dataHandler = new DataHandler(this._dataItem);
 
@@ -120,15 +120,15 @@ namespace Northwind.Business
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
 
-			var result = new System.Collections.Generic.List<Entities.Views.dbo.Summary_of_Sales_by_Quarter>();
+			var result = new System.Collections.Generic.List<Entities.Relations.Summary_of_Sales_by_Quarter>();
 			result = System.Linq.Enumerable.ToList(
-				System.Linq.Enumerable.Cast<Entities.Views.dbo.Summary_of_Sales_by_Quarter>(dataHandler.Items())
+				System.Linq.Enumerable.Cast<Entities.Relations.Summary_of_Sales_by_Quarter>(dataHandler.Items())
 			);
 
 			return result;
 		}
 		
-		public System.Collections.Generic.List<Entities.Views.dbo.Summary_of_Sales_by_Quarter> Items(System.DateTime? ShippedDate, System.Int32? OrderID, System.Decimal? Subtotal)
+		public System.Collections.Generic.List<Entities.Relations.Summary_of_Sales_by_Quarter> Items(System.DateTime? ShippedDate, System.Int32? OrderID, System.Decimal? Subtotal)
 		{
 			Where.whereParameter.Clear();
 			

@@ -39,12 +39,12 @@ namespace Northwind.Business.Tables
         /// </summary>
         public CustomAggregateParameter Aggregate { get; set; }
 
-        protected List<Entities.Tables.Products_Above_Average_Price> _entities = new List<Entities.Tables.Products_Above_Average_Price>();
+        protected List<Entities.Relations.Products_Above_Average_Price> _entities = new List<Entities.Relations.Products_Above_Average_Price>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
         public Products_Above_Average_Price() : base()
         {
-            _dataItem = new Entities.Tables.Products_Above_Average_Price();
+            _dataItem = new Entities.Relations.Products_Above_Average_Price();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -53,7 +53,7 @@ namespace Northwind.Business.Tables
         public Products_Above_Average_Price(IDataHandler dataHandler) : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Entities.Tables.Products_Above_Average_Price();
+            _dataItem = new Entities.Relations.Products_Above_Average_Price();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -63,7 +63,7 @@ namespace Northwind.Business.Tables
         /// Performs adding of an item to a cache.
         /// </summary>
         /// <param name="item">A Products_Above_Average_Price instance.</param>
-        public void AddToCache(Entities.Tables.Products_Above_Average_Price item)
+        public void AddToCache(Entities.Relations.Products_Above_Average_Price item)
         {
             _cacheItemList.Add(item);
         }
@@ -84,21 +84,21 @@ namespace Northwind.Business.Tables
         /// </summary>
         /// <param name="ProductName">This parameter is mapped to the Products_Above_Average_Price.ProductName Input parameter</param>
         /// <param name="UnitPrice">This parameter is mapped to the Products_Above_Average_Price.UnitPrice Input parameter</param>
-        public Entities.Tables.Products_Above_Average_Price Add(string ProductName, decimal UnitPrice)
+        public Entities.Relations.Products_Above_Average_Price Add(string ProductName, decimal UnitPrice)
         {
-            return (Entities.Tables.Products_Above_Average_Price)base.Add(new Entities.Tables.Products_Above_Average_Price(ProductName, UnitPrice));
+            return (Entities.Relations.Products_Above_Average_Price)base.Add(new Entities.Relations.Products_Above_Average_Price(ProductName, UnitPrice));
         }
 
         /// <summary>
         /// Returns all items.
         /// </summary>
-        public List<Entities.Tables.Products_Above_Average_Price> Items()
+        public List<Entities.Relations.Products_Above_Average_Price> Items()
         {
             DataHandler db = new DataHandler(_dataItem);
             db.WhereParameter = Where.whereParameter;
             db.OrderByParameter = OrderBy.orderByParameter;
             db.GroupByParameter = GroupBy.groupByParameter;
-            _entities = db.Items().Cast<Entities.Tables.Products_Above_Average_Price>().ToList();
+            _entities = db.Items().Cast<Entities.Relations.Products_Above_Average_Price>().ToList();
             return _entities;
         }
 
@@ -107,7 +107,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         /// <param name="ProductName">This parameter is mapped to the ProductName field in the WhereParameter property of the Products_Above_Average_Price Class.</param>
         /// <param name="UnitPrice">This parameter is mapped to the UnitPrice field in the WhereParameter property of the Products_Above_Average_Price Class.</param>
-        public List<Entities.Tables.Products_Above_Average_Price> Items(string ProductName, decimal? UnitPrice)
+        public List<Entities.Relations.Products_Above_Average_Price> Items(string ProductName, decimal? UnitPrice)
         {
             Where.whereParameter.Clear();
             if (ProductName != null)
@@ -132,16 +132,16 @@ namespace Northwind.Business.Tables
         /// Performs adding of an item.
         /// </summary>
         /// <param name="item">A Products_Above_Average_Price instance.</param>
-        public new Entities.Tables.Products_Above_Average_Price Add(Entities.Tables.Products_Above_Average_Price item)
+        public new Entities.Relations.Products_Above_Average_Price Add(Entities.Relations.Products_Above_Average_Price item)
         {
-            return (Entities.Tables.Products_Above_Average_Price)base.Add(item);
+            return (Entities.Relations.Products_Above_Average_Price)base.Add(item);
         }
 
         /// <summary>
         /// Performs updating of an item.
         /// </summary>
         /// <param name="item">A Products_Above_Average_Price instance.</param>
-        public long Update(Entities.Tables.Products_Above_Average_Price item)
+        public long Update(Entities.Relations.Products_Above_Average_Price item)
         {
             return base.Update(item);
         }
@@ -150,7 +150,7 @@ namespace Northwind.Business.Tables
         /// Performs deleting of an item.
         /// </summary>
         /// <param name="item">A Products_Above_Average_Price instance.</param>
-        public long Delete(Entities.Tables.Products_Above_Average_Price item)
+        public long Delete(Entities.Relations.Products_Above_Average_Price item)
         {
             return base.DeleteItem(item);
         }
@@ -166,7 +166,7 @@ namespace Northwind.Business.Tables
         /// <summary>
         /// The items returned by the last query.
         /// </summary>
-        public List<Entities.Tables.Products_Above_Average_Price> Result { get { return _entities; } }
+        public List<Entities.Relations.Products_Above_Average_Price> Result { get { return _entities; } }
 
         public class CustomAggregateParameter : AggregateParameter
         {

@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using Northwind.Entities.Tables;
 namespace Northwind.Business.Tables
 {
-	public class EmployeeTerritories : Northwind.DataHandler
+	public class EmployeeTerritories : DataHandler
 	{
 		public Northwind.Business.Tables.EmployeeTerritories.CustomWhereParameter Where { get; set; }
 		public Northwind.Business.Tables.EmployeeTerritories.CustomOrderByParameter OrderBy { get; set; }
@@ -26,7 +26,7 @@ namespace Northwind.Business.Tables
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
-		public EmployeeTerritories(Northwind.IDataHandler dataHandler) : base(dataHandler)
+		public EmployeeTerritories(IDataHandler dataHandler) : base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
 			_dataItem = new Northwind.Entities.Tables.EmployeeTerritories();
@@ -108,7 +108,7 @@ namespace Northwind.Business.Tables
 		public class CustomAggregateParameter : AggregateParameter
 		{
 			internal AggregateParameter aggregateParameter = new AggregateParameter();
-			public void Add(Northwind.sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+			public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
 			{
 				aggregateParameter.Add(functionEnum,Enum.GetName(typeof(ColumnEnum),column));
 			}

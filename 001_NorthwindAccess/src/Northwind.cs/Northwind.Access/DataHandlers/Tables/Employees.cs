@@ -5,7 +5,7 @@ using System.Linq.Expressions;
 using Northwind.Entities.Tables;
 namespace Northwind.Business.Tables
 {
-	public class Employees : Northwind.DataHandler
+	public class Employees : DataHandler
 	{
 		public Northwind.Business.Tables.Employees.CustomWhereParameter Where { get; set; }
 		public Northwind.Business.Tables.Employees.CustomOrderByParameter OrderBy { get; set; }
@@ -42,7 +42,7 @@ namespace Northwind.Business.Tables
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
 		}
-		public Employees(Northwind.IDataHandler dataHandler) : base(dataHandler)
+		public Employees(IDataHandler dataHandler) : base(dataHandler)
 		{
 			_transaction = dataHandler.GetTransaction();
 			_dataItem = new Northwind.Entities.Tables.Employees();
@@ -302,7 +302,7 @@ namespace Northwind.Business.Tables
 		public class CustomAggregateParameter : AggregateParameter
 		{
 			internal AggregateParameter aggregateParameter = new AggregateParameter();
-			public void Add(Northwind.sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+			public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
 			{
 				aggregateParameter.Add(functionEnum,Enum.GetName(typeof(ColumnEnum),column));
 			}

@@ -1,9 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using Northwind.Framework.DataLayer;
-using Northwind.Framework.Entities;
-using Northwind.Framework;
 namespace Northwind.Entities.Tables
 {
 	[Serializable()]

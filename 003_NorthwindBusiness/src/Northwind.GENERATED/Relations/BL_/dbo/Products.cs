@@ -7,7 +7,6 @@ namespace Northwind.Business.Relations.dbo
 	using System.Data;
 	using Northwind.Entities.Relations.dbo;
 
-	using DataAccess.SqlEnums;
 
 	/// <summary> Products of the Northwind database. </summary>		
 	public class Products : RelationsDataHandler
@@ -15,7 +14,7 @@ namespace Northwind.Business.Relations.dbo
 		/// <summary> Initializes the business rule handler for Products </summary>
 		public Products() : base()
 		{
-			_dataItem = new Northwind.Entities.Relations.dbo.Products();	
+			_dataItem = new Northwind.Entities.Relations.Products();	
 			this.WhereParameter	= new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
@@ -35,8 +34,8 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Products BusinessRules = new Products()) 
 		/// {
-		///		BusinessRules.OrderByParameter.Add(Products.ColumnEnum.ProductID, DataAccess.SqlEnums.sqlEnum.DirEnum.ASC);
-		///		List&lt;Northwind.Entities.Relations.dbo.Products&gt; collection = BusinessRules.Items();
+		///		BusinessRules.OrderByParameter.Add(Products.ColumnEnum.ProductID, sqlEnum.DirEnum.ASC);
+		///		List&lt;Northwind.Entities.Relations.Products&gt; collection = BusinessRules.Items();
 		/// }         
 		/// </code>
 		/// </example>
@@ -54,7 +53,7 @@ namespace Northwind.Business.Relations.dbo
 		/// <example>If you specify an aggregate parameter, you must specify a group by parameter and vice versa</example>
 		public CustomAggregateParameter AggregateParameter { get; set; }
 
-		protected List<Northwind.Entities.Relations.dbo.Products> _cacheItemList = new List<Northwind.Entities.Relations.dbo.Products>();
+		protected List<Northwind.Entities.Relations.Products> _cacheItemList = new List<Northwind.Entities.Relations.Products>();
 		
 		/// <summary> Adds a Products object to the cache. </summary>	
 		/// <param name="item">The entity object Products to be stored in cache.</param>	
@@ -63,17 +62,17 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Products BusinessRules = new Products())
 		/// {
-		/// 	Northwind.Entities.Relations.dbo.Products record1 = new Northwind.Entities.Relations.dbo.Products(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Relations.Products record1 = new Northwind.Entities.Relations.Products(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record1); 
 		/// 
-		/// 	Northwind.Entities.Relations.dbo.Products record2 = new Northwind.Entities.Relations.dbo.Products(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Relations.Products record2 = new Northwind.Entities.Relations.Products(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record2); 
 		/// 
 		/// 	BusinessRules.UpdateCache();
 		/// }
 		/// </code>
 		/// </example>
-		public void AddToCache(Northwind.Entities.Relations.dbo.Products item)
+		public void AddToCache(Northwind.Entities.Relations.Products item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -84,10 +83,10 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Products BusinessRules = new Products())
 		/// {
-		/// 	Northwind.Entities.Relations.dbo.Products record1 = new Northwind.Entities.Relations.dbo.Products(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Relations.Products record1 = new Northwind.Entities.Relations.Products(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record1); 
 		/// 
-		/// 	Northwind.Entities.Relations.dbo.Products record2 = new Northwind.Entities.Relations.dbo.Products(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Relations.Products record2 = new Northwind.Entities.Relations.Products(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record2); 
 		/// 
 		/// 	BusinessRules.UpdateCache();
@@ -97,7 +96,7 @@ namespace Northwind.Business.Relations.dbo
 		public void UpdateCache()
 		{				
 			this.BeginTransaction();
-			foreach (Northwind.Entities.Relations.dbo.Products entity in _cacheItemList)
+			foreach (Northwind.Entities.Relations.Products entity in _cacheItemList)
 			{
 				base.Add(entity);
 			}
@@ -106,10 +105,10 @@ namespace Northwind.Business.Relations.dbo
 
 		/// <summary>  Add a Products to the database. </summary>
 		/// <returns>A Products instance</returns>
-		public Northwind.Entities.Relations.dbo.Products Add(
-		string ProductName, 		Northwind.Entities.Relations.dbo.Suppliers SupplierID, 		Northwind.Entities.Relations.dbo.Categories CategoryID, 		string QuantityPerUnit, 		decimal UnitPrice, 		short UnitsInStock, 		short UnitsOnOrder, 		short ReorderLevel, 		bool Discontinued			)
+		public Northwind.Entities.Relations.Products Add(
+		string ProductName, 		Northwind.Entities.Relations.Suppliers SupplierID, 		Northwind.Entities.Relations.Categories CategoryID, 		string QuantityPerUnit, 		decimal UnitPrice, 		short UnitsInStock, 		short UnitsOnOrder, 		short ReorderLevel, 		bool Discontinued			)
 		{
-			return (Northwind.Entities.Relations.dbo.Products) base.Add(new Northwind.Entities.Relations.dbo.Products(ProductName, SupplierID, CategoryID, QuantityPerUnit, UnitPrice, UnitsInStock, UnitsOnOrder, ReorderLevel, Discontinued));
+			return (Northwind.Entities.Relations.Products) base.Add(new Northwind.Entities.Relations.Products(ProductName, SupplierID, CategoryID, QuantityPerUnit, UnitPrice, UnitsInStock, UnitsOnOrder, ReorderLevel, Discontinued));
 			}
 
 		/// <summary>	
@@ -120,46 +119,46 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>		
 		/// using(Products BusinessRules = new Products())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Products.ColumnEnum.ProductID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 1);
+		/// 	BusinessRules.WhereParameter.Add(Products.ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, 1);
 		/// 	
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Products&gt; collection = BusinessRules.Items();
+		/// 	List&lt;Northwind.Entities.Relations.Products&gt; collection = BusinessRules.Items();
 		/// }
 		/// 		
 		/// using(Products BusinessRules = new Products())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Products.ColumnEnum.ProductID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 1);
+		/// 	BusinessRules.WhereParameter.Add(Products.ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, 1);
 		/// 	
 		/// 	BusinessRules.Items();
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Products&gt; scheduleCollection = BusinessRules.Result; 
+		/// 	List&lt;Northwind.Entities.Relations.Products&gt; scheduleCollection = BusinessRules.Result; 
 		/// }
 		/// 			
 		/// </code>
 		/// </example>		
-		public List<Northwind.Entities.Relations.dbo.Products> Items()
+		public List<Northwind.Entities.Relations.Products> Items()
 		{
-			Northwind.Business.Relations.dbo.RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
 			dataHandler.WhereParameter = this.WhereParameter.whereParameter;
 			dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
 			
-			_entities = dataHandler.Items().Cast<Northwind.Entities.Relations.dbo.Products>().ToList();
+			_entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Products>().ToList();
 
 			return _entities;
 		}
 
-		public List<Northwind.Entities.Relations.dbo.Products> Items(int ProductID)
+		public List<Northwind.Entities.Relations.Products> Items(int ProductID)
 		{
 			this.WhereParameter.whereParameter.Clear();
 			
 			if(this.WhereParameter.whereParameter.Count==0)
 				this.WhereParameter.Add(ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, ProductID);
 			else
-				this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, ProductID);
+				this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, ProductID);
 
 			return Items();
 		}
 
-		public List<Northwind.Entities.Relations.dbo.Products> Items(int? ProductID, string ProductName, int? SupplierID, int? CategoryID, string QuantityPerUnit, decimal? UnitPrice, short? UnitsInStock, short? UnitsOnOrder, short? ReorderLevel, bool? Discontinued)
+		public List<Northwind.Entities.Relations.Products> Items(int? ProductID, string ProductName, int? SupplierID, int? CategoryID, string QuantityPerUnit, decimal? UnitPrice, short? UnitsInStock, short? UnitsOnOrder, short? ReorderLevel, bool? Discontinued)
 		{
 			this.WhereParameter.whereParameter.Clear();
 			if(ProductID!=null)
@@ -167,7 +166,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, ProductID);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, ProductID);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, ProductID);
 			}
 
 			if(ProductName!=null)
@@ -175,7 +174,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.ProductName, sqlEnum.OperandEnum.Equal, ProductName);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.ProductName, sqlEnum.OperandEnum.Equal, ProductName);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ProductName, sqlEnum.OperandEnum.Equal, ProductName);
 			}
 
 			if(SupplierID!=null)
@@ -183,7 +182,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.SupplierID, sqlEnum.OperandEnum.Equal, SupplierID);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.SupplierID, sqlEnum.OperandEnum.Equal, SupplierID);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.SupplierID, sqlEnum.OperandEnum.Equal, SupplierID);
 			}
 
 			if(CategoryID!=null)
@@ -191,7 +190,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.CategoryID, sqlEnum.OperandEnum.Equal, CategoryID);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.CategoryID, sqlEnum.OperandEnum.Equal, CategoryID);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.CategoryID, sqlEnum.OperandEnum.Equal, CategoryID);
 			}
 
 			if(QuantityPerUnit!=null)
@@ -199,7 +198,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.QuantityPerUnit, sqlEnum.OperandEnum.Equal, QuantityPerUnit);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.QuantityPerUnit, sqlEnum.OperandEnum.Equal, QuantityPerUnit);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.QuantityPerUnit, sqlEnum.OperandEnum.Equal, QuantityPerUnit);
 			}
 
 			if(UnitPrice!=null)
@@ -207,7 +206,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.UnitPrice, sqlEnum.OperandEnum.Equal, UnitPrice);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.UnitPrice, sqlEnum.OperandEnum.Equal, UnitPrice);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.UnitPrice, sqlEnum.OperandEnum.Equal, UnitPrice);
 			}
 
 			if(UnitsInStock!=null)
@@ -215,7 +214,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.UnitsInStock, sqlEnum.OperandEnum.Equal, UnitsInStock);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.UnitsInStock, sqlEnum.OperandEnum.Equal, UnitsInStock);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.UnitsInStock, sqlEnum.OperandEnum.Equal, UnitsInStock);
 			}
 
 			if(UnitsOnOrder!=null)
@@ -223,7 +222,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.UnitsOnOrder, sqlEnum.OperandEnum.Equal, UnitsOnOrder);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.UnitsOnOrder, sqlEnum.OperandEnum.Equal, UnitsOnOrder);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.UnitsOnOrder, sqlEnum.OperandEnum.Equal, UnitsOnOrder);
 			}
 
 			if(ReorderLevel!=null)
@@ -231,7 +230,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.ReorderLevel, sqlEnum.OperandEnum.Equal, ReorderLevel);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.ReorderLevel, sqlEnum.OperandEnum.Equal, ReorderLevel);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ReorderLevel, sqlEnum.OperandEnum.Equal, ReorderLevel);
 			}
 
 			if(Discontinued!=null)
@@ -239,7 +238,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.Discontinued, sqlEnum.OperandEnum.Equal, Discontinued);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Discontinued, sqlEnum.OperandEnum.Equal, Discontinued);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Discontinued, sqlEnum.OperandEnum.Equal, Discontinued);
 			}
 
 			return Items();
@@ -253,22 +252,22 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Products BusinessRules = new Products())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Products.ColumnEnum.ProductID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 1);
+		/// 	BusinessRules.WhereParameter.Add(Products.ColumnEnum.ProductID, sqlEnum.OperandEnum.Equal, 1);
 		/// 	
 		/// 	BusinessRules.Items();
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Products&gt; productsCollection = BusinessRules.Result; 
+		/// 	List&lt;Northwind.Entities.Relations.Products&gt; productsCollection = BusinessRules.Result; 
 		/// }
 		/// </code>
 		/// </example>				
-		public List<Northwind.Entities.Relations.dbo.Products> Result {get {return _entities;}}
+		public List<Northwind.Entities.Relations.Products> Result {get {return _entities;}}
 		
-		protected List<Northwind.Entities.Relations.dbo.Products> _entities = null;
+		protected List<Northwind.Entities.Relations.Products> _entities = null;
 
 		/// <summary> Add a Products to a transaction. </summary>
 		/// <returns>A Products instance</returns>
-		public new Northwind.Entities.Relations.dbo.Products Add(Northwind.Entities.Relations.dbo.Products item)
+		public new Northwind.Entities.Relations.Products Add(Northwind.Entities.Relations.Products item)
 		{
-			return (Northwind.Entities.Relations.dbo.Products) base.Add(item);
+			return (Northwind.Entities.Relations.Products) base.Add(item);
 		}
 #region "parameterClasses"
 
@@ -279,7 +278,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to add an aggregate function.
 			/// </summary>		
-			public void Add(DataAccess.SqlEnums.sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+			public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
 			{
 					aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
 			}
@@ -295,7 +294,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause with a BETWEEN statement.
 			/// </summary>
-			public void Add(ColumnEnum betweenColumn, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+			public void Add(ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
 			{
 				whereParameter.Add(Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
 			}
@@ -303,7 +302,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause.
 			/// </summary>
-			public void Add(ColumnEnum column, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object value)
+			public void Add(ColumnEnum column, sqlEnum.OperandEnum operand, object value)
 			{
 				whereParameter.Add(Enum.GetName(typeof(ColumnEnum), column), operand, value);
 			}
@@ -311,7 +310,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause with conjunctions and a BETWEEN statement.
 			/// </summary>	
-			public void Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+			public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
 			{
 				whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
 			}
@@ -319,7 +318,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a custom WHERE clause with conjunctions.
 			/// </summary>
-			public void Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object value)
+			public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, sqlEnum.OperandEnum operand, object value)
 			{
 				whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), column), operand, value);
 			}
@@ -335,7 +334,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a custom ORDER BY clause.
 			/// </summary>	
-			public void Add(ColumnEnum column, DataAccess.SqlEnums.sqlEnum.DirEnum direction = DataAccess.SqlEnums.sqlEnum.DirEnum.ASC)
+			public void Add(ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
 			{
 				orderByParameter.Add(Enum.GetName(typeof(ColumnEnum), column), direction);
 			}

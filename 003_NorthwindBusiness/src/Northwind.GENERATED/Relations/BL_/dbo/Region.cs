@@ -7,7 +7,6 @@ namespace Northwind.Business.Relations.dbo
 	using System.Data;
 	using Northwind.Entities.Relations.dbo;
 
-	using DataAccess.SqlEnums;
 
 	/// <summary> Region of the Northwind database. </summary>		
 	public class Region : RelationsDataHandler
@@ -15,7 +14,7 @@ namespace Northwind.Business.Relations.dbo
 		/// <summary> Initializes the business rule handler for Region </summary>
 		public Region() : base()
 		{
-			_dataItem = new Northwind.Entities.Relations.dbo.Region();	
+			_dataItem = new Northwind.Entities.Relations.Region();	
 			this.WhereParameter	= new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
@@ -35,8 +34,8 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Region BusinessRules = new Region()) 
 		/// {
-		///		BusinessRules.OrderByParameter.Add(Region.ColumnEnum.RegionID, DataAccess.SqlEnums.sqlEnum.DirEnum.ASC);
-		///		List&lt;Northwind.Entities.Relations.dbo.Region&gt; collection = BusinessRules.Items();
+		///		BusinessRules.OrderByParameter.Add(Region.ColumnEnum.RegionID, sqlEnum.DirEnum.ASC);
+		///		List&lt;Northwind.Entities.Relations.Region&gt; collection = BusinessRules.Items();
 		/// }         
 		/// </code>
 		/// </example>
@@ -54,7 +53,7 @@ namespace Northwind.Business.Relations.dbo
 		/// <example>If you specify an aggregate parameter, you must specify a group by parameter and vice versa</example>
 		public CustomAggregateParameter AggregateParameter { get; set; }
 
-		protected List<Northwind.Entities.Relations.dbo.Region> _cacheItemList = new List<Northwind.Entities.Relations.dbo.Region>();
+		protected List<Northwind.Entities.Relations.Region> _cacheItemList = new List<Northwind.Entities.Relations.Region>();
 		
 		/// <summary> Adds a Region object to the cache. </summary>	
 		/// <param name="item">The entity object Region to be stored in cache.</param>	
@@ -63,17 +62,17 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Region BusinessRules = new Region())
 		/// {
-		/// 	Northwind.Entities.Relations.dbo.Region record1 = new Northwind.Entities.Relations.dbo.Region(..., 'ANIMAL');
+		/// 	Northwind.Entities.Relations.Region record1 = new Northwind.Entities.Relations.Region(..., 'ANIMAL');
 		/// 	BusinessRules.AddToCache(record1); 
 		/// 
-		/// 	Northwind.Entities.Relations.dbo.Region record2 = new Northwind.Entities.Relations.dbo.Region(..., 'ANIMAL');
+		/// 	Northwind.Entities.Relations.Region record2 = new Northwind.Entities.Relations.Region(..., 'ANIMAL');
 		/// 	BusinessRules.AddToCache(record2); 
 		/// 
 		/// 	BusinessRules.UpdateCache();
 		/// }
 		/// </code>
 		/// </example>
-		public void AddToCache(Northwind.Entities.Relations.dbo.Region item)
+		public void AddToCache(Northwind.Entities.Relations.Region item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -84,10 +83,10 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Region BusinessRules = new Region())
 		/// {
-		/// 	Northwind.Entities.Relations.dbo.Region record1 = new Northwind.Entities.Relations.dbo.Region(..., 'ANIMAL');
+		/// 	Northwind.Entities.Relations.Region record1 = new Northwind.Entities.Relations.Region(..., 'ANIMAL');
 		/// 	BusinessRules.AddToCache(record1); 
 		/// 
-		/// 	Northwind.Entities.Relations.dbo.Region record2 = new Northwind.Entities.Relations.dbo.Region(..., 'ANIMAL');
+		/// 	Northwind.Entities.Relations.Region record2 = new Northwind.Entities.Relations.Region(..., 'ANIMAL');
 		/// 	BusinessRules.AddToCache(record2); 
 		/// 
 		/// 	BusinessRules.UpdateCache();
@@ -97,7 +96,7 @@ namespace Northwind.Business.Relations.dbo
 		public void UpdateCache()
 		{				
 			this.BeginTransaction();
-			foreach (Northwind.Entities.Relations.dbo.Region entity in _cacheItemList)
+			foreach (Northwind.Entities.Relations.Region entity in _cacheItemList)
 			{
 				base.Add(entity);
 			}
@@ -106,10 +105,10 @@ namespace Northwind.Business.Relations.dbo
 
 		/// <summary>  Add a Region to the database. </summary>
 		/// <returns>A Region instance</returns>
-		public Northwind.Entities.Relations.dbo.Region Add(
+		public Northwind.Entities.Relations.Region Add(
 		int RegionID, 		string RegionDescription			)
 		{
-			return (Northwind.Entities.Relations.dbo.Region) base.Add(new Northwind.Entities.Relations.dbo.Region(RegionID, RegionDescription));
+			return (Northwind.Entities.Relations.Region) base.Add(new Northwind.Entities.Relations.Region(RegionID, RegionDescription));
 			}
 
 		/// <summary>	
@@ -120,46 +119,46 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>		
 		/// using(Region BusinessRules = new Region())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Region.ColumnEnum.RegionID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 5);
+		/// 	BusinessRules.WhereParameter.Add(Region.ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, 5);
 		/// 	
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Region&gt; collection = BusinessRules.Items();
+		/// 	List&lt;Northwind.Entities.Relations.Region&gt; collection = BusinessRules.Items();
 		/// }
 		/// 		
 		/// using(Region BusinessRules = new Region())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Region.ColumnEnum.RegionID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 5);
+		/// 	BusinessRules.WhereParameter.Add(Region.ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, 5);
 		/// 	
 		/// 	BusinessRules.Items();
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Region&gt; scheduleCollection = BusinessRules.Result; 
+		/// 	List&lt;Northwind.Entities.Relations.Region&gt; scheduleCollection = BusinessRules.Result; 
 		/// }
 		/// 			
 		/// </code>
 		/// </example>		
-		public List<Northwind.Entities.Relations.dbo.Region> Items()
+		public List<Northwind.Entities.Relations.Region> Items()
 		{
-			Northwind.Business.Relations.dbo.RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
 			dataHandler.WhereParameter = this.WhereParameter.whereParameter;
 			dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
 			
-			_entities = dataHandler.Items().Cast<Northwind.Entities.Relations.dbo.Region>().ToList();
+			_entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Region>().ToList();
 
 			return _entities;
 		}
 
-		public List<Northwind.Entities.Relations.dbo.Region> Items(int RegionID)
+		public List<Northwind.Entities.Relations.Region> Items(int RegionID)
 		{
 			this.WhereParameter.whereParameter.Clear();
 			
 			if(this.WhereParameter.whereParameter.Count==0)
 				this.WhereParameter.Add(ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, RegionID);
 			else
-				this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, RegionID);
+				this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, RegionID);
 
 			return Items();
 		}
 
-		public List<Northwind.Entities.Relations.dbo.Region> Items(int? RegionID, string RegionDescription)
+		public List<Northwind.Entities.Relations.Region> Items(int? RegionID, string RegionDescription)
 		{
 			this.WhereParameter.whereParameter.Clear();
 			if(RegionID!=null)
@@ -167,7 +166,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, RegionID);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, RegionID);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, RegionID);
 			}
 
 			if(RegionDescription!=null)
@@ -175,7 +174,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.RegionDescription, sqlEnum.OperandEnum.Equal, RegionDescription);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.RegionDescription, sqlEnum.OperandEnum.Equal, RegionDescription);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.RegionDescription, sqlEnum.OperandEnum.Equal, RegionDescription);
 			}
 
 			return Items();
@@ -189,22 +188,22 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Region BusinessRules = new Region())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Region.ColumnEnum.RegionID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 5);
+		/// 	BusinessRules.WhereParameter.Add(Region.ColumnEnum.RegionID, sqlEnum.OperandEnum.Equal, 5);
 		/// 	
 		/// 	BusinessRules.Items();
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Region&gt; regionCollection = BusinessRules.Result; 
+		/// 	List&lt;Northwind.Entities.Relations.Region&gt; regionCollection = BusinessRules.Result; 
 		/// }
 		/// </code>
 		/// </example>				
-		public List<Northwind.Entities.Relations.dbo.Region> Result {get {return _entities;}}
+		public List<Northwind.Entities.Relations.Region> Result {get {return _entities;}}
 		
-		protected List<Northwind.Entities.Relations.dbo.Region> _entities = null;
+		protected List<Northwind.Entities.Relations.Region> _entities = null;
 
 		/// <summary> Add a Region to a transaction. </summary>
 		/// <returns>A Region instance</returns>
-		public new Northwind.Entities.Relations.dbo.Region Add(Northwind.Entities.Relations.dbo.Region item)
+		public new Northwind.Entities.Relations.Region Add(Northwind.Entities.Relations.Region item)
 		{
-			return (Northwind.Entities.Relations.dbo.Region) base.Add(item);
+			return (Northwind.Entities.Relations.Region) base.Add(item);
 		}
 #region "parameterClasses"
 
@@ -215,7 +214,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to add an aggregate function.
 			/// </summary>		
-			public void Add(DataAccess.SqlEnums.sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+			public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
 			{
 					aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
 			}
@@ -231,7 +230,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause with a BETWEEN statement.
 			/// </summary>
-			public void Add(ColumnEnum betweenColumn, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+			public void Add(ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
 			{
 				whereParameter.Add(Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
 			}
@@ -239,7 +238,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause.
 			/// </summary>
-			public void Add(ColumnEnum column, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object value)
+			public void Add(ColumnEnum column, sqlEnum.OperandEnum operand, object value)
 			{
 				whereParameter.Add(Enum.GetName(typeof(ColumnEnum), column), operand, value);
 			}
@@ -247,7 +246,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause with conjunctions and a BETWEEN statement.
 			/// </summary>	
-			public void Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+			public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
 			{
 				whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
 			}
@@ -255,7 +254,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a custom WHERE clause with conjunctions.
 			/// </summary>
-			public void Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object value)
+			public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, sqlEnum.OperandEnum operand, object value)
 			{
 				whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), column), operand, value);
 			}
@@ -271,7 +270,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a custom ORDER BY clause.
 			/// </summary>	
-			public void Add(ColumnEnum column, DataAccess.SqlEnums.sqlEnum.DirEnum direction = DataAccess.SqlEnums.sqlEnum.DirEnum.ASC)
+			public void Add(ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
 			{
 				orderByParameter.Add(Enum.GetName(typeof(ColumnEnum), column), direction);
 			}

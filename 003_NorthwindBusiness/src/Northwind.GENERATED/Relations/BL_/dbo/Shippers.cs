@@ -7,7 +7,6 @@ namespace Northwind.Business.Relations.dbo
 	using System.Data;
 	using Northwind.Entities.Relations.dbo;
 
-	using DataAccess.SqlEnums;
 
 	/// <summary> Shippers of the Northwind database. </summary>		
 	public class Shippers : RelationsDataHandler
@@ -15,7 +14,7 @@ namespace Northwind.Business.Relations.dbo
 		/// <summary> Initializes the business rule handler for Shippers </summary>
 		public Shippers() : base()
 		{
-			_dataItem = new Northwind.Entities.Relations.dbo.Shippers();	
+			_dataItem = new Northwind.Entities.Tables.Shippers();	
 			this.WhereParameter	= new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
@@ -35,8 +34,8 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Shippers BusinessRules = new Shippers()) 
 		/// {
-		///		BusinessRules.OrderByParameter.Add(Shippers.ColumnEnum.ShipperID, DataAccess.SqlEnums.sqlEnum.DirEnum.ASC);
-		///		List&lt;Northwind.Entities.Relations.dbo.Shippers&gt; collection = BusinessRules.Items();
+		///		BusinessRules.OrderByParameter.Add(Shippers.ColumnEnum.ShipperID, sqlEnum.DirEnum.ASC);
+		///		List&lt;Northwind.Entities.Tables.Shippers&gt; collection = BusinessRules.Items();
 		/// }         
 		/// </code>
 		/// </example>
@@ -54,7 +53,7 @@ namespace Northwind.Business.Relations.dbo
 		/// <example>If you specify an aggregate parameter, you must specify a group by parameter and vice versa</example>
 		public CustomAggregateParameter AggregateParameter { get; set; }
 
-		protected List<Northwind.Entities.Relations.dbo.Shippers> _cacheItemList = new List<Northwind.Entities.Relations.dbo.Shippers>();
+		protected List<Northwind.Entities.Tables.Shippers> _cacheItemList = new List<Northwind.Entities.Tables.Shippers>();
 		
 		/// <summary> Adds a Shippers object to the cache. </summary>	
 		/// <param name="item">The entity object Shippers to be stored in cache.</param>	
@@ -63,17 +62,17 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Shippers BusinessRules = new Shippers())
 		/// {
-		/// 	Northwind.Entities.Relations.dbo.Shippers record1 = new Northwind.Entities.Relations.dbo.Shippers(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Tables.Shippers record1 = new Northwind.Entities.Tables.Shippers(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record1); 
 		/// 
-		/// 	Northwind.Entities.Relations.dbo.Shippers record2 = new Northwind.Entities.Relations.dbo.Shippers(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Tables.Shippers record2 = new Northwind.Entities.Tables.Shippers(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record2); 
 		/// 
 		/// 	BusinessRules.UpdateCache();
 		/// }
 		/// </code>
 		/// </example>
-		public void AddToCache(Northwind.Entities.Relations.dbo.Shippers item)
+		public void AddToCache(Northwind.Entities.Tables.Shippers item)
 		{
 			_cacheItemList.Add(item);
 		}
@@ -84,10 +83,10 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Shippers BusinessRules = new Shippers())
 		/// {
-		/// 	Northwind.Entities.Relations.dbo.Shippers record1 = new Northwind.Entities.Relations.dbo.Shippers(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Tables.Shippers record1 = new Northwind.Entities.Tables.Shippers(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record1); 
 		/// 
-		/// 	Northwind.Entities.Relations.dbo.Shippers record2 = new Northwind.Entities.Relations.dbo.Shippers(..., 'ANIMAL',...);
+		/// 	Northwind.Entities.Tables.Shippers record2 = new Northwind.Entities.Tables.Shippers(..., 'ANIMAL',...);
 		/// 	BusinessRules.AddToCache(record2); 
 		/// 
 		/// 	BusinessRules.UpdateCache();
@@ -97,7 +96,7 @@ namespace Northwind.Business.Relations.dbo
 		public void UpdateCache()
 		{				
 			this.BeginTransaction();
-			foreach (Northwind.Entities.Relations.dbo.Shippers entity in _cacheItemList)
+			foreach (Northwind.Entities.Tables.Shippers entity in _cacheItemList)
 			{
 				base.Add(entity);
 			}
@@ -106,10 +105,10 @@ namespace Northwind.Business.Relations.dbo
 
 		/// <summary>  Add a Shippers to the database. </summary>
 		/// <returns>A Shippers instance</returns>
-		public Northwind.Entities.Relations.dbo.Shippers Add(
+		public Northwind.Entities.Tables.Shippers Add(
 		string CompanyName, 		string Phone			)
 		{
-			return (Northwind.Entities.Relations.dbo.Shippers) base.Add(new Northwind.Entities.Relations.dbo.Shippers(CompanyName, Phone));
+			return (Northwind.Entities.Tables.Shippers) base.Add(new Northwind.Entities.Tables.Shippers(CompanyName, Phone));
 			}
 
 		/// <summary>	
@@ -120,46 +119,46 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>		
 		/// using(Shippers BusinessRules = new Shippers())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Shippers.ColumnEnum.ShipperID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 1);
+		/// 	BusinessRules.WhereParameter.Add(Shippers.ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, 1);
 		/// 	
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Shippers&gt; collection = BusinessRules.Items();
+		/// 	List&lt;Northwind.Entities.Tables.Shippers&gt; collection = BusinessRules.Items();
 		/// }
 		/// 		
 		/// using(Shippers BusinessRules = new Shippers())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Shippers.ColumnEnum.ShipperID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 1);
+		/// 	BusinessRules.WhereParameter.Add(Shippers.ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, 1);
 		/// 	
 		/// 	BusinessRules.Items();
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Shippers&gt; scheduleCollection = BusinessRules.Result; 
+		/// 	List&lt;Northwind.Entities.Tables.Shippers&gt; scheduleCollection = BusinessRules.Result; 
 		/// }
 		/// 			
 		/// </code>
 		/// </example>		
-		public List<Northwind.Entities.Relations.dbo.Shippers> Items()
+		public List<Northwind.Entities.Tables.Shippers> Items()
 		{
-			Northwind.Business.Relations.dbo.RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
 			dataHandler.WhereParameter = this.WhereParameter.whereParameter;
 			dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
 			
-			_entities = dataHandler.Items().Cast<Northwind.Entities.Relations.dbo.Shippers>().ToList();
+			_entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Shippers>().ToList();
 
 			return _entities;
 		}
 
-		public List<Northwind.Entities.Relations.dbo.Shippers> Items(int ShipperID)
+		public List<Northwind.Entities.Tables.Shippers> Items(int ShipperID)
 		{
 			this.WhereParameter.whereParameter.Clear();
 			
 			if(this.WhereParameter.whereParameter.Count==0)
 				this.WhereParameter.Add(ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, ShipperID);
 			else
-				this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, ShipperID);
+				this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, ShipperID);
 
 			return Items();
 		}
 
-		public List<Northwind.Entities.Relations.dbo.Shippers> Items(int? ShipperID, string CompanyName, string Phone)
+		public List<Northwind.Entities.Tables.Shippers> Items(int? ShipperID, string CompanyName, string Phone)
 		{
 			this.WhereParameter.whereParameter.Clear();
 			if(ShipperID!=null)
@@ -167,7 +166,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, ShipperID);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, ShipperID);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, ShipperID);
 			}
 
 			if(CompanyName!=null)
@@ -175,7 +174,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.CompanyName, sqlEnum.OperandEnum.Equal, CompanyName);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.CompanyName, sqlEnum.OperandEnum.Equal, CompanyName);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.CompanyName, sqlEnum.OperandEnum.Equal, CompanyName);
 			}
 
 			if(Phone!=null)
@@ -183,7 +182,7 @@ namespace Northwind.Business.Relations.dbo
 				if(this.WhereParameter.whereParameter.Count==0)
 					this.WhereParameter.Add(ColumnEnum.Phone, sqlEnum.OperandEnum.Equal, Phone);
 				else
-					this.WhereParameter.Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum.AND, ColumnEnum.Phone, sqlEnum.OperandEnum.Equal, Phone);
+					this.WhereParameter.Add(sqlEnum.ConjunctionEnum.AND, ColumnEnum.Phone, sqlEnum.OperandEnum.Equal, Phone);
 			}
 
 			return Items();
@@ -197,22 +196,22 @@ namespace Northwind.Business.Relations.dbo
 		/// <code>
 		/// using(Shippers BusinessRules = new Shippers())
 		/// {
-		/// 	BusinessRules.WhereParameter.Add(Shippers.ColumnEnum.ShipperID, DataAccess.SqlEnums.sqlEnum.OperandEnum.Equal, 1);
+		/// 	BusinessRules.WhereParameter.Add(Shippers.ColumnEnum.ShipperID, sqlEnum.OperandEnum.Equal, 1);
 		/// 	
 		/// 	BusinessRules.Items();
-		/// 	List&lt;Northwind.Entities.Relations.dbo.Shippers&gt; shippersCollection = BusinessRules.Result; 
+		/// 	List&lt;Northwind.Entities.Tables.Shippers&gt; shippersCollection = BusinessRules.Result; 
 		/// }
 		/// </code>
 		/// </example>				
-		public List<Northwind.Entities.Relations.dbo.Shippers> Result {get {return _entities;}}
+		public List<Northwind.Entities.Tables.Shippers> Result {get {return _entities;}}
 		
-		protected List<Northwind.Entities.Relations.dbo.Shippers> _entities = null;
+		protected List<Northwind.Entities.Tables.Shippers> _entities = null;
 
 		/// <summary> Add a Shippers to a transaction. </summary>
 		/// <returns>A Shippers instance</returns>
-		public new Northwind.Entities.Relations.dbo.Shippers Add(Northwind.Entities.Relations.dbo.Shippers item)
+		public new Northwind.Entities.Tables.Shippers Add(Northwind.Entities.Tables.Shippers item)
 		{
-			return (Northwind.Entities.Relations.dbo.Shippers) base.Add(item);
+			return (Northwind.Entities.Tables.Shippers) base.Add(item);
 		}
 #region "parameterClasses"
 
@@ -223,7 +222,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to add an aggregate function.
 			/// </summary>		
-			public void Add(DataAccess.SqlEnums.sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
+			public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
 			{
 					aggregateParameter.Add(functionEnum, Enum.GetName(typeof(ColumnEnum), column));
 			}
@@ -239,7 +238,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause with a BETWEEN statement.
 			/// </summary>
-			public void Add(ColumnEnum betweenColumn, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+			public void Add(ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
 			{
 				whereParameter.Add(Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
 			}
@@ -247,7 +246,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause.
 			/// </summary>
-			public void Add(ColumnEnum column, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object value)
+			public void Add(ColumnEnum column, sqlEnum.OperandEnum operand, object value)
 			{
 				whereParameter.Add(Enum.GetName(typeof(ColumnEnum), column), operand, value);
 			}
@@ -255,7 +254,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a WHERE clause with conjunctions and a BETWEEN statement.
 			/// </summary>	
-			public void Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
+			public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
 			{
 				whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), betweenColumn), valueFrom, valueTo);
 			}
@@ -263,7 +262,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a custom WHERE clause with conjunctions.
 			/// </summary>
-			public void Add(DataAccess.SqlEnums.sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, DataAccess.SqlEnums.sqlEnum.OperandEnum operand, object value)
+			public void Add(sqlEnum.ConjunctionEnum conjunction, ColumnEnum column, sqlEnum.OperandEnum operand, object value)
 			{
 				whereParameter.Add(conjunction, Enum.GetName(typeof(ColumnEnum), column), operand, value);
 			}
@@ -279,7 +278,7 @@ namespace Northwind.Business.Relations.dbo
 			/// <summary>
 			///Use this method to create a custom ORDER BY clause.
 			/// </summary>	
-			public void Add(ColumnEnum column, DataAccess.SqlEnums.sqlEnum.DirEnum direction = DataAccess.SqlEnums.sqlEnum.DirEnum.ASC)
+			public void Add(ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
 			{
 				orderByParameter.Add(Enum.GetName(typeof(ColumnEnum), column), direction);
 			}

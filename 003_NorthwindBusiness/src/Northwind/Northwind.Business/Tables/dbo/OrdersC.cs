@@ -5,7 +5,6 @@ using System.Linq;
 using sqlEnum;
 using Northwind.Entities.Views.dbo;
 using Northwind.Entities.Tables.dbo;
-using Northwind.DAL.Tables.dbo;
 
 namespace Northwind.Business.Tables.dbo
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data; 
 using System.Linq; 
 using System.Data.SqlClient;
-using Northwind.Data;
 namespace Northwind.Business.Relations.dbo
 {
     public class Suppliers : RelationsDataHandler
@@ -28,7 +27,7 @@ namespace Northwind.Business.Relations.dbo
 
                 public Suppliers()
         {
-            _dataItem = new Entities.Relations.dbo.Suppliers();
+            _dataItem = new Entities.Relations.Suppliers();
 			this.WhereParameter = new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
@@ -132,8 +131,8 @@ namespace Northwind.Business.Relations.dbo
 
         #region Cache   
 
-            protected List<Northwind.Entities.Relations.dbo.Suppliers> _cacheItemList = new List<Northwind.Entities.Relations.dbo.Suppliers>();
-        public void AddToCache(Northwind.Entities.Relations.dbo.Suppliers item)
+            protected List<Northwind.Entities.Relations.Suppliers> _cacheItemList = new List<Northwind.Entities.Relations.Suppliers>();
+        public void AddToCache(Northwind.Entities.Relations.Suppliers item)
         {
             _cacheItemList.Add(item);
         }
@@ -141,7 +140,7 @@ namespace Northwind.Business.Relations.dbo
         public void UpdateCache()
         {
             BeginTransaction();
-            foreach (Entities.Relations.dbo.Suppliers item in _cacheItemList)
+            foreach (Entities.Relations.Suppliers item in _cacheItemList)
             {
                 base.Add(item);
             }
@@ -150,27 +149,27 @@ namespace Northwind.Business.Relations.dbo
         #endregion
 
 		#region Add 
-        public new Northwind.Entities.Relations.dbo.Suppliers Add(string CompanyName, string ContactName, string ContactTitle, string Address, string City, string Region, string PostalCode, string Country, string Phone, string Fax, string HomePage)
+        public new Northwind.Entities.Relations.Suppliers Add(string CompanyName, string ContactName, string ContactTitle, string Address, string City, string Region, string PostalCode, string Country, string Phone, string Fax, string HomePage)
         {
-            return (Northwind.Entities.Relations.dbo.Suppliers)base.Add(new Entities.Relations.dbo.Suppliers(CompanyName, ContactName, ContactTitle, Address, City, Region, PostalCode, Country, Phone, Fax, HomePage));
+            return (Northwind.Entities.Relations.Suppliers)base.Add(new Entities.Relations.Suppliers(CompanyName, ContactName, ContactTitle, Address, City, Region, PostalCode, Country, Phone, Fax, HomePage));
         }
         
         #endregion        
         
 
         #region Getting Type Items
-        protected List<Northwind.Entities.Relations.dbo.Suppliers> _entities = null;
-        public List<Northwind.Entities.Relations.dbo.Suppliers> Items()
+        protected List<Northwind.Entities.Relations.Suppliers> _entities = null;
+        public List<Northwind.Entities.Relations.Suppliers> Items()
         {
             RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);            
             dataHandler.WhereParameter = this.WhereParameter.whereParameter;
             dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
-            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.dbo.Suppliers>().ToList();
+            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Suppliers>().ToList();
             return _entities;
         }
         
-		public List<Northwind.Entities.Relations.dbo.Suppliers> Items(int SupplierID)
+		public List<Northwind.Entities.Relations.Suppliers> Items(int SupplierID)
         {
             this.WhereParameter.whereParameter.Clear();
             if (this.WhereParameter.whereParameter.Count == 0)
@@ -184,7 +183,7 @@ namespace Northwind.Business.Relations.dbo
             return Items();
         }
 
-		public List<Northwind.Entities.Relations.dbo.Suppliers> Items(int? SupplierID, string CompanyName, string ContactName, string ContactTitle, string Address, string City, string Region, string PostalCode, string Country, string Phone, string Fax, string HomePage)
+		public List<Northwind.Entities.Relations.Suppliers> Items(int? SupplierID, string CompanyName, string ContactName, string ContactTitle, string Address, string City, string Region, string PostalCode, string Country, string Phone, string Fax, string HomePage)
         {
             this.WhereParameter.whereParameter.Clear();
 				
@@ -323,17 +322,17 @@ namespace Northwind.Business.Relations.dbo
             return Items();
         }
         #endregion
-        public List<Northwind.Entities.Relations.dbo.Suppliers> Result
+        public List<Northwind.Entities.Relations.Suppliers> Result
         {
             get
             {
                 return _entities;
             }
         }
-        public Northwind.Entities.Relations.dbo.Suppliers Add(Northwind.Entities.Relations.dbo.Suppliers item)
+        public Northwind.Entities.Relations.Suppliers Add(Northwind.Entities.Relations.Suppliers item)
         {
             RelationsDataHandler needTransaction = new RelationsDataHandler(this._dataItem);
-            return (Northwind.Entities.Relations.dbo.Suppliers)base.Add(item);
+            return (Northwind.Entities.Relations.Suppliers)base.Add(item);
         }
 
         

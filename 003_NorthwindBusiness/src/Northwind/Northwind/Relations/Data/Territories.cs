@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data; 
 using System.Linq; 
 using System.Data.SqlClient;
-using Northwind.Data;
 namespace Northwind.Business.Relations.dbo
 {
     public class Territories : RelationsDataHandler
@@ -19,7 +18,7 @@ namespace Northwind.Business.Relations.dbo
 
                 public Territories()
         {
-            _dataItem = new Entities.Relations.dbo.Territories();
+            _dataItem = new Entities.Relations.Territories();
 			this.WhereParameter = new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
@@ -123,8 +122,8 @@ namespace Northwind.Business.Relations.dbo
 
         #region Cache   
 
-            protected List<Northwind.Entities.Relations.dbo.Territories> _cacheItemList = new List<Northwind.Entities.Relations.dbo.Territories>();
-        public void AddToCache(Northwind.Entities.Relations.dbo.Territories item)
+            protected List<Northwind.Entities.Relations.Territories> _cacheItemList = new List<Northwind.Entities.Relations.Territories>();
+        public void AddToCache(Northwind.Entities.Relations.Territories item)
         {
             _cacheItemList.Add(item);
         }
@@ -132,7 +131,7 @@ namespace Northwind.Business.Relations.dbo
         public void UpdateCache()
         {
             BeginTransaction();
-            foreach (Entities.Relations.dbo.Territories item in _cacheItemList)
+            foreach (Entities.Relations.Territories item in _cacheItemList)
             {
                 base.Add(item);
             }
@@ -141,27 +140,27 @@ namespace Northwind.Business.Relations.dbo
         #endregion
 
 		#region Add 
-        public new Northwind.Entities.Relations.dbo.Territories Add(string TerritoryID, string TerritoryDescription, Northwind.Entities.Relations.dbo.Region RegionID)
+        public new Northwind.Entities.Relations.Territories Add(string TerritoryID, string TerritoryDescription, Northwind.Entities.Relations.Region RegionID)
         {
-            return (Northwind.Entities.Relations.dbo.Territories)base.Add(new Entities.Relations.dbo.Territories(TerritoryID, TerritoryDescription, RegionID));
+            return (Northwind.Entities.Relations.Territories)base.Add(new Entities.Relations.Territories(TerritoryID, TerritoryDescription, RegionID));
         }
         
         #endregion        
         
 
         #region Getting Type Items
-        protected List<Northwind.Entities.Relations.dbo.Territories> _entities = null;
-        public List<Northwind.Entities.Relations.dbo.Territories> Items()
+        protected List<Northwind.Entities.Relations.Territories> _entities = null;
+        public List<Northwind.Entities.Relations.Territories> Items()
         {
             RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);            
             dataHandler.WhereParameter = this.WhereParameter.whereParameter;
             dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
-            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.dbo.Territories>().ToList();
+            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Territories>().ToList();
             return _entities;
         }
         
-		public List<Northwind.Entities.Relations.dbo.Territories> Items(string TerritoryID)
+		public List<Northwind.Entities.Relations.Territories> Items(string TerritoryID)
         {
             this.WhereParameter.whereParameter.Clear();
             if (this.WhereParameter.whereParameter.Count == 0)
@@ -175,7 +174,7 @@ namespace Northwind.Business.Relations.dbo
             return Items();
         }
 
-		public List<Northwind.Entities.Relations.dbo.Territories> Items(string TerritoryID, string TerritoryDescription, int? RegionID)
+		public List<Northwind.Entities.Relations.Territories> Items(string TerritoryID, string TerritoryDescription, int? RegionID)
         {
             this.WhereParameter.whereParameter.Clear();
 				
@@ -215,17 +214,17 @@ namespace Northwind.Business.Relations.dbo
             return Items();
         }
         #endregion
-        public List<Northwind.Entities.Relations.dbo.Territories> Result
+        public List<Northwind.Entities.Relations.Territories> Result
         {
             get
             {
                 return _entities;
             }
         }
-        public Northwind.Entities.Relations.dbo.Territories Add(Northwind.Entities.Relations.dbo.Territories item)
+        public Northwind.Entities.Relations.Territories Add(Northwind.Entities.Relations.Territories item)
         {
             RelationsDataHandler needTransaction = new RelationsDataHandler(this._dataItem);
-            return (Northwind.Entities.Relations.dbo.Territories)base.Add(item);
+            return (Northwind.Entities.Relations.Territories)base.Add(item);
         }
 
         

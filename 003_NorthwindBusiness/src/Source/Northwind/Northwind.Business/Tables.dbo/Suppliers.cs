@@ -15,13 +15,13 @@ namespace Northwind.Business.Tables.dbo
         public CustomOrderByParameter OrderBy { get; set; }
         public CustomGroupByParameter GroupBy { get; set; }
         public CustomAggregateParameter Aggregate { get; set; }
-        protected List<Northwind.Entities.Tables.dbo.Suppliers> _entities = new List<Northwind.Entities.Tables.dbo.Suppliers>();
+        protected List<Northwind.Entities.Tables.Suppliers> _entities = new List<Northwind.Entities.Tables.Suppliers>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
         
         #region CONSTRUCTORS
 		public Suppliers()
 		{
-            _dataItem = new Northwind.Entities.Tables.dbo.Suppliers();
+            _dataItem = new Northwind.Entities.Tables.Suppliers();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -30,7 +30,7 @@ namespace Northwind.Business.Tables.dbo
             base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Northwind.Entities.Tables.dbo.Suppliers();
+            _dataItem = new Northwind.Entities.Tables.Suppliers();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -38,7 +38,7 @@ namespace Northwind.Business.Tables.dbo
 		#endregion
 
         #region CACHE METHODS
-        public void AddToCache(Northwind.Entities.Tables.dbo.Suppliers item)
+        public void AddToCache(Northwind.Entities.Tables.Suppliers item)
         {
             _cacheItemList.Add(item);
         }
@@ -52,7 +52,7 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region ADD METHODS
-        public Northwind.Entities.Tables.dbo.Suppliers Add(
+        public Northwind.Entities.Tables.Suppliers Add(
             string CompanyName,
             string ContactName,
             string ContactTitle,
@@ -66,7 +66,7 @@ namespace Northwind.Business.Tables.dbo
             string HomePage)
         {
             return Add(
-                new Northwind.Entities.Tables.dbo.Suppliers(
+                new Northwind.Entities.Tables.Suppliers(
                     CompanyName, 
                     ContactName, 
                     ContactTitle, 
@@ -82,17 +82,17 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region ITEMS
-        public List<Northwind.Entities.Tables.dbo.Suppliers> Items()
+        public List<Northwind.Entities.Tables.Suppliers> Items()
         {
             DataHandler dataHandler = new DataHandler(_dataItem);
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
-            _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.dbo.Suppliers>().ToList();
+            _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Suppliers>().ToList();
             return _entities;
         }
 
-        public List<Northwind.Entities.Tables.dbo.Suppliers> Items(int SupplierID)
+        public List<Northwind.Entities.Tables.Suppliers> Items(int SupplierID)
         {
             Where.whereParameter.Clear();
             if (Where.whereParameter.Count == 0)
@@ -113,7 +113,7 @@ namespace Northwind.Business.Tables.dbo
             return Items();
         }
 
-        public List<Northwind.Entities.Tables.dbo.Suppliers> Items(
+        public List<Northwind.Entities.Tables.Suppliers> Items(
             int? SupplierID,
             string CompanyName,
             string ContactName,
@@ -348,16 +348,16 @@ namespace Northwind.Business.Tables.dbo
         }
         #endregion
 
-        public Northwind.Entities.Tables.dbo.Suppliers Add(Northwind.Entities.Tables.dbo.Suppliers item)
+        public Northwind.Entities.Tables.Suppliers Add(Northwind.Entities.Tables.Suppliers item)
         {
-            return (Northwind.Entities.Tables.dbo.Suppliers)base.Add(item);
+            return (Northwind.Entities.Tables.Suppliers)base.Add(item);
         }
-        public Int64 Update(Northwind.Entities.Tables.dbo.Suppliers item)
+        public Int64 Update(Northwind.Entities.Tables.Suppliers item)
         {
             Int64 result = base.Update(item);
             return result;
         }
-        public Int64 Delete(Northwind.Entities.Tables.dbo.Suppliers item)
+        public Int64 Delete(Northwind.Entities.Tables.Suppliers item)
         {
             return base.DeleteItem(item);
         }
@@ -366,7 +366,7 @@ namespace Northwind.Business.Tables.dbo
             return base.Delete();
         }
 
-        public List<Northwind.Entities.Tables.dbo.Suppliers> Result
+        public List<Northwind.Entities.Tables.Suppliers> Result
         {
             get { return _entities; }
         }

@@ -15,13 +15,13 @@ namespace Northwind.Business.Tables.dbo
         public CustomOrderByParameter OrderBy { get; set; }
         public CustomGroupByParameter GroupBy { get; set; }
         public CustomAggregateParameter Aggregate { get; set; }
-        protected List<Northwind.Entities.Tables.dbo.Territories> _entities = new List<Northwind.Entities.Tables.dbo.Territories>();
+        protected List<Northwind.Entities.Tables.Territories> _entities = new List<Northwind.Entities.Tables.Territories>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
         
         #region CONSTRUCTORS
 		public Territories()
 		{
-            _dataItem = new Northwind.Entities.Tables.dbo.Territories();
+            _dataItem = new Northwind.Entities.Tables.Territories();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -30,7 +30,7 @@ namespace Northwind.Business.Tables.dbo
             base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Northwind.Entities.Tables.dbo.Territories();
+            _dataItem = new Northwind.Entities.Tables.Territories();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -38,7 +38,7 @@ namespace Northwind.Business.Tables.dbo
 		#endregion
 
         #region CACHE METHODS
-        public void AddToCache(Northwind.Entities.Tables.dbo.Territories item)
+        public void AddToCache(Northwind.Entities.Tables.Territories item)
         {
             _cacheItemList.Add(item);
         }
@@ -52,13 +52,13 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region ADD METHODS
-        public Northwind.Entities.Tables.dbo.Territories Add(
+        public Northwind.Entities.Tables.Territories Add(
             String TerritoryID,
             String TerritoryDescription,
             int RegionID)
         {
             return Add(
-                new Northwind.Entities.Tables.dbo.Territories(
+                new Northwind.Entities.Tables.Territories(
                     TerritoryID, 
                     TerritoryDescription, 
                     RegionID));
@@ -66,17 +66,17 @@ namespace Northwind.Business.Tables.dbo
         #endregion
 
         #region ITEMS
-        public List<Northwind.Entities.Tables.dbo.Territories> Items()
+        public List<Northwind.Entities.Tables.Territories> Items()
         {
             DataHandler dataHandler = new DataHandler(_dataItem);
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
-            _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.dbo.Territories>().ToList();
+            _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Territories>().ToList();
             return _entities;
         }
 
-        public List<Northwind.Entities.Tables.dbo.Territories> Items(String TerritoryID)
+        public List<Northwind.Entities.Tables.Territories> Items(String TerritoryID)
         {
             Where.whereParameter.Clear();
             if (Where.whereParameter.Count == 0)
@@ -97,7 +97,7 @@ namespace Northwind.Business.Tables.dbo
             return Items();
         }
 
-        public List<Northwind.Entities.Tables.dbo.Territories> Items(
+        public List<Northwind.Entities.Tables.Territories> Items(
             String TerritoryID,
             String TerritoryDescription,
             int? RegionID)
@@ -161,16 +161,16 @@ namespace Northwind.Business.Tables.dbo
         }
         #endregion
 
-        public Northwind.Entities.Tables.dbo.Territories Add(Northwind.Entities.Tables.dbo.Territories item)
+        public Northwind.Entities.Tables.Territories Add(Northwind.Entities.Tables.Territories item)
         {
-            return (Northwind.Entities.Tables.dbo.Territories)base.Add(item);
+            return (Northwind.Entities.Tables.Territories)base.Add(item);
         }
-        public Int64 Update(Northwind.Entities.Tables.dbo.Territories item)
+        public Int64 Update(Northwind.Entities.Tables.Territories item)
         {
             Int64 result = base.Update(item);
             return result;
         }
-        public Int64 Delete(Northwind.Entities.Tables.dbo.Territories item)
+        public Int64 Delete(Northwind.Entities.Tables.Territories item)
         {
             return base.DeleteItem(item);
         }
@@ -179,7 +179,7 @@ namespace Northwind.Business.Tables.dbo
             return base.Delete();
         }
 
-        public List<Northwind.Entities.Tables.dbo.Territories> Result
+        public List<Northwind.Entities.Tables.Territories> Result
         {
             get { return _entities; }
         }

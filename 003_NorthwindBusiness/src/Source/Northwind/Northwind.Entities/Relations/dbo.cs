@@ -226,7 +226,7 @@ namespace Northwind.Entities.Relations.dbo {
 
 		[Property(PropertyAttribute.PropertyAttributeEnum.Exclude)]
 		/// <summary>A collection of <see cref="Orders" /> objects related as Orders.CustomerID. <br />COLUMN models the relation from Customers.CustomerID to Orders.CustomerID.</summary>
-		public System.Collections.Generic.List<Orders> ListOf_Orders_CustomerID {
+		public System.Collections.Generic.List<Northwind.Entities.Relations.Orders> ListOf_Orders_CustomerID {
 			get {
 				Northwind.Business.Relations.dbo.Orders items = new Northwind.Business.Relations.dbo.Orders();
 				items.WhereParameter.Add(Northwind.Business.Relations.dbo.Orders.ColumnEnum.CustomerID, sqlEnum.OperandEnum.Equal, CustomerID);
@@ -546,7 +546,7 @@ namespace Northwind.Entities.Relations.dbo {
 
 		[Property(PropertyAttribute.PropertyAttributeEnum.Exclude)]
 		/// <summary>A collection of <see cref="Orders" /> objects related as Orders.EmployeeID. <br />COLUMN models the relation from Employees.EmployeeID to Orders.EmployeeID.</summary>
-		public System.Collections.Generic.List<Orders> ListOf_Orders_EmployeeID {
+		public System.Collections.Generic.List<Northwind.Entities.Relations.Orders> ListOf_Orders_EmployeeID {
 			get {
 				Northwind.Business.Relations.dbo.Orders items = new Northwind.Business.Relations.dbo.Orders();
 				items.WhereParameter.Add(Northwind.Business.Relations.dbo.Orders.ColumnEnum.EmployeeID, sqlEnum.OperandEnum.Equal, EmployeeID);

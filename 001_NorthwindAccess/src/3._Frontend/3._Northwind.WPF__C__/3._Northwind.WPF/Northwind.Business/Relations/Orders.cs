@@ -2,7 +2,6 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 
-using sqlEnum = Northwind.Business.sqlEnum;
 using EntitiesRelations = Northwind.Entities.Relations;
 
 namespace Northwind.Business.Relations {

@@ -8,7 +8,6 @@ namespace Northwind.Business.Tables
     using System.Data;
     using System.Data.Common;
     using System.Data.OleDb;
-    using sqlEnum = Syberix.NET.Library.SqlEngine.Enumerations;
     using Northwind;
     using Northwind.Entities.Tables;
     
@@ -32,10 +31,10 @@ namespace Northwind.Business.Tables
         private CustomAggregateParameter _aggregate;
         public CustomAggregateParameter Aggregate { get { return _aggregate; } set { _aggregate = value; } }
 
-        protected List<Northwind.Entities.Tables.Orders_Qry> _entities = new List<Northwind.Entities.Tables.Orders_Qry>();
+        protected List<Northwind.Entities.Relations.Orders_Qry> _entities = new List<Northwind.Entities.Relations.Orders_Qry>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
-        public class CustomAggregateParameter : Northwind.Dal.AggregateParameter
+        public class CustomAggregateParameter : AggregateParameter
         {
             public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
             {
@@ -45,7 +44,7 @@ namespace Northwind.Business.Tables
             internal AggregateParameter aggregateParameter = new AggregateParameter();
         }
 
-        public class CustomWhereParameter : Northwind.Dal.WhereParameter
+        public class CustomWhereParameter : WhereParameter
         {
             public void Add(Orders_Qry.ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
             {
@@ -70,7 +69,7 @@ namespace Northwind.Business.Tables
             internal WhereParameter whereParameter = new WhereParameter();
         }
 
-        public class CustomOrderByParameter : Northwind.Dal.OrderByParameter
+        public class CustomOrderByParameter : OrderByParameter
         {
             public void Add(Orders_Qry.ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
             {
@@ -80,7 +79,7 @@ namespace Northwind.Business.Tables
             internal OrderByParameter orderByParameter = new OrderByParameter();
         }
 
-        public class CustomGroupByParameter : Northwind.Dal.GroupByParameter
+        public class CustomGroupByParameter : GroupByParameter
         {
             public void Add(Orders_Qry.ColumnEnum column)
             {
@@ -122,7 +121,7 @@ namespace Northwind.Business.Tables
 
         public Orders_Qry() : base()
         {
-            _dataItem = new Northwind.Entities.Tables.Orders_Qry();
+            _dataItem = new Northwind.Entities.Relations.Orders_Qry();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -131,7 +130,7 @@ namespace Northwind.Business.Tables
         public Orders_Qry(IDataHandler dataHandler) : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Northwind.Entities.Tables.Orders_Qry();
+            _dataItem = new Northwind.Entities.Relations.Orders_Qry();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -139,7 +138,7 @@ namespace Northwind.Business.Tables
 
         #endregion
 
-        public void AddToCache(Northwind.Entities.Tables.Orders_Qry item)
+        public void AddToCache(Northwind.Entities.Relations.Orders_Qry item)
         {
             _cacheItemList.Add(item);
         }
@@ -155,19 +154,19 @@ namespace Northwind.Business.Tables
         }
 
 
-        public Northwind.Entities.Tables.Orders_Qry Add(int OrderID, string CustomerID, int EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, int ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
+        public Northwind.Entities.Relations.Orders_Qry Add(int OrderID, string CustomerID, int EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, int ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
         {
-            return (Northwind.Entities.Tables.Orders_Qry)base.Add(new Northwind.Entities.Tables.Orders_Qry(OrderID, CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry, CompanyName, Address, City, Region, PostalCode, Country));
+            return (Northwind.Entities.Relations.Orders_Qry)base.Add(new Northwind.Entities.Relations.Orders_Qry(OrderID, CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry, CompanyName, Address, City, Region, PostalCode, Country));
         }
 
-        public List<Northwind.Entities.Tables.Orders_Qry> Items()
+        public List<Northwind.Entities.Relations.Orders_Qry> Items()
         {
             // Items from database
             DataHandler ds = new DataHandler(_dataItem);
             ds.WhereParameter = Where.whereParameter;
             ds.OrderByParameter = OrderBy.orderByParameter;
             ds.GroupByParameter = GroupBy.groupByParameter;
-            _entities = ds.Items().Cast<Northwind.Entities.Tables.Orders_Qry>().ToList();
+            _entities = ds.Items().Cast<Northwind.Entities.Relations.Orders_Qry>().ToList();
 
             return _entities;
         }
@@ -196,7 +195,7 @@ namespace Northwind.Business.Tables
         //  <param name="PostalCode"></param>
         //  <param name="Country"></param>
         //  <returns>Query result list with Orders_Qry items</returns>
-        public List<Northwind.Entities.Tables.Orders_Qry> Items(int? OrderID, string CustomerID, int? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, int? ShipVia, decimal? Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
+        public List<Northwind.Entities.Relations.Orders_Qry> Items(int? OrderID, string CustomerID, int? EmployeeID, DateTime? OrderDate, DateTime? RequiredDate, DateTime? ShippedDate, int? ShipVia, decimal? Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
         {
             //  Clear selection parameters
             Where.whereParameter.Clear();
@@ -488,19 +487,19 @@ namespace Northwind.Business.Tables
         /// <summary>
         /// Add a new item to table Orders_Qry
         /// </summary>
-        /// <param name="item">Northwind.Entities.Tables.Orders_Qry</param>
-        /// <returns>Northwind.Entities.Tables.Orders_Qry</returns>       
-        public Northwind.Entities.Tables.Orders_Qry Add(Northwind.Entities.Tables.Orders_Qry item)
+        /// <param name="item">Northwind.Entities.Relations.Orders_Qry</param>
+        /// <returns>Northwind.Entities.Relations.Orders_Qry</returns>       
+        public Northwind.Entities.Relations.Orders_Qry Add(Northwind.Entities.Relations.Orders_Qry item)
         {
-            return (Northwind.Entities.Tables.Orders_Qry)base.Add(item);
+            return (Northwind.Entities.Relations.Orders_Qry)base.Add(item);
         }
 
-        public long Update(Northwind.Entities.Tables.Orders_Qry item)
+        public long Update(Northwind.Entities.Relations.Orders_Qry item)
         {
             return (long)base.Update(item);
         }
 
-        public long Delete(Northwind.Entities.Tables.Orders_Qry item)
+        public long Delete(Northwind.Entities.Relations.Orders_Qry item)
         {
             return (long)base.DeleteItem(item);
         }
@@ -514,7 +513,7 @@ namespace Northwind.Business.Tables
             return base.Delete();
         }
 
-        public List<Northwind.Entities.Tables.Orders_Qry> Result
+        public List<Northwind.Entities.Relations.Orders_Qry> Result
         {
             get { return _entities;  }
         }

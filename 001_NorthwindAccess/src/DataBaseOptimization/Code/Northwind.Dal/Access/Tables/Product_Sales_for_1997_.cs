@@ -8,7 +8,6 @@ namespace Northwind.Business.Tables
     using System.Data;
     using System.Data.Common;
     using System.Data.OleDb;
-    using sqlEnum = Syberix.NET.Library.SqlEngine.Enumerations;
     using Northwind;
     using Northwind.Entities.Tables;
     
@@ -32,10 +31,10 @@ namespace Northwind.Business.Tables
         private CustomAggregateParameter _aggregate;
         public CustomAggregateParameter Aggregate { get { return _aggregate; } set { _aggregate = value; } }
 
-        protected List<Northwind.Entities.Tables.Product_Sales_for_1997> _entities = new List<Northwind.Entities.Tables.Product_Sales_for_1997>();
+        protected List<Northwind.Entities.Relations.Product_Sales_for_1997> _entities = new List<Northwind.Entities.Relations.Product_Sales_for_1997>();
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
-        public class CustomAggregateParameter : Northwind.Dal.AggregateParameter
+        public class CustomAggregateParameter : AggregateParameter
         {
             public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
             {
@@ -45,7 +44,7 @@ namespace Northwind.Business.Tables
             internal AggregateParameter aggregateParameter = new AggregateParameter();
         }
 
-        public class CustomWhereParameter : Northwind.Dal.WhereParameter
+        public class CustomWhereParameter : WhereParameter
         {
             public void Add(Product_Sales_for_1997.ColumnEnum betweenColumn, sqlEnum.OperandEnum operand, object valueFrom, object valueTo)
             {
@@ -70,7 +69,7 @@ namespace Northwind.Business.Tables
             internal WhereParameter whereParameter = new WhereParameter();
         }
 
-        public class CustomOrderByParameter : Northwind.Dal.OrderByParameter
+        public class CustomOrderByParameter : OrderByParameter
         {
             public void Add(Product_Sales_for_1997.ColumnEnum column, sqlEnum.DirEnum direction = sqlEnum.DirEnum.ASC)
             {
@@ -80,7 +79,7 @@ namespace Northwind.Business.Tables
             internal OrderByParameter orderByParameter = new OrderByParameter();
         }
 
-        public class CustomGroupByParameter : Northwind.Dal.GroupByParameter
+        public class CustomGroupByParameter : GroupByParameter
         {
             public void Add(Product_Sales_for_1997.ColumnEnum column)
             {
@@ -105,7 +104,7 @@ namespace Northwind.Business.Tables
 
         public Product_Sales_for_1997() : base()
         {
-            _dataItem = new Northwind.Entities.Tables.Product_Sales_for_1997();
+            _dataItem = new Northwind.Entities.Relations.Product_Sales_for_1997();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -114,7 +113,7 @@ namespace Northwind.Business.Tables
         public Product_Sales_for_1997(IDataHandler dataHandler) : base(dataHandler)
         {
             _transaction = dataHandler.GetTransaction();
-            _dataItem = new Northwind.Entities.Tables.Product_Sales_for_1997();
+            _dataItem = new Northwind.Entities.Relations.Product_Sales_for_1997();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -122,7 +121,7 @@ namespace Northwind.Business.Tables
 
         #endregion
 
-        public void AddToCache(Northwind.Entities.Tables.Product_Sales_for_1997 item)
+        public void AddToCache(Northwind.Entities.Relations.Product_Sales_for_1997 item)
         {
             _cacheItemList.Add(item);
         }
@@ -138,19 +137,19 @@ namespace Northwind.Business.Tables
         }
 
 
-        public Northwind.Entities.Tables.Product_Sales_for_1997 Add(string CategoryName, string ProductName, decimal ProductSales)
+        public Northwind.Entities.Relations.Product_Sales_for_1997 Add(string CategoryName, string ProductName, decimal ProductSales)
         {
-            return (Northwind.Entities.Tables.Product_Sales_for_1997)base.Add(new Northwind.Entities.Tables.Product_Sales_for_1997(CategoryName, ProductName, ProductSales));
+            return (Northwind.Entities.Relations.Product_Sales_for_1997)base.Add(new Northwind.Entities.Relations.Product_Sales_for_1997(CategoryName, ProductName, ProductSales));
         }
 
-        public List<Northwind.Entities.Tables.Product_Sales_for_1997> Items()
+        public List<Northwind.Entities.Relations.Product_Sales_for_1997> Items()
         {
             // Items from database
             DataHandler ds = new DataHandler(_dataItem);
             ds.WhereParameter = Where.whereParameter;
             ds.OrderByParameter = OrderBy.orderByParameter;
             ds.GroupByParameter = GroupBy.groupByParameter;
-            _entities = ds.Items().Cast<Northwind.Entities.Tables.Product_Sales_for_1997>().ToList();
+            _entities = ds.Items().Cast<Northwind.Entities.Relations.Product_Sales_for_1997>().ToList();
 
             return _entities;
         }
@@ -162,7 +161,7 @@ namespace Northwind.Business.Tables
         //  <param name="ProductName"></param>
         //  <param name="ProductSales"></param>
         //  <returns>Query result list with Product_Sales_for_1997 items</returns>
-        public List<Northwind.Entities.Tables.Product_Sales_for_1997> Items(string CategoryName, string ProductName, decimal? ProductSales)
+        public List<Northwind.Entities.Relations.Product_Sales_for_1997> Items(string CategoryName, string ProductName, decimal? ProductSales)
         {
             //  Clear selection parameters
             Where.whereParameter.Clear();
@@ -216,19 +215,19 @@ namespace Northwind.Business.Tables
         /// <summary>
         /// Add a new item to table Product_Sales_for_1997
         /// </summary>
-        /// <param name="item">Northwind.Entities.Tables.Product_Sales_for_1997</param>
-        /// <returns>Northwind.Entities.Tables.Product_Sales_for_1997</returns>       
-        public Northwind.Entities.Tables.Product_Sales_for_1997 Add(Northwind.Entities.Tables.Product_Sales_for_1997 item)
+        /// <param name="item">Northwind.Entities.Relations.Product_Sales_for_1997</param>
+        /// <returns>Northwind.Entities.Relations.Product_Sales_for_1997</returns>       
+        public Northwind.Entities.Relations.Product_Sales_for_1997 Add(Northwind.Entities.Relations.Product_Sales_for_1997 item)
         {
-            return (Northwind.Entities.Tables.Product_Sales_for_1997)base.Add(item);
+            return (Northwind.Entities.Relations.Product_Sales_for_1997)base.Add(item);
         }
 
-        public long Update(Northwind.Entities.Tables.Product_Sales_for_1997 item)
+        public long Update(Northwind.Entities.Relations.Product_Sales_for_1997 item)
         {
             return (long)base.Update(item);
         }
 
-        public long Delete(Northwind.Entities.Tables.Product_Sales_for_1997 item)
+        public long Delete(Northwind.Entities.Relations.Product_Sales_for_1997 item)
         {
             return (long)base.DeleteItem(item);
         }
@@ -242,7 +241,7 @@ namespace Northwind.Business.Tables
             return base.Delete();
         }
 
-        public List<Northwind.Entities.Tables.Product_Sales_for_1997> Result
+        public List<Northwind.Entities.Relations.Product_Sales_for_1997> Result
         {
             get { return _entities; }
         }

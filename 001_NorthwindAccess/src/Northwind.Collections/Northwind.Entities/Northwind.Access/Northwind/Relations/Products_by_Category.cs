@@ -1,15 +1,14 @@
 using System;
 using System.Data.Common;
-using Northwind.Core;
 namespace Northwind.Entities.Relations
 {
 	/// <summary>
 	/// Represents the Products_by_Category object.
 	/// </summary>
 	[Serializable]
-	[DataItemAttribute.SchemaName("")]
-	[DataItemAttribute.ObjectName("Products by Category", "Products by Category")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
+	[DataItemAttributeObjectName("Products by Category", "Products by Category")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
 	public class Products_by_Category : IRelationsDataITem
 	{
 		#region Public Constructor
@@ -37,7 +36,7 @@ namespace Northwind.Entities.Relations
 		#region Data Item Instance
 		
         string categoryName;
-		[DataItemAttribute.FieldName("CategoryName", "CategoryName")]
+		[DataItemAttributeFieldName("CategoryName", "CategoryName")]
 		public string CategoryName
         {
             get { return this.categoryName; }
@@ -45,7 +44,7 @@ namespace Northwind.Entities.Relations
         }
         
         string productName;
-		[DataItemAttribute.FieldName("ProductName", "ProductName")]
+		[DataItemAttributeFieldName("ProductName", "ProductName")]
 		public string ProductName
         {
             get { return this.productName; }
@@ -53,7 +52,7 @@ namespace Northwind.Entities.Relations
         }
         
         string quantityPerUnit;
-		[DataItemAttribute.FieldName("QuantityPerUnit", "QuantityPerUnit")]
+		[DataItemAttributeFieldName("QuantityPerUnit", "QuantityPerUnit")]
 		public string QuantityPerUnit
         {
             get { return this.quantityPerUnit; }
@@ -61,7 +60,7 @@ namespace Northwind.Entities.Relations
         }
         
         short unitsInStock;
-		[DataItemAttribute.FieldName("UnitsInStock", "UnitsInStock")]
+		[DataItemAttributeFieldName("UnitsInStock", "UnitsInStock")]
 		public short UnitsInStock
         {
             get { return this.unitsInStock; }
@@ -69,7 +68,7 @@ namespace Northwind.Entities.Relations
         }
         
         bool discontinued;
-		[DataItemAttribute.FieldName("Discontinued", "Discontinued")]
+		[DataItemAttributeFieldName("Discontinued", "Discontinued")]
 		public bool Discontinued
         {
             get { return this.discontinued; }

@@ -1,15 +1,14 @@
 using System;
 using System.Data.Common;
-using Northwind.Core;
 namespace Northwind.Entities.Relations
 {
 	/// <summary>
 	/// Represents the Quarterly_Orders object.
 	/// </summary>
 	[Serializable]
-	[DataItemAttribute.SchemaName("")]
-	[DataItemAttribute.ObjectName("Quarterly Orders", "Quarterly Orders")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
+	[DataItemAttributeObjectName("Quarterly Orders", "Quarterly Orders")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
 	public class Quarterly_Orders : IRelationsDataITem
 	{
 		#region Public Constructor
@@ -36,7 +35,7 @@ namespace Northwind.Entities.Relations
 		#region Data Item Instance
 		
         string customerID;
-		[DataItemAttribute.FieldName("CustomerID", "CustomerID")]
+		[DataItemAttributeFieldName("CustomerID", "CustomerID")]
 		public string CustomerID
         {
             get { return this.customerID; }
@@ -44,7 +43,7 @@ namespace Northwind.Entities.Relations
         }
         
         string companyName;
-		[DataItemAttribute.FieldName("CompanyName", "CompanyName")]
+		[DataItemAttributeFieldName("CompanyName", "CompanyName")]
 		public string CompanyName
         {
             get { return this.companyName; }
@@ -52,7 +51,7 @@ namespace Northwind.Entities.Relations
         }
         
         string city;
-		[DataItemAttribute.FieldName("City", "City")]
+		[DataItemAttributeFieldName("City", "City")]
 		public string City
         {
             get { return this.city; }
@@ -60,7 +59,7 @@ namespace Northwind.Entities.Relations
         }
         
         string country;
-		[DataItemAttribute.FieldName("Country", "Country")]
+		[DataItemAttributeFieldName("Country", "Country")]
 		public string Country
         {
             get { return this.country; }

@@ -1,16 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using Northwind.Core;
 namespace Northwind.Entities.Relations
 {
 	/// <summary>
 	/// Represents the Region object.
 	/// </summary>
 	[Serializable]
-	[DataItemAttribute.ObjectName("Region","Region")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
-	[DataItemAttribute.SchemaName("")]
+	[DataItemAttributeObjectName("Region","Region")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
 	public class Region : IRelationsDataITem
 	{
 		#region Public Constructor
@@ -37,7 +36,7 @@ namespace Northwind.Entities.Relations
 		/// Represents the property for RegionID.
 		/// </summary>
 		int regionID;
-		[DataItemAttribute.FieldName("RegionID", "RegionID")]
+		[DataItemAttributeFieldName("RegionID", "RegionID")]
 		[Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
 		public int RegionID
         {
@@ -49,7 +48,7 @@ namespace Northwind.Entities.Relations
 		/// Represents the property for RegionDescription.
 		/// </summary>
 		string regionDescription;
-		[DataItemAttribute.FieldName("RegionDescription", "RegionDescription")]
+		[DataItemAttributeFieldName("RegionDescription", "RegionDescription")]
 		public string RegionDescription
         {
             get { return this.regionDescription; }

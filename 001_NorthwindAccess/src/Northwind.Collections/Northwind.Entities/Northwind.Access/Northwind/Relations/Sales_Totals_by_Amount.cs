@@ -1,15 +1,14 @@
 using System;
 using System.Data.Common;
-using Northwind.Core;
 namespace Northwind.Entities.Relations
 {
 	/// <summary>
 	/// Represents the Sales_Totals_by_Amount object.
 	/// </summary>
 	[Serializable]
-	[DataItemAttribute.ObjectName("Sales Totals by Amount","Sales Totals by Amount")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
-	[DataItemAttribute.SchemaName("")]
+	[DataItemAttributeObjectName("Sales Totals by Amount","Sales Totals by Amount")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
 	public class Sales_Totals_by_Amount : IRelationsDataITem
 	{
 		#region Public Constructor
@@ -36,7 +35,7 @@ namespace Northwind.Entities.Relations
 		#region Data Item Instance
 		
         decimal saleAmount;
-		[DataItemAttribute.FieldName("SaleAmount", "SaleAmount")]
+		[DataItemAttributeFieldName("SaleAmount", "SaleAmount")]
 		public decimal SaleAmount
         {
             get { return this.saleAmount; }
@@ -44,7 +43,7 @@ namespace Northwind.Entities.Relations
         }
         
         int orderID;
-		[DataItemAttribute.FieldName("OrderID", "OrderID")]
+		[DataItemAttributeFieldName("OrderID", "OrderID")]
 		public int OrderID
         {
             get { return this.orderID; }
@@ -52,7 +51,7 @@ namespace Northwind.Entities.Relations
         }
         
         string companyName;
-		[DataItemAttribute.FieldName("CompanyName", "CompanyName")]
+		[DataItemAttributeFieldName("CompanyName", "CompanyName")]
 		public string CompanyName
         {
             get { return this.companyName; }
@@ -60,7 +59,7 @@ namespace Northwind.Entities.Relations
         }
         
         DateTime shippedDate;
-		[DataItemAttribute.FieldName("ShippedDate", "ShippedDate")]
+		[DataItemAttributeFieldName("ShippedDate", "ShippedDate")]
 		public DateTime ShippedDate
         {
             get { return this.shippedDate; }

@@ -1,15 +1,14 @@
 using System;
 using System.Data.Common;
-using Northwind.Core;
 namespace Northwind.Entities.Relations
 {
 	/// <summary>
 	/// Represents the Sales_by_Category object.
 	/// </summary>
 	[Serializable]
-	[DataItemAttribute.SchemaName("")]
-	[DataItemAttribute.ObjectName("Sales by Category", "Sales by Category")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
+	[DataItemAttributeObjectName("Sales by Category", "Sales by Category")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
 	public class Sales_by_Category : IRelationsDataITem
 	{
 		#region Public Constructor
@@ -36,7 +35,7 @@ namespace Northwind.Entities.Relations
 		#region Data Item Instance
 		
         int categoryID;
-		[DataItemAttribute.FieldName("CategoryID", "CategoryID")]
+		[DataItemAttributeFieldName("CategoryID", "CategoryID")]
 		public int CategoryID
         {
             get { return this.categoryID; }
@@ -44,7 +43,7 @@ namespace Northwind.Entities.Relations
         }
         
         string categoryName;
-		[DataItemAttribute.FieldName("CategoryName", "CategoryName")]
+		[DataItemAttributeFieldName("CategoryName", "CategoryName")]
 		public string CategoryName
         {
             get { return this.categoryName; }
@@ -52,7 +51,7 @@ namespace Northwind.Entities.Relations
         }
         
         string productName;
-		[DataItemAttribute.FieldName("ProductName", "ProductName")]
+		[DataItemAttributeFieldName("ProductName", "ProductName")]
 		public string ProductName
         {
             get { return this.productName; }
@@ -60,7 +59,7 @@ namespace Northwind.Entities.Relations
         }
         
         decimal productSales;
-		[DataItemAttribute.FieldName("ProductSales", "ProductSales")]
+		[DataItemAttributeFieldName("ProductSales", "ProductSales")]
 		public decimal ProductSales
         {
             get { return this.productSales; }

@@ -1,15 +1,14 @@
 using System;
 using System.Data.Common;
-using Northwind.Core;
 namespace Northwind.Entities.Relations
 {
 	/// <summary>
 	/// Represents the Shippers object.
 	/// </summary>
 	[Serializable]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
-	[DataItemAttribute.SchemaName("")]
-	[DataItemAttribute.ObjectName("Shippers","Shippers")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
+	[DataItemAttributeObjectName("Shippers","Shippers")]
 	public class Shippers : IRelationsDataITem
 	{
 		#region Public Constructor
@@ -37,7 +36,7 @@ namespace Northwind.Entities.Relations
 		/// Represents the property for ShipperID.
 		/// </summary>
 		int shipperID;
-		[DataItemAttribute.FieldName("ShipperID", "ShipperID")]
+		[DataItemAttributeFieldName("ShipperID", "ShipperID")]
 		public int ShipperID
         {
             get { return this.shipperID; }
@@ -48,7 +47,7 @@ namespace Northwind.Entities.Relations
 		/// Represents the property for CompanyName.
 		/// </summary>
 		string companyName;
-		[DataItemAttribute.FieldName("CompanyName", "CompanyName")]
+		[DataItemAttributeFieldName("CompanyName", "CompanyName")]
 		public string CompanyName
         {
             get { return this.companyName; }
@@ -59,7 +58,7 @@ namespace Northwind.Entities.Relations
 		/// Represents the property for Phone.
 		/// </summary>
 		string phone;
-		[DataItemAttribute.FieldName("Phone", "Phone")]
+		[DataItemAttributeFieldName("Phone", "Phone")]
 		public string Phone
         {
             get { return this.phone; }

@@ -1,15 +1,14 @@
 using System;
 using System.Data.Common;
-using Northwind.Core;
 namespace Northwind.Entities.Relations
 {
 	/// <summary>
 	/// Represents the Summary_of_Sales_by_Year object.
 	/// </summary>
 	[Serializable]
-	[DataItemAttribute.SchemaName("")]
-	[DataItemAttribute.ObjectName("Summary of Sales by Year","Summary of Sales by Year")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
+	[DataItemAttributeObjectName("Summary of Sales by Year","Summary of Sales by Year")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
 	public class Summary_of_Sales_by_Year : IRelationsDataITem
 	{
 		#region Public Constructor
@@ -35,7 +34,7 @@ namespace Northwind.Entities.Relations
 		#region Data Item Instance
 		
         DateTime shippedDate;
-		[DataItemAttribute.FieldName("ShippedDate", "ShippedDate")]
+		[DataItemAttributeFieldName("ShippedDate", "ShippedDate")]
 		public DateTime ShippedDate
         {
             get { return this.shippedDate; }
@@ -43,7 +42,7 @@ namespace Northwind.Entities.Relations
         }
         
         int orderID;
-		[DataItemAttribute.FieldName("OrderID", "OrderID")]
+		[DataItemAttributeFieldName("OrderID", "OrderID")]
 		public int OrderID
         {
             get { return this.orderID; }
@@ -51,7 +50,7 @@ namespace Northwind.Entities.Relations
         }
         
         decimal subtotal;
-		[DataItemAttribute.FieldName("Subtotal", "Subtotal")]
+		[DataItemAttributeFieldName("Subtotal", "Subtotal")]
 		public decimal Subtotal
         {
             get { return this.subtotal; }

@@ -41,13 +41,13 @@ namespace Northwind.Business.Tables
             set { _aggregateParameter = value; }
         }
 
-        protected List<Entities.Tables.Sales_Totals_by_Amount> _entities = new List<Entities.Tables.Sales_Totals_by_Amount>();
+        protected List<Entities.Relations.Sales_Totals_by_Amount> _entities = new List<Entities.Relations.Sales_Totals_by_Amount>();
 
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
         public Sales_Totals_by_Amount(): base()
         {
-            _dataItem   = new Northwind.Entities.Tables.Sales_Totals_by_Amount();
+            _dataItem   = new Northwind.Entities.Relations.Sales_Totals_by_Amount();
             
             Where       = new CustomWhereParameter();
             OrderBy     = new CustomOrderByParameter();
@@ -58,14 +58,14 @@ namespace Northwind.Business.Tables
         {
             _transaction    = dataHandler.GetTransaction();
             
-            _dataItem       = new Northwind.Entities.Tables.Sales_Totals_by_Amount();
+            _dataItem       = new Northwind.Entities.Relations.Sales_Totals_by_Amount();
 
             Where           = new CustomWhereParameter();
             OrderBy         = new CustomOrderByParameter();
             GroupBy         = new CustomGroupByParameter();
         }
 
-        public void AddToCache(Northwind.Entities.Tables.Sales_Totals_by_Amount item)
+        public void AddToCache(Northwind.Entities.Relations.Sales_Totals_by_Amount item)
         {
             _cacheItemList.Add(item);
         }
@@ -83,13 +83,13 @@ namespace Northwind.Business.Tables
         }
 
 
-        public Northwind.Entities.Tables.Sales_Totals_by_Amount Add(System.Decimal SaleAmount, System.Int32 OrderID, System.String CompanyName, System.DateTime ShippedDate)
+        public Northwind.Entities.Relations.Sales_Totals_by_Amount Add(System.Decimal SaleAmount, System.Int32 OrderID, System.String CompanyName, System.DateTime ShippedDate)
         {
-            return (Northwind.Entities.Tables.Sales_Totals_by_Amount) base.Add(new Northwind.Entities.Tables.Sales_Totals_by_Amount(SaleAmount, OrderID, CompanyName, ShippedDate));
+            return (Northwind.Entities.Relations.Sales_Totals_by_Amount) base.Add(new Northwind.Entities.Relations.Sales_Totals_by_Amount(SaleAmount, OrderID, CompanyName, ShippedDate));
         }
 
 
-        public List<Northwind.Entities.Tables.Sales_Totals_by_Amount> Items()
+        public List<Northwind.Entities.Relations.Sales_Totals_by_Amount> Items()
         {
             DataHandler handler = new DataHandler(_dataItem);
             
@@ -97,13 +97,13 @@ namespace Northwind.Business.Tables
             handler.OrderByParameter    = OrderBy.orderByParameter;
             handler.GroupByParameter    = GroupBy.groupByParameter;
 
-            _entities                   = handler.Items().Cast<Northwind.Entities.Tables.Sales_Totals_by_Amount>().ToList();
+            _entities                   = handler.Items().Cast<Northwind.Entities.Relations.Sales_Totals_by_Amount>().ToList();
 
             return _entities;
         }
 
 
-        public List<Northwind.Entities.Tables.Sales_Totals_by_Amount> Items(System.Decimal? SaleAmount, System.Int32? OrderID, System.String CompanyName, System.DateTime? ShippedDate)
+        public List<Northwind.Entities.Relations.Sales_Totals_by_Amount> Items(System.Decimal? SaleAmount, System.Int32? OrderID, System.String CompanyName, System.DateTime? ShippedDate)
         {
             Where.whereParameter.Clear();
             if (SaleAmount.HasValue)
@@ -154,17 +154,17 @@ namespace Northwind.Business.Tables
             return Items();
         }
 
-        public Northwind.Entities.Tables.Sales_Totals_by_Amount Add(Northwind.Entities.Tables.Sales_Totals_by_Amount item)
+        public Northwind.Entities.Relations.Sales_Totals_by_Amount Add(Northwind.Entities.Relations.Sales_Totals_by_Amount item)
         {
-            return (Northwind.Entities.Tables.Sales_Totals_by_Amount) base.Add(item);
+            return (Northwind.Entities.Relations.Sales_Totals_by_Amount) base.Add(item);
         }
 
-        public long Update(Northwind.Entities.Tables.Sales_Totals_by_Amount item)
+        public long Update(Northwind.Entities.Relations.Sales_Totals_by_Amount item)
         {
             return base.Update(item);
         }
 
-        public long Delete(Northwind.Entities.Tables.Sales_Totals_by_Amount item)
+        public long Delete(Northwind.Entities.Relations.Sales_Totals_by_Amount item)
         {
             return DeleteItem(item);
         }
@@ -182,7 +182,7 @@ namespace Northwind.Business.Tables
             ShippedDate        
         }
 
-        public List<Northwind.Entities.Tables.Sales_Totals_by_Amount> Result
+        public List<Northwind.Entities.Relations.Sales_Totals_by_Amount> Result
         {
             get
             {

@@ -41,13 +41,13 @@ namespace Northwind.Business.Tables
             set { _aggregateParameter = value; }
         }
 
-        protected List<Entities.Tables.Sales_by_Category> _entities = new List<Entities.Tables.Sales_by_Category>();
+        protected List<Entities.Relations.Sales_by_Category> _entities = new List<Entities.Relations.Sales_by_Category>();
 
         protected List<IDataItem> _cacheItemList = new List<IDataItem>();
 
         public Sales_by_Category(): base()
         {
-            _dataItem   = new Northwind.Entities.Tables.Sales_by_Category();
+            _dataItem   = new Northwind.Entities.Relations.Sales_by_Category();
             
             Where       = new CustomWhereParameter();
             OrderBy     = new CustomOrderByParameter();
@@ -58,14 +58,14 @@ namespace Northwind.Business.Tables
         {
             _transaction    = dataHandler.GetTransaction();
             
-            _dataItem       = new Northwind.Entities.Tables.Sales_by_Category();
+            _dataItem       = new Northwind.Entities.Relations.Sales_by_Category();
 
             Where           = new CustomWhereParameter();
             OrderBy         = new CustomOrderByParameter();
             GroupBy         = new CustomGroupByParameter();
         }
 
-        public void AddToCache(Northwind.Entities.Tables.Sales_by_Category item)
+        public void AddToCache(Northwind.Entities.Relations.Sales_by_Category item)
         {
             _cacheItemList.Add(item);
         }
@@ -83,13 +83,13 @@ namespace Northwind.Business.Tables
         }
 
 
-        public Northwind.Entities.Tables.Sales_by_Category Add(System.Int32 CategoryID, System.String CategoryName, System.String ProductName, System.Decimal ProductSales)
+        public Northwind.Entities.Relations.Sales_by_Category Add(System.Int32 CategoryID, System.String CategoryName, System.String ProductName, System.Decimal ProductSales)
         {
-            return (Northwind.Entities.Tables.Sales_by_Category) base.Add(new Northwind.Entities.Tables.Sales_by_Category(CategoryID, CategoryName, ProductName, ProductSales));
+            return (Northwind.Entities.Relations.Sales_by_Category) base.Add(new Northwind.Entities.Relations.Sales_by_Category(CategoryID, CategoryName, ProductName, ProductSales));
         }
 
 
-        public List<Northwind.Entities.Tables.Sales_by_Category> Items()
+        public List<Northwind.Entities.Relations.Sales_by_Category> Items()
         {
             DataHandler handler = new DataHandler(_dataItem);
             
@@ -97,13 +97,13 @@ namespace Northwind.Business.Tables
             handler.OrderByParameter    = OrderBy.orderByParameter;
             handler.GroupByParameter    = GroupBy.groupByParameter;
 
-            _entities                   = handler.Items().Cast<Northwind.Entities.Tables.Sales_by_Category>().ToList();
+            _entities                   = handler.Items().Cast<Northwind.Entities.Relations.Sales_by_Category>().ToList();
 
             return _entities;
         }
 
 
-        public List<Northwind.Entities.Tables.Sales_by_Category> Items(System.Int32? CategoryID, System.String CategoryName, System.String ProductName, System.Decimal? ProductSales)
+        public List<Northwind.Entities.Relations.Sales_by_Category> Items(System.Int32? CategoryID, System.String CategoryName, System.String ProductName, System.Decimal? ProductSales)
         {
             Where.whereParameter.Clear();
             if (CategoryID.HasValue)
@@ -154,17 +154,17 @@ namespace Northwind.Business.Tables
             return Items();
         }
 
-        public Northwind.Entities.Tables.Sales_by_Category Add(Northwind.Entities.Tables.Sales_by_Category item)
+        public Northwind.Entities.Relations.Sales_by_Category Add(Northwind.Entities.Relations.Sales_by_Category item)
         {
-            return (Northwind.Entities.Tables.Sales_by_Category) base.Add(item);
+            return (Northwind.Entities.Relations.Sales_by_Category) base.Add(item);
         }
 
-        public long Update(Northwind.Entities.Tables.Sales_by_Category item)
+        public long Update(Northwind.Entities.Relations.Sales_by_Category item)
         {
             return base.Update(item);
         }
 
-        public long Delete(Northwind.Entities.Tables.Sales_by_Category item)
+        public long Delete(Northwind.Entities.Relations.Sales_by_Category item)
         {
             return DeleteItem(item);
         }
@@ -182,7 +182,7 @@ namespace Northwind.Business.Tables
             ProductSales        
         }
 
-        public List<Northwind.Entities.Tables.Sales_by_Category> Result
+        public List<Northwind.Entities.Relations.Sales_by_Category> Result
         {
             get
             {

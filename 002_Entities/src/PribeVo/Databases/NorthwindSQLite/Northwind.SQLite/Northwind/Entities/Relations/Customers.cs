@@ -4,9 +4,9 @@ namespace Northwind.Entities.Relations {
 	/// Relation object that maps the 'Customers' table.                                                                    
 	/// </summary>                                                                                                          
 	[System.Serializable]                                                                                                    
-	[DataItemAttribute.ObjectName("Customers", "Customers")]
-	[DataItemAttribute.SchemaName("")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.Table)]
+	[DataItemAttributeObjectName("Customers", "Customers")]
+	[DataItemAttributeSchemaName("")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
 	public class Customers : IRelationsDataITem, IDataItem {                  
 	
 	#region Constructors                                                                                                                                                      
@@ -32,7 +32,7 @@ namespace Northwind.Entities.Relations {
 	#region Properties                                                                                          
 #region CustomerID
 		[Property( PropertyAttribute.PropertyAttributeEnum.Pk )]
-		[DataItemAttribute.FieldName("CustomerID", "CustomerID")]
+		[DataItemAttributeFieldName("CustomerID", "CustomerID")]
 		public string CustomerID
 		{
 		get
@@ -46,7 +46,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region CompanyName
-		[DataItemAttribute.FieldName("CompanyName", "CompanyName")]
+		[DataItemAttributeFieldName("CompanyName", "CompanyName")]
 		public string CompanyName
 		{
 		get
@@ -60,7 +60,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region ContactName
-		[DataItemAttribute.FieldName("ContactName", "ContactName")]
+		[DataItemAttributeFieldName("ContactName", "ContactName")]
 		public string ContactName
 		{
 		get
@@ -74,7 +74,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region ContactTitle
-		[DataItemAttribute.FieldName("ContactTitle", "ContactTitle")]
+		[DataItemAttributeFieldName("ContactTitle", "ContactTitle")]
 		public string ContactTitle
 		{
 		get
@@ -88,7 +88,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Address
-		[DataItemAttribute.FieldName("Address", "Address")]
+		[DataItemAttributeFieldName("Address", "Address")]
 		public string Address
 		{
 		get
@@ -102,7 +102,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region City
-		[DataItemAttribute.FieldName("City", "City")]
+		[DataItemAttributeFieldName("City", "City")]
 		public string City
 		{
 		get
@@ -116,7 +116,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Region
-		[DataItemAttribute.FieldName("Region", "Region")]
+		[DataItemAttributeFieldName("Region", "Region")]
 		public string Region
 		{
 		get
@@ -130,7 +130,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region PostalCode
-		[DataItemAttribute.FieldName("PostalCode", "PostalCode")]
+		[DataItemAttributeFieldName("PostalCode", "PostalCode")]
 		public string PostalCode
 		{
 		get
@@ -144,7 +144,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Country
-		[DataItemAttribute.FieldName("Country", "Country")]
+		[DataItemAttributeFieldName("Country", "Country")]
 		public string Country
 		{
 		get
@@ -158,7 +158,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Phone
-		[DataItemAttribute.FieldName("Phone", "Phone")]
+		[DataItemAttributeFieldName("Phone", "Phone")]
 		public string Phone
 		{
 		get
@@ -172,7 +172,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Fax
-		[DataItemAttribute.FieldName("Fax", "Fax")]
+		[DataItemAttributeFieldName("Fax", "Fax")]
 		public string Fax
 		{
 		get

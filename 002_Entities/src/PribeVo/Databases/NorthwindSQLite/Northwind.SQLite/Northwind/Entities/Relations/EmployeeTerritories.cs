@@ -4,9 +4,9 @@ namespace Northwind.Entities.Relations {
 	/// Relation object that maps the 'EmployeeTerritories' table.                                                                    
 	/// </summary>                                                                                                          
 	[System.Serializable]                                                                                                    
-	[DataItemAttribute.ObjectName("EmployeeTerritories", "EmployeeTerritories")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.Table)]
-	[DataItemAttribute.SchemaName("")]
+	[DataItemAttributeObjectName("EmployeeTerritories", "EmployeeTerritories")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
 
 	public class EmployeeTerritories : IRelationsDataITem, IDataItem {                                                                                                   
 	
@@ -23,7 +23,7 @@ namespace Northwind.Entities.Relations {
 	#region Properties                                                                                          
 #region EmployeeID
 		[Property( PropertyAttribute.PropertyAttributeEnum.Pk )]
-		[DataItemAttribute.FieldName("EmployeeID", "EmployeeID")]
+		[DataItemAttributeFieldName("EmployeeID", "EmployeeID")]
 		public long EmployeeID
 		{
 		get
@@ -38,7 +38,7 @@ namespace Northwind.Entities.Relations {
 #endregion          
 #region TerritoryID
 		[Property( PropertyAttribute.PropertyAttributeEnum.Pk )]
-		[DataItemAttribute.FieldName("TerritoryID", "TerritoryID")]
+		[DataItemAttributeFieldName("TerritoryID", "TerritoryID")]
 		public string TerritoryID
 		{
 		get

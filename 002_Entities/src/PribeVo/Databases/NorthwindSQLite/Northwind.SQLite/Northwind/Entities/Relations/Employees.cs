@@ -6,9 +6,9 @@ namespace Northwind.Entities.Relations {
 	/// Relation object that maps the 'Employees' table.                                                                    
 	/// </summary>                                                                                                          
 	[System.Serializable]                                                                                                    
-	[DataItemAttribute.ObjectName("Employees", "Employees")]
-	[DataItemAttribute.SchemaName("")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.Table)]
+	[DataItemAttributeObjectName("Employees", "Employees")]
+	[DataItemAttributeSchemaName("")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
 	public class Employees : IRelationsDataITem, IDataItem {                                                                                                   
 	
 	#region Constructors                                                                                                                                                      
@@ -39,7 +39,7 @@ namespace Northwind.Entities.Relations {
 	
 	#region Properties                                                                                          
 #region EmployeeID
-		[DataItemAttribute.FieldName("EmployeeID", "EmployeeID")]
+		[DataItemAttributeFieldName("EmployeeID", "EmployeeID")]
 		[Property( PropertyAttribute.PropertyAttributeEnum.Pk )]
 		public long EmployeeID
 		{
@@ -54,7 +54,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region LastName
-		[DataItemAttribute.FieldName("LastName", "LastName")]
+		[DataItemAttributeFieldName("LastName", "LastName")]
 		public string LastName
 		{
 		get
@@ -68,7 +68,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region FirstName
-		[DataItemAttribute.FieldName("FirstName", "FirstName")]
+		[DataItemAttributeFieldName("FirstName", "FirstName")]
 		public string FirstName
 		{
 		get
@@ -82,7 +82,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Title
-		[DataItemAttribute.FieldName("Title", "Title")]
+		[DataItemAttributeFieldName("Title", "Title")]
 		public string Title
 		{
 		get
@@ -96,7 +96,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region TitleOfCourtesy
-		[DataItemAttribute.FieldName("TitleOfCourtesy", "TitleOfCourtesy")]
+		[DataItemAttributeFieldName("TitleOfCourtesy", "TitleOfCourtesy")]
 		public string TitleOfCourtesy
 		{
 		get
@@ -110,7 +110,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region BirthDate
-		[DataItemAttribute.FieldName("BirthDate", "BirthDate")]
+		[DataItemAttributeFieldName("BirthDate", "BirthDate")]
 		public System.DateTime BirthDate
 		{
 		get
@@ -124,7 +124,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region HireDate
-		[DataItemAttribute.FieldName("HireDate", "HireDate")]
+		[DataItemAttributeFieldName("HireDate", "HireDate")]
 		public System.DateTime HireDate
 		{
 		get
@@ -138,7 +138,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Address
-		[DataItemAttribute.FieldName("Address", "Address")]
+		[DataItemAttributeFieldName("Address", "Address")]
 		public string Address
 		{
 		get
@@ -152,7 +152,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region City
-		[DataItemAttribute.FieldName("City", "City")]
+		[DataItemAttributeFieldName("City", "City")]
 		public string City
 		{
 		get
@@ -166,7 +166,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Region
-		[DataItemAttribute.FieldName("Region", "Region")]
+		[DataItemAttributeFieldName("Region", "Region")]
 		public string Region
 		{
 		get
@@ -180,7 +180,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region PostalCode
-		[DataItemAttribute.FieldName("PostalCode", "PostalCode")]
+		[DataItemAttributeFieldName("PostalCode", "PostalCode")]
 		public string PostalCode
 		{
 		get
@@ -194,7 +194,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Country
-		[DataItemAttribute.FieldName("Country", "Country")]
+		[DataItemAttributeFieldName("Country", "Country")]
 		public string Country
 		{
 		get
@@ -208,7 +208,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region HomePhone
-		[DataItemAttribute.FieldName("HomePhone", "HomePhone")]
+		[DataItemAttributeFieldName("HomePhone", "HomePhone")]
 		public string HomePhone
 		{
 		get
@@ -222,7 +222,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Extension
-		[DataItemAttribute.FieldName("Extension", "Extension")]
+		[DataItemAttributeFieldName("Extension", "Extension")]
 		public string Extension
 		{
 		get
@@ -236,7 +236,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Photo
-		[DataItemAttribute.FieldName("Photo", "Photo")]
+		[DataItemAttributeFieldName("Photo", "Photo")]
 		public byte[] Photo
 		{
 		get
@@ -250,7 +250,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Notes
-		[DataItemAttribute.FieldName("Notes", "Notes")]
+		[DataItemAttributeFieldName("Notes", "Notes")]
 		public string Notes
 		{
 		get
@@ -264,7 +264,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region ReportsTo
-		[DataItemAttribute.FieldName("ReportsTo", "ReportsTo")]
+		[DataItemAttributeFieldName("ReportsTo", "ReportsTo")]
 		public long ReportsTo
 		{
 		get
@@ -278,7 +278,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region PhotoPath
-		[DataItemAttribute.FieldName("PhotoPath", "PhotoPath")]
+		[DataItemAttributeFieldName("PhotoPath", "PhotoPath")]
 		public string PhotoPath
 		{
 		get

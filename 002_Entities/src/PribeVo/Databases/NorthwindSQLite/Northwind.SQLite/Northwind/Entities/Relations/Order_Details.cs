@@ -4,9 +4,9 @@ namespace Northwind.Entities.Relations {
 	/// Relation object that maps the 'Order Details' table.                                                                    
 	/// </summary>                                                                                                          
 	[System.Serializable]                                                                                                    
-	[DataItemAttribute.ObjectName("Order Details", "Order Details")]
-	[DataItemAttribute.ObjectType(DataItemAttribute.ObjectType.ObjectTypeEnum.Table)]
-	[DataItemAttribute.SchemaName("")]
+	[DataItemAttributeObjectName("Order Details", "Order Details")]
+	[DataItemAttributeObjectType(DataItemAttributeObjectType.ObjectTypeEnum.Table)]
+	[DataItemAttributeSchemaName("")]
 
 	public class Order_Details : IRelationsDataITem, IDataItem {                                                                                                   
 	
@@ -24,7 +24,7 @@ namespace Northwind.Entities.Relations {
 	
 	#region Properties                                                                                          
 #region OrderID
-		[DataItemAttribute.FieldName("OrderID", "OrderID")]
+		[DataItemAttributeFieldName("OrderID", "OrderID")]
 		[Property( PropertyAttribute.PropertyAttributeEnum.Pk )]
 		public long OrderID
 		{
@@ -39,7 +39,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region ProductID
-		[DataItemAttribute.FieldName("ProductID", "ProductID")]
+		[DataItemAttributeFieldName("ProductID", "ProductID")]
 		[Property( PropertyAttribute.PropertyAttributeEnum.Pk )]
 		public long ProductID
 		{
@@ -54,7 +54,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region UnitPrice
-		[DataItemAttribute.FieldName("UnitPrice", "UnitPrice")]
+		[DataItemAttributeFieldName("UnitPrice", "UnitPrice")]
 		public float UnitPrice
 		{
 		get
@@ -68,7 +68,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Quantity
-		[DataItemAttribute.FieldName("Quantity", "Quantity")]
+		[DataItemAttributeFieldName("Quantity", "Quantity")]
 		public long Quantity
 		{
 		get
@@ -82,7 +82,7 @@ namespace Northwind.Entities.Relations {
 		}
 #endregion          
 #region Discount
-		[DataItemAttribute.FieldName("Discount", "Discount")]
+		[DataItemAttributeFieldName("Discount", "Discount")]
 		public float Discount
 		{
 		get
