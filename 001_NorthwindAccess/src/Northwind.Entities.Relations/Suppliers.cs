@@ -90,7 +90,7 @@ namespace Northwind.Entities.Relations
         /// Type:System.Int32, Column:SupplerID, Relationship:(ListOf Products):SupplierID(One To Many)
         /// </summary>
         [Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
-        [DataItemAttributeFieldName("SupplerID", "SupplerID")]
+        [DataItemAttributeFieldName("SupplierID", "SupplierID")]
         public int SupplerID
         {
             get { return _SupplerID; }

@@ -450,6 +450,7 @@ namespace Northwind.Business.Tables
         }
         public Int64 Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
         public List<Northwind.Entities.Relations.Invoices> Result { get { return _entities; } }

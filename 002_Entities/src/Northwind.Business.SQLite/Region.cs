@@ -138,6 +138,7 @@ namespace Northwind.Business.Tables
 
         public Int64 Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
 

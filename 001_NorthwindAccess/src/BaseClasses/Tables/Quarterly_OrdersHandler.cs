@@ -341,6 +341,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         public long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
         #endregion

@@ -194,6 +194,7 @@ namespace Northwind.Business.Tables
 		
 		public long Delete()
 		{
+				base.WhereParameter = this.Where.whereParameter;
 				return base.Delete();
 		}
 		

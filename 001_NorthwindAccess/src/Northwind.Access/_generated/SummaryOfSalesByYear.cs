@@ -253,6 +253,7 @@ namespace Northwind.Business.Tables
         /// <returns>Returns count of affected records.</returns>
         public long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
         #endregion

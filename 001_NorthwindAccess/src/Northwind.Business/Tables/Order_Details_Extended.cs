@@ -156,6 +156,7 @@ namespace Northwind.Business.Tables
 
 		public long Delete()
 		{
+			base.WhereParameter = this.Where.whereParameter;
 			return base.Delete();
 		}
 

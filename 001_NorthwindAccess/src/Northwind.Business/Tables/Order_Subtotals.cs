@@ -116,6 +116,7 @@ namespace Northwind.Business.Tables
 
 		public long Delete()
 		{
+			base.WhereParameter = this.Where.whereParameter;
 			return base.Delete();
 		}
 

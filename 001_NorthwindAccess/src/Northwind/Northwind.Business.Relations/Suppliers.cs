@@ -143,14 +143,14 @@ namespace Northwind.Business.Relations
             WhereParameter.whereParameter.Clear();
             if (WhereParameter.whereParameter.Count == 0)
             {
-                WhereParameter.Add(ColumnEnum.SupplerID,
+                WhereParameter.Add(ColumnEnum.SupplierID,
                                    sqlEnum.OperandEnum.Equal,
                                    SupplerID);
             }
             else
             {
                 WhereParameter.Add(sqlEnum.ConjunctionEnum.AND,
-                                   ColumnEnum.SupplerID,
+                                   ColumnEnum.SupplierID,
                                    sqlEnum.OperandEnum.Equal,
                                    SupplerID);
             }
@@ -177,14 +177,14 @@ namespace Northwind.Business.Relations
             {
                 if (WhereParameter.whereParameter.Count == 0)
                 {
-                    WhereParameter.Add(ColumnEnum.SupplerID,
+                    WhereParameter.Add(ColumnEnum.SupplierID,
                                        sqlEnum.OperandEnum.Equal,
                                        SupplerID);
                 }
                 else
                 {
                     WhereParameter.Add(sqlEnum.ConjunctionEnum.AND,
-                                       ColumnEnum.SupplerID,
+                                       ColumnEnum.SupplierID,
                                        sqlEnum.OperandEnum.Equal,
                                        SupplerID);
                 }
@@ -412,7 +412,7 @@ namespace Northwind.Business.Relations
 
         public enum ColumnEnum
         {
-            SupplerID,
+            SupplierID,
             CompanyName,
             ContactName,
             ContactTitle,

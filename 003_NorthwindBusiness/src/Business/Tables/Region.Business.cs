@@ -268,6 +268,7 @@ namespace Northwind.Business.Tables.dbo
 
         public new long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
         #endregion

@@ -250,6 +250,7 @@ namespace Northwind.Business.Tables.dbo
 
         public long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
         public List<Northwind.Entities.Tables.dbo.Categories> Result

@@ -119,6 +119,7 @@ namespace Northwind.Business.Tables
 
         public long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return (base.Delete());
         }
 

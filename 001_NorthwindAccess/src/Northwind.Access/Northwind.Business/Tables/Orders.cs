@@ -312,6 +312,7 @@ namespace Northwind.Business.Tables
 
         public Int64 Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
         #endregion //Wrapper Methods

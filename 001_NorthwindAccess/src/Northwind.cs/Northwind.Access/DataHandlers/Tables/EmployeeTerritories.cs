@@ -103,6 +103,7 @@ namespace Northwind.Business.Tables
 		}
 		public new long Delete()
 		{
+			base.WhereParameter = this.Where.whereParameter;
 			return base.Delete();
 		}
 		public class CustomAggregateParameter : AggregateParameter

@@ -277,6 +277,7 @@ namespace Northwind.Business.Tables.dbo
 
         public long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
         #endregion

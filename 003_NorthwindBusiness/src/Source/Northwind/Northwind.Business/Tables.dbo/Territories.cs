@@ -176,6 +176,7 @@ namespace Northwind.Business.Tables.dbo
         }
         public Int64 Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
 

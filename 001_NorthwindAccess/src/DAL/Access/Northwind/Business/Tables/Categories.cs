@@ -236,6 +236,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         public long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
 

@@ -510,6 +510,7 @@ namespace Northwind.Business.Tables
         /// <returns>Count of deletes</returns>
         public long Delete()
         {
+            base.WhereParameter = this.Where.whereParameter;
             return base.Delete();
         }
 

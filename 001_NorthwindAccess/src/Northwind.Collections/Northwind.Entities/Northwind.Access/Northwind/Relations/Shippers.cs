@@ -36,6 +36,7 @@ namespace Northwind.Entities.Relations
 		/// Represents the property for ShipperID.
 		/// </summary>
 		int shipperID;
+		[Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
 		[DataItemAttributeFieldName("ShipperID", "ShipperID")]
 		public int ShipperID
         {
