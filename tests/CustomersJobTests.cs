@@ -25,6 +25,7 @@ namespace Northwind.Tests
             Add(customers, "FRANK", "Munich", "Germany");
 
             Assert.Equal(3, customers.Items().Count);
+            Assert.Equal(3, customers.Items(null, null, null, null, null, null, null, null, null, null, null).Count);
             Assert.Equal("Berlin", customers.Items("ALFKI").Single().City);
             Assert.Equal(new[] { "ALFKI", "FRANK" }, customers.Items(null, null, null, null, null, null, null, null, "Germany", null, null).Select(c => c.CustomerID).OrderBy(id => id));
             Assert.Equal("FRANK", customers.Items(null, null, null, null, null, "Munich", null, null, "Germany", null, null).Single().CustomerID);
