@@ -17,8 +17,8 @@ public class DataHandlerBase
     /// </summary>
     public static string ConnectionString;
 
-    protected internal IDataItem _dataItem;
-    protected internal IDbTransaction _transaction;
+    protected IDataItem _dataItem;
+    protected IDbTransaction _transaction;
     protected string _commandText;
     protected IDataReader _datareader;
 
