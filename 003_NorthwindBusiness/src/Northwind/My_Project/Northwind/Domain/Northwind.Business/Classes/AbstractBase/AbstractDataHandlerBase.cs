@@ -61,23 +61,21 @@ public class DataHandlerBase
     }
     protected long ExecuteNonQuery(string commandText, IDbTransaction transaction, List<object> parameters)
     {
-        IDbCommand command = CreateCommand(commandText, transaction, parameters);
-        try
-        {
-            return command.ExecuteNonQuery();
-        }
-        finally
-        {
-            if (transaction == null)
-                command.Connection.Close();
-        }
+        return Execute(commandText, transaction, parameters, command => (long)command.ExecuteNonQuery());
     }
     protected object ExecuteScalar(string commandText, IDbTransaction transaction, List<object> parameters)
+    {
+        return Execute(commandText, transaction, parameters, command => command.ExecuteScalar());
+    }
+    /// <summary>
+    /// Runs the command, and closes its connection afterwards unless it belongs to a transaction.
+    /// </summary>
+    private static T Execute<T>(string commandText, IDbTransaction transaction, List<object> parameters, Func<IDbCommand, T> execute)
     {
         IDbCommand command = CreateCommand(commandText, transaction, parameters);
         try
         {
-            return command.ExecuteScalar();
+            return execute(command);
         }
         finally
         {
