@@ -6,7 +6,7 @@ namespace Northwind.Tests
 {
     /// <summary>
     /// Views computed from table rows (job 8), and the rules of insert, where and order by through the
-    /// handlers of 001, 002 and 003.
+    /// handlers of 001, 002 and 003, on a field whose name differs from its property's too.
     /// </summary>
     public class ViewAndRuleTests : StandInDatabase
     {
@@ -47,6 +47,24 @@ namespace Northwind.Tests
             orders.Where.Add(sqlEnum.ConjunctionEnum.AND, Northwind.Business.Tables.Orders.ColumnEnum.Freight, sqlEnum.OperandEnum.GreaterThan, 20m);
             orders.OrderBy.Add(Northwind.Business.Tables.Orders.ColumnEnum.Freight, sqlEnum.DirEnum.DESC);
             Assert.Equal(new[] { 99m, 32.38m }, orders.Items().Select(o => o.Freight));
+        }
+
+        [Fact]
+        public void WhereAndOrderByReachAFieldWhoseNameDiffersFromItsProperty()
+        {
+            NorthwindRows rows = new NorthwindRows();
+            int fuller = rows.AddEmployee("Fuller", "Andrew");
+            Northwind.Entities.Relations.Region eastern = new Northwind.Business.Relations.Region().Add(1, "Eastern");
+            new Northwind.Business.Relations.Territories().Add("01581", "Westboro", eastern);
+            new Northwind.Business.Relations.Territories().Add("01730", "Bedford", eastern);
+            Northwind.Business.Tables.dbo.Employee_Territories territories = new Northwind.Business.Tables.dbo.Employee_Territories();
+            territories.Add(rows.EmployeeID, "01581", "alpha");
+            territories.Add(fuller, "01730", "beta");
+            Assert.Equal(fuller, territories.Items(null, null, "beta").Single().EmployeeID);
+
+            Northwind.Business.Tables.dbo.Employee_Territories ordered = new Northwind.Business.Tables.dbo.Employee_Territories();
+            ordered.OrderBy.Add(Northwind.Business.Tables.dbo.Employee_Territories.ColumnEnum.Test_Field, sqlEnum.DirEnum.DESC);
+            Assert.Equal(new[] { "beta", "alpha" }, ordered.Items().Select(t => t.Test_Field));
         }
     }
 }

@@ -45,6 +45,7 @@ namespace Northwind.Entities.Tables
         /// <summary>
         /// Type:System.String, Column:CustomerTypeID, Relationship:None
         /// </summary>
+        [Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
         [DataItemAttributeFieldName("CustomerTypeID", "CustomerTypeID")]
         public string CustomerTypeID
         {

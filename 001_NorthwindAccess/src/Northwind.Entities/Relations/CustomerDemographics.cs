@@ -45,6 +45,7 @@ namespace Northwind.Entities.Relations
 		///No description available.
 		///<remarks></remarks>
 		///</summary>
+		[Property(PropertyAttribute.PropertyAttributeEnum.Pk)]
 		[DataItemAttributeFieldName("CustomerTypeID", "CustomerTypeID")]
 		public string CustomerTypeID
 		{ 

@@ -106,9 +106,9 @@ public class DataHandler : DataHandlerBase, IDataHandler
     public List<IDataItem> Items()
     {
         List<object> parameters = new List<object>();
-        string columns = GroupByParameter.Columns;
+        string columns = GroupByParameter.Columns(GetFieldName);
         _commandText = "SELECT " + (columns.Length > 0 ? columns : "*") + " FROM " + GetFullDataEntityName()
-            + WhereParameter.ToSql(parameters) + GroupByParameter.ToSql() + OrderByParameter.ToSql();
+            + WhereParameter.ToSql(parameters, GetFieldName) + GroupByParameter.ToSql(GetFieldName) + OrderByParameter.ToSql(GetFieldName);
         _datareader = ExecuteReader(_commandText, _transaction, parameters);
         return MapDataReaderToDataItem<IDataItem>(_datareader, _dataItem);
     }
@@ -147,7 +147,7 @@ public class DataHandler : DataHandlerBase, IDataHandler
         List<object> parameters = new List<object>();
         _commandText = "UPDATE " + GetFullDataEntityName() + " SET "
             + string.Join(", ", (values.Count > 0 ? values : columns).Select(column => "[" + column.Name + "] = " + AddParameter(parameters, column.Value)))
-            + KeyCondition(columns).ToSql(parameters);
+            + KeyCondition(columns).ToSql(parameters, GetFieldName);
         return ExecuteNonQuery(_commandText, _transaction, parameters);
     }
     /// <summary>
@@ -156,7 +156,7 @@ public class DataHandler : DataHandlerBase, IDataHandler
     public long DeleteItem(IDataItem item)
     {
         List<object> parameters = new List<object>();
-        _commandText = "DELETE FROM " + GetFullDataEntityName() + KeyCondition(GetColumns(item)).ToSql(parameters);
+        _commandText = "DELETE FROM " + GetFullDataEntityName() + KeyCondition(GetColumns(item)).ToSql(parameters, GetFieldName);
         return ExecuteNonQuery(_commandText, _transaction, parameters);
     }
     /// <summary>
@@ -165,7 +165,7 @@ public class DataHandler : DataHandlerBase, IDataHandler
     public long Delete()
     {
         List<object> parameters = new List<object>();
-        _commandText = "DELETE FROM " + GetFullDataEntityName() + WhereParameter.ToSql(parameters);
+        _commandText = "DELETE FROM " + GetFullDataEntityName() + WhereParameter.ToSql(parameters, GetFieldName);
         return ExecuteNonQuery(_commandText, _transaction, parameters);
     }
 }

@@ -120,6 +120,16 @@ public class DataHandlerBase
         return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
     }
     /// <summary>
+    /// Returns the field name of the item's property that a handler names a column by; another name stands as it is.
+    /// </summary>
+    protected string GetFieldName(string column)
+    {
+        DataItemAttributeFieldName field = _dataItem.GetType().GetProperties(AllProperties)
+            .Select(property => property.GetCustomAttribute<DataItemAttributeFieldName>())
+            .FirstOrDefault(attribute => attribute != null && attribute.FieldFrameworkName == column);
+        return field != null ? field.FieldName : column;
+    }
+    /// <summary>
     /// Returns the entity's full name: [schema].[object], or [object] where the schema is empty.
     /// </summary>
     protected string GetFullDataEntityName()
