@@ -132,6 +132,7 @@ namespace Northwind.Business.Relations {
 				base.Add(item);
 			}
 			this.EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
         public EntitiesRelations.Orders Add(int OrderID, EntitiesRelations.Customers CustomerID, EntitiesRelations.Employees EmployeeID, System.DateTime OrderDate, System.DateTime RequiredDate, System.DateTime ShippedDate, int ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry) {
