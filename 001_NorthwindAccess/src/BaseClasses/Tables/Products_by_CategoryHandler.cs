@@ -191,6 +191,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         /// <summary>
@@ -206,6 +207,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         #endregion
         #region Cache Methods
