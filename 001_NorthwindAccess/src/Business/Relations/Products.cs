@@ -115,6 +115,7 @@ namespace Northwind.Business.Relations
 			this.WhereParameter = new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
+			this.AggregateParameter = new CustomAggregateParameter();
 		}
 		/// <summary>
 		/// This method adds an item to the cache.
@@ -134,6 +135,7 @@ namespace Northwind.Business.Relations
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		/// <summary>
 		/// Add method for the selected table..
