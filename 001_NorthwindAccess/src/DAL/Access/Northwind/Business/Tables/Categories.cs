@@ -96,6 +96,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         public Categories(IDataHandler dataHandler) : base(dataHandler)
@@ -105,6 +106,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion
@@ -122,6 +124,7 @@ namespace Northwind.Business.Tables
                 base.Add(item);
 
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         /// <summary>
