@@ -125,6 +125,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         public Orders_Qry(IDataHandler dataHandler) : base(dataHandler)
@@ -134,6 +135,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion
@@ -151,6 +153,7 @@ namespace Northwind.Business.Tables
                 base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
 
