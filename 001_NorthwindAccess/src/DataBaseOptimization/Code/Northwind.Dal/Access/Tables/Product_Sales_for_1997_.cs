@@ -108,6 +108,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         public Product_Sales_for_1997(IDataHandler dataHandler) : base(dataHandler)
@@ -117,6 +118,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion
@@ -134,6 +136,7 @@ namespace Northwind.Business.Tables
                 base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
 
