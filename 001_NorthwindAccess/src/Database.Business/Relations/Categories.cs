@@ -54,6 +54,7 @@ namespace Northwind.Business.Relations
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
            }
 
         /// <summary>
@@ -72,6 +73,7 @@ namespace Northwind.Business.Relations
             this.BeginTransaction();
             foreach (IDataItem item in _cacheItemList) base.Add(item);
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         #region [ Add ]
