@@ -53,6 +53,7 @@ namespace Northwind.Business.Tables
         public Products() : base()
         {
             _dataItem = new Entities.Tables.Products();
+            Aggregate = new CustomAggregateParameter();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -62,6 +63,7 @@ namespace Northwind.Business.Tables
         {
             _transaction = dataHandler.GetTransaction();
             _dataItem = new Entities.Tables.Products();
+            Aggregate = new CustomAggregateParameter();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -85,6 +87,7 @@ namespace Northwind.Business.Tables
             foreach (IDataItem item in _cacheItemList)
                 base.Add(item);
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         /// <summary>
@@ -254,6 +257,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         public long Delete()
         {
+            WhereParameter = Where.whereParameter;
             return base.Delete();
         }
 
