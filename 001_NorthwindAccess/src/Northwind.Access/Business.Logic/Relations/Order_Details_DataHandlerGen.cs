@@ -51,6 +51,7 @@ namespace Northwind.Business.Relations
 			WhereParameter = new CustomWhereParameter();
 			OrderByParameter = new CustomOrderByParameter();
 			GroupByParameter = new CustomGroupByParameter();
+			AggregateParameter = new CustomAggregateParameter();
 		}
 
 		public void AddToCache( Northwind.Entities.Relations.Order_Details item )
@@ -64,6 +65,7 @@ namespace Northwind.Business.Relations
 			foreach( IDataItem item in _cacheItemList )
 				base.Add( item );
 			EndTransaction( true );
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Order_Details Add( 
