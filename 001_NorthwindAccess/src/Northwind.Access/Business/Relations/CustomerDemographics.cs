@@ -189,6 +189,7 @@ namespace Northwind.Business.Relations
             WhereParameter = new CustomWhereParameter();
             OrderByParameter = new CustomOrderByParameter();
             GroupByParameter = new CustomGroupByParameter();
+            AggregateParameter = new CustomAggregateParameter();
         }
         #endregion
 
@@ -213,6 +214,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             this.@EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
 
