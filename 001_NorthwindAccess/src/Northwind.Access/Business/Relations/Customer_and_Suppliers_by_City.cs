@@ -191,6 +191,7 @@ namespace Northwind.Business.Relations
             WhereParameter = new CustomWhereParameter();
             OrderByParameter = new CustomOrderByParameter();
             GroupByParameter = new CustomGroupByParameter();
+            AggregateParameter = new CustomAggregateParameter();
         }
         #endregion
 
