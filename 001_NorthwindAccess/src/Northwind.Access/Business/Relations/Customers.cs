@@ -40,6 +40,7 @@ namespace Northwind.Business.Relations
                base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         public Customers()
@@ -48,6 +49,7 @@ namespace Northwind.Business.Relations
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
         }
 
         //This is a simple Add method for Customers Table.
