@@ -47,6 +47,7 @@ namespace Northwind.Business.Relations
                base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         public Employees()
@@ -55,6 +56,7 @@ namespace Northwind.Business.Relations
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
         }
 
         //This is a simple Add method for Employees Table.
