@@ -22,6 +22,7 @@ namespace Northwind.Business.Relations {
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
         }
 
         public void AddToCache(Northwind.Entities.Relations.Product_Sales_for_1997 item) {
@@ -33,6 +34,7 @@ namespace Northwind.Business.Relations {
                 base.Add(item);
             }
             this.EndTransaction(true);
+            _cacheItemList.Clear();
         }
         public enum ColumnEnum {
             CategoryName, ProductName, ProductSales
