@@ -26,6 +26,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
 
         }
 
@@ -37,6 +38,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         public void AddToCache(Northwind.Entities.Tables.CustomerDemographics item)
@@ -52,6 +54,7 @@ namespace Northwind.Business.Tables
                 Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         public Northwind.Entities.Tables.CustomerDemographics Add(string CustomerTypeID, string CustomerDesc)
