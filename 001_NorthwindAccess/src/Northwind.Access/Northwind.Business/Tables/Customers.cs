@@ -52,6 +52,7 @@ namespace Northwind.Business.Tables
                 Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         public Northwind.Entities.Tables.Customers Add(string CustomerID, string CompanyName, string ContactName, string ContactTitle, string Address, string City, string Region, string PostalCode, string Country, string Phone, string Fax)
