@@ -40,6 +40,7 @@ namespace Northwind.Business.Tables
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
 
         public Orders(IDataHandler dataHandler)
@@ -50,6 +51,7 @@ namespace Northwind.Business.Tables
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
 
         #endregion //Constructors
@@ -151,6 +153,7 @@ namespace Northwind.Business.Tables
                 base.Add(item);
             }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
 
         public Northwind.Entities.Tables.dbo.Orders Add(Int32 OrderID, String CustomerID, Int32 EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, Int32 ShipVia, Decimal Freight, String ShipName, String ShipAddress, String ShipCity, String ShipRegion, String ShipPostalCode, String ShipCountry)
