@@ -26,6 +26,7 @@ namespace Northwind.Business.Relations
 		  this.WhereParameter = new CustomWhereParameter();
 		  this.OrderByParameter = new CustomOrderByParameter();
 		  this.GroupByParameter = new CustomGroupByParameter();
+		  this.AggregateParameter = new CustomAggregateParameter();
 		}
 		#endregion
 
@@ -40,6 +41,7 @@ namespace Northwind.Business.Relations
 			foreach(var item in _cacheItemList)			
 				base.Add(item);
 			this.EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		#endregion
 
