@@ -101,6 +101,7 @@ namespace Northwind.Business.Tables
 		
 		public Category_Sales_for_1997()
 		{
+				Aggregate = new CustomAggregateParameter();
 				_dataItem = new Northwind.Entities.Tables.Category_Sales_for_1997();
 				Where = new CustomWhereParameter();
 				OrderBy = new CustomOrderByParameter();
@@ -110,6 +111,7 @@ namespace Northwind.Business.Tables
 		public Category_Sales_for_1997(IDataHandler dataHandler) : 
 				base(dataHandler)
 		{
+				Aggregate = new CustomAggregateParameter();
 				_transaction = dataHandler.GetTransaction();
 				_dataItem = new Northwind.Entities.Tables.Category_Sales_for_1997();
 				Where = new CustomWhereParameter();
@@ -130,6 +132,7 @@ namespace Northwind.Business.Tables
 						base.Add(item);
 				}
 				EndTransaction(true);
+				_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Tables.Category_Sales_for_1997 Add(String CategoryName, Decimal CategorySales)
