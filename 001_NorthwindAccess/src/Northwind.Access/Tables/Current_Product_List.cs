@@ -105,6 +105,7 @@ namespace Northwind.Business.Tables
 				Where = new CustomWhereParameter();
 				OrderBy = new CustomOrderByParameter();
 				GroupBy = new CustomGroupByParameter();
+				Aggregate = new CustomAggregateParameter();
 		}
 		
 		public Current_Product_List(IDataHandler dataHandler) : 
@@ -115,6 +116,7 @@ namespace Northwind.Business.Tables
 				Where = new CustomWhereParameter();
 				OrderBy = new CustomOrderByParameter();
 				GroupBy = new CustomGroupByParameter();
+				Aggregate = new CustomAggregateParameter();
 		}
 		
 		public void AddToCache(Northwind.Entities.Tables.Current_Product_List item)
@@ -130,6 +132,7 @@ namespace Northwind.Business.Tables
 						base.Add(item);
 				}
 				EndTransaction(true);
+				_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Tables.Current_Product_List Add(Int32 ProductID, String ProductName)
