@@ -109,6 +109,7 @@ namespace Northwind.Business.Tables
 				Where = new CustomWhereParameter();
 				OrderBy = new CustomOrderByParameter();
 				GroupBy = new CustomGroupByParameter();
+				Aggregate = new CustomAggregateParameter();
 		}
 		
 		public Customer_and_Suppliers_by_City(IDataHandler dataHandler) : 
@@ -119,6 +120,7 @@ namespace Northwind.Business.Tables
 				Where = new CustomWhereParameter();
 				OrderBy = new CustomOrderByParameter();
 				GroupBy = new CustomGroupByParameter();
+				Aggregate = new CustomAggregateParameter();
 		}
 		
 		public void AddToCache(Northwind.Entities.Tables.Customer_and_Suppliers_by_City item)
@@ -134,6 +136,7 @@ namespace Northwind.Business.Tables
 						base.Add(item);
 				}
 				EndTransaction(true);
+				_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Tables.Customer_and_Suppliers_by_City Add(String City, String CompanyName, String ContactName, String Relationship)
