@@ -148,6 +148,7 @@ namespace Northwind.Business.Tables
                 base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         /// <summary>
