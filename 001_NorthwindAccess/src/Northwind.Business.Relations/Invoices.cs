@@ -20,6 +20,8 @@ namespace Northwind.Business.Relations {
 
 				GroupByParameter = new CustomGroupByParameter();
 
+				AggregateParameter = new CustomAggregateParameter();
+
 			}
 			#endregion	// Default Constructor
 
