@@ -129,6 +129,7 @@ namespace Northwind.Business.Relations
         {
             _dataItem = new Northwind.Entities.Relations.Sales_by_Category();
             this.WhereParameter = new CustomWhereParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
         }
