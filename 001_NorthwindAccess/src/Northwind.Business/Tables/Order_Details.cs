@@ -57,6 +57,7 @@ namespace Northwind.Business.Tables
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Order_Details Add(int OrderID, int ProductID, decimal UnitPrice, short Quantity, float Discount)
