@@ -150,6 +150,7 @@ namespace Northwind.Business.Relations
         base.Add(item);
 
       EndTransaction(true);
+      _cacheItemList.Clear();
     }
 
     
