@@ -129,6 +129,7 @@ namespace Northwind.Business.Relations
       WhereParameter = new CustomWhereParameter();
       OrderByParameter = new CustomOrderByParameter();
       GroupByParameter = new CustomGroupByParameter();
+      AggregateParameter = new CustomAggregateParameter();
     }
 
     
@@ -154,6 +155,7 @@ namespace Northwind.Business.Relations
         base.Add(item);
 
       EndTransaction(true);
+      _cacheItemList.Clear();
     }
 
     
