@@ -25,6 +25,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		public EmployeeTerritories(IDataHandler dataHandler) : base(dataHandler)
 		{
@@ -33,6 +34,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		public void AddToCache(Northwind.Entities.Tables.EmployeeTerritories item)
 		{
