@@ -41,6 +41,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		public Employees(IDataHandler dataHandler) : base(dataHandler)
 		{
@@ -49,6 +50,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		public void AddToCache(Northwind.Entities.Tables.Employees item)
 		{
@@ -60,6 +62,7 @@ namespace Northwind.Business.Tables
 			foreach(IDataItem item in _cacheItemList)
 				base.Add(item);
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Tables.Employees Add(string LastName, string FirstName, string Title, string TitleOfCourtesy, DateTime BirthDate, DateTime HireDate, string Address, string City, string Region, string PostalCode, string Country, string HomePhone, string Extension, byte[] Photo, string Notes, int ReportsTo, string PhotoPath)
