@@ -27,6 +27,7 @@ namespace Northwind.Business.Relations
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
         }
         #endregion
 
@@ -164,6 +165,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         #endregion
 
