@@ -58,6 +58,7 @@ namespace Northwind.Business.Relations
             WhereParameter = new CustomWhereParameter();
             OrderByParameter = new CustomOrderByParameter();
             GroupByParameter = new CustomGroupByParameter();
+            AggregateParameter = new CustomAggregateParameter();
 
         }
         
@@ -79,6 +80,7 @@ namespace Northwind.Business.Relations
             foreach (var item in _cacheItemList)
                 base.Add(item);
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         #endregion
