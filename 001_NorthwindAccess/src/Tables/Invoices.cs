@@ -101,7 +101,7 @@ namespace Northwind.Business.Tables
 			get { return _groupBy; } 
 			set { _groupBy = value; } 
 		}
-		CustomAggregateParameter _aggregate;
+		CustomAggregateParameter _aggregate = new CustomAggregateParameter();
 		public CustomAggregateParameter Aggregate { 
 			get { return _aggregate; } 
 			set { _aggregate = value; } 
@@ -136,6 +136,7 @@ namespace Northwind.Business.Tables
 			foreach (var item in _cacheItemList)
 				base.Add(item);
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Invoices Add(
