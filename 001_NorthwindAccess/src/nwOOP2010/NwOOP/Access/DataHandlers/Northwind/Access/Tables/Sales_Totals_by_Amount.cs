@@ -52,6 +52,7 @@ namespace Northwind.Business.Tables
             Where       = new CustomWhereParameter();
             OrderBy     = new CustomOrderByParameter();
             GroupBy     = new CustomGroupByParameter();
+            Aggregate   = new CustomAggregateParameter();
         }
 
         public Sales_Totals_by_Amount(IDataHandler dataHandler): base(dataHandler)
@@ -80,6 +81,8 @@ namespace Northwind.Business.Tables
             }
 
             EndTransaction(true);
+
+            _cacheItemList.Clear();
         }
 
 
