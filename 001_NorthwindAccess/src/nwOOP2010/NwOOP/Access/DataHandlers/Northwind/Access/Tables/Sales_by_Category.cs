@@ -52,6 +52,7 @@ namespace Northwind.Business.Tables
             Where       = new CustomWhereParameter();
             OrderBy     = new CustomOrderByParameter();
             GroupBy     = new CustomGroupByParameter();
+            Aggregate   = new CustomAggregateParameter();
         }
 
         public Sales_by_Category(IDataHandler dataHandler): base(dataHandler)
@@ -63,6 +64,7 @@ namespace Northwind.Business.Tables
             Where           = new CustomWhereParameter();
             OrderBy         = new CustomOrderByParameter();
             GroupBy         = new CustomGroupByParameter();
+            Aggregate       = new CustomAggregateParameter();
         }
 
         public void AddToCache(Northwind.Entities.Relations.Sales_by_Category item)
@@ -80,6 +82,8 @@ namespace Northwind.Business.Tables
             }
 
             EndTransaction(true);
+
+            _cacheItemList.Clear();
         }
 
 
