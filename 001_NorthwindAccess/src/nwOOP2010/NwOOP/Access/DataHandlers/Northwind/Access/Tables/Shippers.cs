@@ -80,6 +80,8 @@ namespace Northwind.Business.Tables
             }
 
             EndTransaction(true);
+
+            _cacheItemList.Clear();
         }
 
 
