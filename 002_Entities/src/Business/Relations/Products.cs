@@ -57,6 +57,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             this.EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
         public Northwind.Entities.Relations.Products Add(string ProductName, long SupplierID, long CategoryID, string QuantityPerUnit, float UnitPrice, long UnitsInStock, long UnitsOnOrder, long ReorderLevel, long Discontinued)
