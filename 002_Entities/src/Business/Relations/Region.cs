@@ -49,6 +49,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             this.EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
         public Northwind.Entities.Relations.Region Add(string RegionDescription)
