@@ -24,6 +24,7 @@ namespace Northwind.Business.Relations
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
         }
         #region Own Properties
         private CustomWhereParameter _WhereParameter;
@@ -50,6 +51,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             this.EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
         public Northwind.Entities.Relations.Shippers Add(string CompanyName, string Phone)
