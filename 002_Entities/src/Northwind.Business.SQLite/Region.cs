@@ -43,6 +43,8 @@ namespace Northwind.Business.Tables
 
             GroupBy = new CustomGroupByParameter();
 
+            Aggregate = new CustomAggregateParameter();
+
         }
 
         public Region(IDataHandler dataHandler) : base(dataHandler)
@@ -60,6 +62,8 @@ namespace Northwind.Business.Tables
             OrderBy = new CustomOrderByParameter();
 
             GroupBy = new CustomGroupByParameter();
+
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion
@@ -74,6 +78,7 @@ namespace Northwind.Business.Tables
             base.BeginTransaction();
             foreach (var item in _cacheItemList) base.Add(item);
             base.EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         /// <summary>
