@@ -74,6 +74,7 @@ namespace Northwind.Business.Tables
             base.BeginTransaction();
             foreach (var item in _cacheItemList) base.Add(item);
             base.EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         /// <summary>
