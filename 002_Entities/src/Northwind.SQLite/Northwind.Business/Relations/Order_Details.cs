@@ -41,6 +41,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         #endregion
         protected List<Northwind.Entities.Relations.Order_Details> _entities = null;
