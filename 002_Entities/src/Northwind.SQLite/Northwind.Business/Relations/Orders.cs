@@ -50,6 +50,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         #endregion
         protected List<Northwind.Entities.Relations.Orders> _entities = null;
