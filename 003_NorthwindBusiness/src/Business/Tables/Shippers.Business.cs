@@ -35,6 +35,7 @@ namespace Northwind.Business.Tables.dbo
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
 
         public Shippers(IDataHandler dataHandler)
@@ -45,6 +46,7 @@ namespace Northwind.Business.Tables.dbo
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
         #endregion
 
