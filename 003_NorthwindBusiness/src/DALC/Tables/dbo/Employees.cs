@@ -82,6 +82,7 @@ namespace Northwind.Business.Tables.dbo
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
 
         public Employees(IDataHandler dataHandler)
@@ -92,6 +93,7 @@ namespace Northwind.Business.Tables.dbo
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
 
         public void AddToCache(Northwind.Entities.Tables.dbo.Employees item)
@@ -110,6 +112,7 @@ namespace Northwind.Business.Tables.dbo
                     base.Add(cacheItem);
                 }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
 
 
