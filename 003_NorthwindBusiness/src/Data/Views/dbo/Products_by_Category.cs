@@ -25,6 +25,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		public Products_by_Category(IDataHandler dataHandler) : base(dataHandler)
 		{
@@ -34,6 +35,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		
 		public void AddToCache(Northwind.Entities.Relations.Products_by_Category item)
