@@ -25,6 +25,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		public Quarterly_Orders(IDataHandler dataHandler) : base(dataHandler)
 		{
@@ -34,6 +35,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		
 		public void AddToCache(Northwind.Entities.Relations.Quarterly_Orders item)
@@ -47,6 +49,7 @@ namespace Northwind.Business.Views.dbo
 			foreach(IDataItem item in _cacheItemList)
 				base.Add(item);
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Relations.Quarterly_Orders Add(string CustomerID, string CompanyName, string City, string Country)
