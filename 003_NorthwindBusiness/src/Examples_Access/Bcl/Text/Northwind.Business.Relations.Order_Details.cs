@@ -41,6 +41,7 @@ namespace Northwind.Business.Relations.dbo
                 this.Add(item);
             }
             this.EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
 
