@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.SqlClient;
 
 public class ProcedureDataHandler : DataHandlerBase
@@ -11,17 +12,21 @@ public class ProcedureDataHandler : DataHandlerBase
     }
     internal virtual List<IDataItem> Items(params object[] parameters)
     {   
-        _commandText = "EXEC " + GetFullDataEntityName();
+        _commandText = "EXEC " + GetFullDataEntityName() + " ";
         foreach (Object param in parameters)
         {
-            if (!param.GetType().FullName.Equals("System.String") 
+            if (param == null)
+            {
+                _commandText += "NULL,";
+            }
+            else if (!param.GetType().FullName.Equals("System.String") 
                 && !param.GetType().FullName.Equals("System.DateTime"))
             {
                 _commandText += param.ToString() + ",";
             }
             else
             {
-                _commandText += "'" + param.ToString().Replace("'", "''") + "',";
+                _commandText += "'" + (param is DateTime ? ((DateTime)param).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : param.ToString()).Replace("'", "''") + "',";
             }
         }
 
