@@ -43,6 +43,7 @@ namespace Northwind.Business.Views.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         ///<summary>
@@ -56,6 +57,7 @@ namespace Northwind.Business.Views.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         ///<summary>
         ///AddToCache for Order_Subtotals using Item object
