@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class FunctionDataHandler : DataHandlerBase
 {
@@ -14,8 +15,10 @@ public class FunctionDataHandler : DataHandlerBase
 		_commandText = "SELECT " + GetFullDataEntityName() + " (";
 		foreach (object parameter in parameters)
 		{
-			if (parameter.GetType().FullName.Equals("System.String") || parameter.GetType().FullName.Equals("System.DateTime"))
-				_commandText = _commandText + "'" + parameter.ToString().Replace("'", "''") + "',";
+			if (parameter == null)
+				_commandText = _commandText + "NULL,";
+			else if (parameter.GetType().FullName.Equals("System.String") || parameter.GetType().FullName.Equals("System.DateTime"))
+				_commandText = _commandText + "'" + (parameter is DateTime ? ((DateTime)parameter).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) : parameter.ToString()).Replace("'", "''") + "',";
 			else
 				_commandText = _commandText + parameter.ToString() + ",";				
 		}
