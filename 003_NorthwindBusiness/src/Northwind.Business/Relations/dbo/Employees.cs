@@ -144,6 +144,7 @@ namespace Northwind.Business.Relations.dbo
             WhereParameter = new CustomWhereParameter();
             OrderByParameter = new CustomOrderByParameter();
             GroupByParameter = new CustomGroupByParameter();
+            AggregateParameter = new CustomAggregateParameter();
         }
 
         public void AddToCache(global::Northwind.Entities.Relations.dbo.Employees item)
@@ -157,6 +158,7 @@ namespace Northwind.Business.Relations.dbo
             foreach (IDataItem item in _cacheItemList)
                 base.Add(item);
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
 
