@@ -117,6 +117,7 @@ namespace Northwind.Business.Tables.dbo
                 this.Add(item);
             }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         /// <summary>
         /// Inserts a new dbo.CustomerCustomerDemo record.
@@ -132,7 +133,7 @@ namespace Northwind.Business.Tables.dbo
         /// </summary>
         public List<Northwind.Entities.Tables.dbo.CustomerCustomerDemo> Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
