@@ -81,6 +81,7 @@ namespace Northwind.Business.Tables.dbo
         public CustomerDemographics()
         {
             _dataItem = new Northwind.Entities.Tables.dbo.CustomerDemographics();
+            Aggregate = new CustomAggregateParameter();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
@@ -93,6 +94,7 @@ namespace Northwind.Business.Tables.dbo
             : base(dataHandler)
         {
             this._transaction = dataHandler.GetTransaction();
+            Aggregate = new CustomAggregateParameter();
             _dataItem = new Northwind.Entities.Tables.dbo.CustomerDemographics();
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
@@ -117,6 +119,7 @@ namespace Northwind.Business.Tables.dbo
                 this.Add(item);
             }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         /// <summary>
         /// Inserts a new dbo.CustomerDemographics record.
