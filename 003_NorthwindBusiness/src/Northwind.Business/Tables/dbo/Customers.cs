@@ -93,6 +93,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         /// <summary>
         /// Use this constructor when you want to keep operations in the same transaction.
@@ -106,6 +107,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         /// <summary>
@@ -126,6 +128,7 @@ namespace Northwind.Business.Tables.dbo
                 this.Add(item);
             }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         /// <summary>
         /// Inserts a new dbo.Customers record.
