@@ -94,6 +94,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		
 		public Alphabetical_list_of_products(IDataHandler dataHandler) : base(dataHandler) {
@@ -102,6 +103,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		protected List<IDataItem> _cacheItemList = new List<IDataItem>();
@@ -117,6 +119,7 @@ namespace Northwind.Business.Views.dbo
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Relations.Alphabetical_list_of_products Add(int ProductID, string ProductName, int SupplierID, int CategoryID, string QuantityPerUnit, decimal UnitPrice, Int16 UnitsInStock, Int16 UnitsOnOrder, Int16 ReorderLevel, bool Discontinued, string CategoryName) {
