@@ -85,6 +85,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		
 		public Current_Product_List(IDataHandler dataHandler) : base(dataHandler) {
@@ -93,6 +94,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		protected List<IDataItem> _cacheItemList = new List<IDataItem>();
@@ -108,6 +110,7 @@ namespace Northwind.Business.Views.dbo
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Views.dbo.Current_Product_List Add(int ProductID, string ProductName) {
