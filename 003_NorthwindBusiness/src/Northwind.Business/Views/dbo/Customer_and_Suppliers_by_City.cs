@@ -69,6 +69,7 @@ namespace Northwind.Business.Views.dbo
                 base.Add(item);
             }            
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
         
         public Northwind.Entities.Views.dbo.Customer_and_Suppliers_by_City Add(string City, string CompanyName, string ContactName, string Relationship ) 
