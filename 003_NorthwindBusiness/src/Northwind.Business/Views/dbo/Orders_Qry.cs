@@ -24,6 +24,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 		public Orders_Qry(IDataHandler dataHandler) 
 			: base(dataHandler) 
@@ -34,6 +35,7 @@ namespace Northwind.Business.Views.dbo
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		public void AddToCache(Northwind.Entities.Relations.Orders_Qry item)
@@ -48,6 +50,7 @@ namespace Northwind.Business.Views.dbo
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Orders_Qry Add(int OrderID, string CustomerID, int EmployeeID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, int ShipVia, decimal Freight, string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CompanyName, string Address, string City, string Region, string PostalCode, string Country)
