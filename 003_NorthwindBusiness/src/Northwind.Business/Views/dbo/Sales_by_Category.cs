@@ -77,6 +77,7 @@ namespace Northwind.Business
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		public Sales_by_Category(IDataHandler dataHandler) : base(dataHandler)
@@ -88,6 +89,7 @@ namespace Northwind.Business
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		protected System.Collections.Generic.List<IDataItem> _cacheItemList = new System.Collections.Generic.List<IDataItem>();
@@ -105,6 +107,7 @@ namespace Northwind.Business
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public new Entities.Relations.Sales_by_Category Add(int CategoryID, string CategoryName, string ProductName, decimal ProductSales)
