@@ -76,6 +76,7 @@ namespace Northwind.Business
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		public Summary_of_Sales_by_Quarter(IDataHandler dataHandler) : base(dataHandler)
@@ -87,6 +88,7 @@ namespace Northwind.Business
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		protected System.Collections.Generic.List<IDataItem> _cacheItemList = new System.Collections.Generic.List<IDataItem>();
@@ -104,6 +106,7 @@ namespace Northwind.Business
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public new Entities.Relations.Summary_of_Sales_by_Quarter Add(System.DateTime ShippedDate, int OrderID, decimal Subtotal)
