@@ -101,6 +101,7 @@ namespace Northwind.Business.Relations.dbo
 				base.Add(entity);
 			}
 			this.EndTransaction(true);
+			_cacheItemList.Clear();
 		}	
 
 		/// <summary>  Add a Products to the database. </summary>
