@@ -92,6 +92,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         public Orders(IDataHandler dataHandler) : base(dataHandler)
@@ -101,6 +102,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion
@@ -120,6 +122,7 @@ namespace Northwind.Business.Tables.dbo
                 Add(item);
             }
              this.EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         #endregion
