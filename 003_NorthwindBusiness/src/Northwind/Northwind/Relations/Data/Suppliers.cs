@@ -31,6 +31,7 @@ namespace Northwind.Business.Relations.dbo
 			this.WhereParameter = new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
+			this.AggregateParameter = new CustomAggregateParameter();
         }
         #endregion
         #region Properties 
@@ -145,6 +146,7 @@ namespace Northwind.Business.Relations.dbo
                 base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }      
         #endregion
 
