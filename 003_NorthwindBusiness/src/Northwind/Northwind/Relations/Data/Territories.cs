@@ -22,6 +22,7 @@ namespace Northwind.Business.Relations.dbo
 			this.WhereParameter = new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
+			this.AggregateParameter = new CustomAggregateParameter();
         }
         #endregion
         #region Properties 
