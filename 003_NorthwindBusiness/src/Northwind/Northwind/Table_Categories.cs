@@ -153,6 +153,7 @@ namespace Northwind.Business.Tables.dbo
                 base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
 
