@@ -48,6 +48,7 @@ namespace Northwind.Business.Tables.dbo
             foreach (IDataItem item in _cacheItemList)
                 base.Add(item);
             this.EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
 
