@@ -72,6 +72,7 @@ namespace Northwind.Business
 		
 		public Sales_Totals_by_Amount()
 		{
+			Aggregate = new CustomAggregateParameter();
 			_dataItem = new Entities.Relations.Sales_Totals_by_Amount();
 			
 			Where = new CustomWhereParameter();
@@ -82,6 +83,7 @@ namespace Northwind.Business
 		public Sales_Totals_by_Amount(IDataHandler dataHandler) : base(dataHandler)
 		{
 			this._transaction = dataHandler.GetTransaction();
+			Aggregate = new CustomAggregateParameter();
 
 			_dataItem = new Entities.Relations.Sales_Totals_by_Amount();
 			
