@@ -210,7 +210,7 @@ namespace Northwind.Business.Relations {
 		/// using the params stored in this "Northwind.Business.Relations.Invoices" instance
 		/// </summary>
 		public List<Northwind.Entities.Relations.Invoices> Items() {
-			RelationsDataHandler data = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler data = this;
 			data.WhereParameter = WhereParameter.whereParameter;
 			data.OrderByParameter = OrderByParameter.orderByParameter;
 			data.GroupByParameter = GroupByParameter.groupByParameter;

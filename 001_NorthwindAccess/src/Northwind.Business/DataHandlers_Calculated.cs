@@ -181,7 +181,7 @@ namespace Northwind.Business.Relations
         /// </summary>
         public System.Collections.Generic.List<Northwind.Entities.Relations.Sales_by_Category> Items()
         {
-            RelationsDataHandler customDataHandler = new RelationsDataHandler( _dataItem );
+            RelationsDataHandler customDataHandler = this;
 			customDataHandler.WhereParameter = WhereParameter.whereParameter;
             customDataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             customDataHandler.GroupByParameter = GroupByParameter.groupByParameter;
@@ -414,7 +414,7 @@ namespace Northwind.Business.Relations
         /// </summary>
         public System.Collections.Generic.List<Northwind.Entities.Relations.Sales_Totals_by_Amount> Items()
         {
-            RelationsDataHandler customDataHandler = new RelationsDataHandler( _dataItem );
+            RelationsDataHandler customDataHandler = this;
 			customDataHandler.WhereParameter = WhereParameter.whereParameter;
             customDataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             customDataHandler.GroupByParameter = GroupByParameter.groupByParameter;
@@ -645,7 +645,7 @@ namespace Northwind.Business.Relations
         /// </summary>
         public System.Collections.Generic.List<Northwind.Entities.Relations.Shippers> Items()
         {
-            RelationsDataHandler customDataHandler = new RelationsDataHandler( _dataItem );
+            RelationsDataHandler customDataHandler = this;
 			customDataHandler.WhereParameter = WhereParameter.whereParameter;
             customDataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             customDataHandler.GroupByParameter = GroupByParameter.groupByParameter;

@@ -199,7 +199,7 @@ namespace Northwind.Business.Tables
 		}	
 		public new List<Northwind.Entities.Relations.Invoices> Items()
 		{
-			var dataHandler = new DataHandler(_dataItem);
+			DataHandler dataHandler = this;
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;

@@ -93,7 +93,7 @@ namespace Northwind.Business.Tables
 
         public List<Northwind.Entities.Tables.Region>Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;

@@ -353,7 +353,7 @@ namespace Northwind.Business.Tables
         public List<Quarterly_OrdersEntity> Items()
         {
             // Creating the instance of the class handling the sql operations.
-            DataHandler dh = new DataHandler(this._dataItem);
+            DataHandler dh = this;
             // Pass in the filters
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;

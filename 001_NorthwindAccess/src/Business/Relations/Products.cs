@@ -158,7 +158,7 @@ namespace Northwind.Business.Relations
 		/// </summary>
 		public List<Northwind.Entities.Relations.Products> Items()
 		{
-			RelationsDataHandler tempBusheaders = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler tempBusheaders = this;
 			tempBusheaders.WhereParameter = _whereParameter.whereParameter;
 			tempBusheaders.OrderByParameter = _orderByParameter.orderByParameter;
 			tempBusheaders.GroupByParameter = _groupByParameter.groupByParameter;

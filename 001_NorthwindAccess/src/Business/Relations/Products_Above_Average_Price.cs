@@ -141,7 +141,7 @@ namespace Northwind.Business.Relations
 		/// </summary>
 		public List<Northwind.Entities.Relations.Products_Above_Average_Price> Items()
 		{
-			RelationsDataHandler tempBusheaders = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler tempBusheaders = this;
 			tempBusheaders.WhereParameter = _whereParameter.whereParameter;
 			tempBusheaders.OrderByParameter = _orderByParameter.orderByParameter;
 			tempBusheaders.GroupByParameter = _groupByParameter.groupByParameter;

@@ -87,7 +87,7 @@ namespace Northwind.Business.Relations
 
         public List<Entities.Relations.Categories> Items()
         {
-            RelationsDataHandler relationsDataHandler = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler relationsDataHandler = this;
             relationsDataHandler.WhereParameter = this.WhereParameter.whereParameter;
             relationsDataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             relationsDataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;

@@ -86,7 +86,7 @@ namespace Northwind.Business.Relations
 
         public List<Entities.Relations.Category_Sales_for_1997> Items()
         {
-            RelationsDataHandler relationsDataHandler = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler relationsDataHandler = this;
             relationsDataHandler.WhereParameter = this.WhereParameter.whereParameter;
             relationsDataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             relationsDataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;

@@ -43,7 +43,7 @@ namespace Northwind.Business.Relations {
             return (Northwind.Entities.Relations.Orders_Qry)base.Add(new Northwind.Entities.Relations.Orders_Qry(OrderID, CustomerID, EmployeeID, OrderDate, RequiredDate, ShippedDate, ShipVia, Freight, ShipName, ShipAddress, ShipCity, ShipRegion, ShipPostalCode, ShipCountry, CompanyName, Address, City, Region, PostalCode, Country));
         }
         public List<Northwind.Entities.Relations.Orders_Qry> Items() {
-            RelationsDataHandler dh = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler dh = this;
             dh.WhereParameter = WhereParameter.whereParameter;
             dh.OrderByParameter = OrderByParameter.orderByParameter;
             dh.GroupByParameter = GroupByParameter.groupByParameter;

@@ -43,7 +43,7 @@ namespace Northwind.Business.Relations {
             return (Northwind.Entities.Relations.Product_Sales_for_1997)base.Add(new Northwind.Entities.Relations.Product_Sales_for_1997(CategoryName, ProductName, ProductSales));
         }
         public List<Northwind.Entities.Relations.Product_Sales_for_1997> Items() {
-            RelationsDataHandler dh = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler dh = this;
             dh.WhereParameter = WhereParameter.whereParameter;
             dh.OrderByParameter = OrderByParameter.orderByParameter;
             dh.GroupByParameter = GroupByParameter.groupByParameter;

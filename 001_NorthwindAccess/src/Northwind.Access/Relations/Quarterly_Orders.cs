@@ -56,7 +56,7 @@ namespace Northwind.Business.Relations
 		#region Items
 		public new List<Entities.Relations.Quarterly_Orders> Items()
 		{
-			var handler = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler handler = this;
 			handler.WhereParameter = this.WhereParameter.whereParameter;
 			handler.OrderByParameter = this.OrderByParameter.orderByParameter;
 			handler.GroupByParameter = this.GroupByParameter.groupByParameter;

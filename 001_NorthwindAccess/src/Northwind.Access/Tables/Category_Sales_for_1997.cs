@@ -143,7 +143,7 @@ namespace Northwind.Business.Tables
 		
 		public List<Northwind.Entities.Tables.Category_Sales_for_1997> Items()
 		{
-				var tempList = new DataHandler(_dataItem);
+				DataHandler tempList = this;
 				tempList.WhereParameter = Where.whereParameter;
 				tempList.OrderByParameter = OrderBy.orderByParameter;
 				tempList.GroupByParameter = GroupBy.groupByParameter;

@@ -147,7 +147,7 @@ namespace Northwind.Business.Tables
 		
 		public List<Northwind.Entities.Tables.Customer_and_Suppliers_by_City> Items()
 		{
-				var tempList = new DataHandler(_dataItem);
+				DataHandler tempList = this;
 				tempList.WhereParameter = Where.whereParameter;
 				tempList.OrderByParameter = OrderBy.orderByParameter;
 				tempList.GroupByParameter = GroupBy.groupByParameter;

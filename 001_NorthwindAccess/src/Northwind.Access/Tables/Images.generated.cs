@@ -173,7 +173,7 @@ namespace Northwind.Business.Tables
 
         public System.Collections.Generic.List<Northwind.Entities.Relations.Images> Items()
         {
-            DataHandler Items = new DataHandler(_dataItem);
+            DataHandler Items = this;
             Items.WhereParameter = Where.whereParameter;
             Items.OrderByParameter = OrderBy.orderByParameter;
             Items.GroupByParameter = GroupBy.groupByParameter;

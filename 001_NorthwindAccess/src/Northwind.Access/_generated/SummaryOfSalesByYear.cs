@@ -167,7 +167,7 @@ namespace Northwind.Business.Tables
         /// <returns>Returns List of Summary_of_Sales_by_Year</returns>
         public List<Northwind.Entities.Relations.Summary_of_Sales_by_Year> Items()
         {
-            DataHandler dh = new DataHandler(_dataItem);
+            DataHandler dh = this;
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;

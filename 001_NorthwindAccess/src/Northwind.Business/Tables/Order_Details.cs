@@ -70,7 +70,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         public List<Northwind.Entities.Relations.Order_Details> Items()
         {
-            DataHandler dh = new DataHandler(_dataItem);
+            DataHandler dh = this;
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;

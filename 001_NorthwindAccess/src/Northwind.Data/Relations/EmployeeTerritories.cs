@@ -167,7 +167,7 @@ namespace Northwind.Business.Relations
     /// </summary>
     public List<Entities.EmployeeTerritories> Items()
     {
-      RelationsDataHandler dbTable = new RelationsDataHandler(_dataItem);
+      RelationsDataHandler dbTable = this;
       dbTable.WhereParameter = WhereParameter.whereParameter; 
       dbTable.OrderByParameter = OrderByParameter.orderByParameter;
       dbTable.GroupByParameter = GroupByParameter.groupByParameter; 

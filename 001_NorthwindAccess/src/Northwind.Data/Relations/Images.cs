@@ -172,7 +172,7 @@ namespace Northwind.Business.Relations
     /// </summary>
     public List<Entities.Images> Items()
     {
-      RelationsDataHandler dbTable = new RelationsDataHandler(_dataItem);
+      RelationsDataHandler dbTable = this;
       dbTable.WhereParameter = WhereParameter.whereParameter; 
       dbTable.OrderByParameter = OrderByParameter.orderByParameter;
       dbTable.GroupByParameter = GroupByParameter.groupByParameter; 

@@ -130,7 +130,7 @@ namespace Northwind.Business.Relations
 
         public List<Entities.Relations.Suppliers> Items()
         {
-            var baseItemList = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler baseItemList = this;
             baseItemList.WhereParameter = WhereParameter.whereParameter;
             baseItemList.OrderByParameter = OrderByParameter.orderByParameter;
             baseItemList.GroupByParameter = GroupByParameter.groupByParameter;

@@ -66,7 +66,7 @@ namespace Northwind.Business.Relations
         }
         public List<Northwind.Entities.Relations.Products> Items()
         {
-            RelationsDataHandler _internalHandler = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler _internalHandler = this;
             _internalHandler.WhereParameter = this.WhereParameter.whereParameter;
             _internalHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             _internalHandler.GroupByParameter = this.GroupByParameter.groupByParameter;

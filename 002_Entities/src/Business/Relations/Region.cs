@@ -58,7 +58,7 @@ namespace Northwind.Business.Relations
         }
         public List<Northwind.Entities.Relations.Region> Items()
         {
-            RelationsDataHandler _internalHandler = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler _internalHandler = this;
             _internalHandler.WhereParameter = this.WhereParameter.whereParameter;
             _internalHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             _internalHandler.GroupByParameter = this.GroupByParameter.groupByParameter;

@@ -204,7 +204,7 @@ namespace Northwind.Business.Tables.dbo
         #region public Items (overload + IEnumerable)
         public List<Entities.Tables.Products> Items()
         {
-            var dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
 
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;

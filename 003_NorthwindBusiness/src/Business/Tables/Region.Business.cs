@@ -183,7 +183,7 @@ namespace Northwind.Business.Tables.dbo
         #region public Items (overload + IEnumerable)
         public List<Entities.Relations.Region> Items()
         {
-            var dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
 
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;

@@ -171,7 +171,7 @@ namespace Northwind.Business.Tables.dbo
 
         public List<Northwind.Entities.Tables.dbo.Categories> Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);            
+            DataHandler dataHandler = this;            
             dataHandler.WhereParameter = this.Where.whereParameter;
             dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
             dataHandler.GroupByParameter = this.GroupBy.groupByParameter;

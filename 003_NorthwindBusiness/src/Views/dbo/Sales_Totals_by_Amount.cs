@@ -117,7 +117,7 @@ namespace Northwind.Business
 		
 		public System.Collections.Generic.List<Entities.Relations.Sales_Totals_by_Amount> Items()
 		{
-			DataHandler dataHandler = new DataHandler(this._dataItem);
+			DataHandler dataHandler = this;
 
 			dataHandler.WhereParameter = this.Where.whereParameter;
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;

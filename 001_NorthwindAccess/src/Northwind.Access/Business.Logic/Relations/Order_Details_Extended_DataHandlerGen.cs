@@ -89,7 +89,7 @@ namespace Northwind.Business.Relations
 
 		public List<Northwind.Entities.Relations.Order_Details_Extended> Items()
 		{
-			RelationsDataHandler dh = new RelationsDataHandler( _dataItem );
+			RelationsDataHandler dh = this;
 
 			dh.WhereParameter = WhereParameter.whereParameter;
 			dh.OrderByParameter = OrderByParameter.orderByParameter;

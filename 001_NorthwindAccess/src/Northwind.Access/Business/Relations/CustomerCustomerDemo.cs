@@ -231,7 +231,7 @@ namespace Northwind.Business.Relations
         /// </summary>
         public List<Northwind.Entities.Relations.CustomerCustomerDemo> Items()
         {
-            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler dao = this;
             dao.WhereParameter = this.WhereParameter.whereParameter;
             dao.OrderByParameter = this.OrderByParameter.orderByParameter;
             dao.GroupByParameter = this.GroupByParameter.groupByParameter;

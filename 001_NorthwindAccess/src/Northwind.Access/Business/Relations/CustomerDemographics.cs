@@ -233,7 +233,7 @@ namespace Northwind.Business.Relations
         /// </summary>
         public List<Northwind.Entities.Relations.CustomerDemographics> Items()
         {
-            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler dao = this;
             dao.WhereParameter = this.WhereParameter.whereParameter;
             dao.OrderByParameter = this.OrderByParameter.orderByParameter;
             dao.GroupByParameter = this.GroupByParameter.groupByParameter;

@@ -234,7 +234,7 @@ namespace Northwind.Business.Relations
         /// </summary>
         public List<Northwind.Entities.Relations.Customer_and_Suppliers_by_City> Items()
         {
-            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler dao = this;
             dao.WhereParameter = this.WhereParameter.whereParameter;
             dao.OrderByParameter = this.OrderByParameter.orderByParameter;
             dao.GroupByParameter = this.GroupByParameter.groupByParameter;

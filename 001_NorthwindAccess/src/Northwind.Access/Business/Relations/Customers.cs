@@ -61,7 +61,7 @@ namespace Northwind.Business.Relations
         protected List<Northwind.Entities.Relations.Customers> _entities=null;
         public List<Northwind.Entities.Relations.Customers> Items()
         {
-            RelationsDataHandler dataHandler = new RelationsDataHandler(this._dataItem);
+            RelationsDataHandler dataHandler = this;
             dataHandler.WhereParameter = this.WhereParameter.whereParameter;
              dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;

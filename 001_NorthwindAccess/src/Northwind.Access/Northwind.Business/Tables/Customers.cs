@@ -62,7 +62,7 @@ namespace Northwind.Business.Tables
 
         public List<Northwind.Entities.Tables.Customers> Items()
         {
-            DataHandler dh = new DataHandler(_dataItem);
+            DataHandler dh = this;
 
             dh.WhereParameter = Where.whereParameter;
             dh.OrderByParameter = OrderBy.orderByParameter;

@@ -163,7 +163,10 @@ namespace Northwind.Business.Tables
 
         public List<Northwind.Entities.Tables.dbo.Orders> Items()
         {
-            _entities = new DataHandler(_dataItem) { WhereParameter = this.Where.whereParameter, OrderByParameter = this.OrderBy.orderByParameter, GroupByParameter = this.GroupBy.groupByParameter }.Items().Cast<Northwind.Entities.Tables.dbo.Orders>().ToList();
+            WhereParameter = this.Where.whereParameter;
+            OrderByParameter = this.OrderBy.orderByParameter;
+            GroupByParameter = this.GroupBy.groupByParameter;
+            _entities = base.Items().Cast<Northwind.Entities.Tables.dbo.Orders>().ToList();
             return _entities;
         }
 

@@ -189,7 +189,7 @@ namespace Northwind.Business.Relations
         /// </summary>
         public List<Northwind.Entities.Relations.Summary_of_Sales_by_Year> Items()
         {
-            RelationsDataHandler tmpDH = new RelationsDataHandler(this._dataItem);
+            RelationsDataHandler tmpDH = this;
             
             tmpDH.WhereParameter = WhereParameter.whereParameter;
             tmpDH.OrderByParameter = OrderByParameter.orderByParameter;

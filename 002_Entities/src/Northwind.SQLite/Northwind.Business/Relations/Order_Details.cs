@@ -171,7 +171,7 @@ namespace Northwind.Business.Relations
         }
         public List<Northwind.Entities.Relations.Order_Details> Items()
         {
-            RelationsDataHandler mdh = new RelationsDataHandler(this._dataItem);
+            RelationsDataHandler mdh = this;
             mdh.WhereParameter = this.WhereParameter.whereParameter;
             mdh.OrderByParameter = this.OrderByParameter.orderByParameter;
             mdh.GroupByParameter = this.GroupByParameter.groupByParameter;

@@ -180,7 +180,7 @@ namespace Northwind.Business.Relations
         }
         public List<Northwind.Entities.Relations.Orders> Items()
         {
-            RelationsDataHandler mdh = new RelationsDataHandler(this._dataItem);
+            RelationsDataHandler mdh = this;
             mdh.WhereParameter = this.WhereParameter.whereParameter;
             mdh.OrderByParameter = this.OrderByParameter.orderByParameter;
             mdh.GroupByParameter = this.GroupByParameter.groupByParameter;

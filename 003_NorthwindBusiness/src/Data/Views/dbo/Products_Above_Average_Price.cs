@@ -58,7 +58,7 @@ namespace Northwind.Business.Views.dbo
 		
 		public List<Northwind.Entities.Relations.Products_Above_Average_Price> Items()
 		{
-			DataHandler dataHandler = new DataHandler(_dataItem);
+			DataHandler dataHandler = this;
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;

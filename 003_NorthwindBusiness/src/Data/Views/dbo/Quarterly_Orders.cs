@@ -59,7 +59,7 @@ namespace Northwind.Business.Views.dbo
 		
 		public List<Northwind.Entities.Relations.Quarterly_Orders> Items()
 		{
-			DataHandler dataHandler = new DataHandler(_dataItem);
+			DataHandler dataHandler = this;
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;

@@ -54,7 +54,7 @@ namespace Northwind.Business.Relations.dbo
 
         public List<Northwind.Entities.Relations.dbo.Order_Details> Items()
         {
-            RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler dataHandler = this;
 
             // Use the defined where parameter
             dataHandler.WhereParameter = WhereParameter.whereParameter;

@@ -55,7 +55,7 @@ namespace Northwind.Business.Relations.dbo
 
         public List<Northwind.Entities.Relations.Orders> Items()
         {
-            RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
+            RelationsDataHandler dataHandler = this;
 
             // Use the defined where parameter
             dataHandler.WhereParameter = WhereParameter.whereParameter;

@@ -92,7 +92,7 @@ namespace Northwind.Business.Views.dbo
         /// </summary>
         public List<Northwind.Entities.Views.dbo.Order_Subtotals> Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;

@@ -124,7 +124,7 @@ namespace Northwind
 					/// </summary>
 					public List<Northwind.Entities.Relations.dbo.CustomerDemographics> Items()
 					{
-						var handler = new RelationsDataHandler(_dataItem);
+						RelationsDataHandler handler = this;
 						handler.WhereParameter = WhereParameter.whereParameter;
 						handler.OrderByParameter = OrderByParameter.orderByParameter;
 						handler.GroupByParameter = GroupByParameter.groupByParameter;

@@ -123,7 +123,7 @@ namespace Northwind
 					/// </summary>
 					public List<Northwind.Entities.Relations.dbo.Customers> Items()
 					{
-						var handler = new RelationsDataHandler(_dataItem);
+						RelationsDataHandler handler = this;
 						handler.WhereParameter = WhereParameter.whereParameter;
 						handler.OrderByParameter = OrderByParameter.orderByParameter;
 						handler.GroupByParameter = GroupByParameter.groupByParameter;

@@ -212,7 +212,7 @@ namespace Northwind.Business.Relations.dbo
         public List<global::Northwind.Entities.Relations.dbo.Employees> Items()
         {
             //This type of object is used to perform a Relation select query
-            RelationsDataHandler dataHandler = new RelationsDataHandler(this._dataItem);
+            RelationsDataHandler dataHandler = this;
 
             //Pass Query Parameters
             dataHandler.WhereParameter = WhereParameter.whereParameter;

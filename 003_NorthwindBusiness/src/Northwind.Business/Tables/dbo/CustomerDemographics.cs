@@ -135,7 +135,7 @@ namespace Northwind.Business.Tables.dbo
         /// </summary>
         public List<Northwind.Entities.Tables.dbo.CustomerDemographics> Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;

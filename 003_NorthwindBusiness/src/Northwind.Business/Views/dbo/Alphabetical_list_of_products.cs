@@ -127,7 +127,7 @@ namespace Northwind.Business.Views.dbo
 		}
 
 		public List<Northwind.Entities.Relations.Alphabetical_list_of_products> Items() {
-			DataHandler dataHandler = new DataHandler(_dataItem);
+			DataHandler dataHandler = this;
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;

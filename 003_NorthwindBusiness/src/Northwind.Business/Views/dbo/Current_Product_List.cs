@@ -118,7 +118,7 @@ namespace Northwind.Business.Views.dbo
 		}
 
 		public List<Northwind.Entities.Views.dbo.Current_Product_List> Items() {
-			DataHandler dataHandler = new DataHandler(_dataItem);
+			DataHandler dataHandler = this;
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;

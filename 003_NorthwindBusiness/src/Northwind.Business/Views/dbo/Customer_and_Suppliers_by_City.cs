@@ -79,7 +79,7 @@ namespace Northwind.Business.Views.dbo
 
         public  List<Northwind.Entities.Views.dbo.Customer_and_Suppliers_by_City> Items() 
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;

@@ -100,7 +100,7 @@ namespace Northwind.Business.Views.dbo
 
         public  List<Northwind.Entities.Views.dbo.Invoices> Items() 
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;

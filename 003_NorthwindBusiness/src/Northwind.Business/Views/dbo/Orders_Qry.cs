@@ -61,7 +61,7 @@ namespace Northwind.Business.Views.dbo
 
 		public List<Northwind.Entities.Relations.Orders_Qry> Items()
 		{
-			DataHandler dataHandler = new DataHandler(_dataItem);
+			DataHandler dataHandler = this;
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;

@@ -118,7 +118,7 @@ namespace Northwind.Business
 		
 		public System.Collections.Generic.List<Entities.Relations.Sales_by_Category> Items()
 		{
-			DataHandler dataHandler = new DataHandler(this._dataItem);
+			DataHandler dataHandler = this;
 
 			dataHandler.WhereParameter = this.Where.whereParameter;
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;

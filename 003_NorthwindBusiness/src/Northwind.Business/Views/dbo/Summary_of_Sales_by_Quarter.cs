@@ -117,7 +117,7 @@ namespace Northwind.Business
 		
 		public System.Collections.Generic.List<Entities.Relations.Summary_of_Sales_by_Quarter> Items()
 		{
-			DataHandler dataHandler = new DataHandler(this._dataItem);
+			DataHandler dataHandler = this;
 
 			dataHandler.WhereParameter = this.Where.whereParameter;
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;

@@ -112,7 +112,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         public List<Entities.Tables.Products> Items()
         {
-            DataHandler db = new DataHandler(_dataItem);
+            DataHandler db = this;
             db.WhereParameter = Where.whereParameter;
             db.OrderByParameter = OrderBy.orderByParameter;
             db.GroupByParameter = GroupBy.groupByParameter;

@@ -96,7 +96,7 @@ namespace Northwind.Business.Tables
         /// </summary>
         public List<Entities.Relations.Products_Above_Average_Price> Items()
         {
-            DataHandler db = new DataHandler(_dataItem);
+            DataHandler db = this;
             db.WhereParameter = Where.whereParameter;
             db.OrderByParameter = OrderBy.orderByParameter;
             db.GroupByParameter = GroupBy.groupByParameter;

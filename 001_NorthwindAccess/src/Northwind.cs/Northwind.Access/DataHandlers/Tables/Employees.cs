@@ -72,7 +72,7 @@ namespace Northwind.Business.Tables
 
 		public List<Northwind.Entities.Tables.Employees> Items()
 		{
-			DataHandler dh = new DataHandler(_dataItem);
+			DataHandler dh = this;
 			dh.WhereParameter = Where.whereParameter;
 			dh.OrderByParameter = OrderBy.orderByParameter;
 			dh.GroupByParameter = GroupBy.groupByParameter;

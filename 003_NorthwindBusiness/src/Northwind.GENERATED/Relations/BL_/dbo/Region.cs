@@ -136,7 +136,7 @@ namespace Northwind.Business.Relations.dbo
 		/// </example>		
 		public List<Northwind.Entities.Relations.Region> Items()
 		{
-			RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
+			RelationsDataHandler dataHandler = this;
 			dataHandler.WhereParameter = this.WhereParameter.whereParameter;
 			dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;

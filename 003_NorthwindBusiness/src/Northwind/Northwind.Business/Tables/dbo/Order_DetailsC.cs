@@ -136,7 +136,7 @@ namespace Northwind.Business.Tables.dbo
 
         public List<Northwind.Entities.Tables.dbo.Order_Details> Items()
         {
-            DataHandler dataHandler = new DataHandler(this._dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = this.Where.whereParameter;
             dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
             dataHandler.GroupByParameter = this.GroupBy.groupByParameter;

@@ -138,7 +138,7 @@ namespace Northwind.Business.Tables.dbo
 
         public List<Northwind.Entities.Tables.dbo.Orders> Items()
         {
-            DataHandler dataHandler = new DataHandler(this._dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = this.Where.whereParameter;
             dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
             dataHandler.GroupByParameter = this.GroupBy.groupByParameter;

@@ -153,7 +153,7 @@ namespace Northwind.Business.Relations.dbo
         protected List<Northwind.Entities.Relations.Territories> _entities = null;
         public List<Northwind.Entities.Relations.Territories> Items()
         {
-            RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);            
+            RelationsDataHandler dataHandler = this;            
             dataHandler.WhereParameter = this.WhereParameter.whereParameter;
             dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;

@@ -85,7 +85,7 @@ namespace Northwind.Business.Tables.dbo
         #region ITEMS
         public List<Northwind.Entities.Tables.Suppliers> Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;

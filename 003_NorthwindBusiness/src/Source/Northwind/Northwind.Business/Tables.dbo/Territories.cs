@@ -69,7 +69,7 @@ namespace Northwind.Business.Tables.dbo
         #region ITEMS
         public List<Northwind.Entities.Tables.Territories> Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;

@@ -140,7 +140,7 @@ namespace Northwind.Business.Relations {
         }
 
 		public List<EntitiesRelations.Orders> Items() {
-			RelationsDataHandler handler = new RelationsDataHandler(this._dataItem);
+			RelationsDataHandler handler = this;
 
 			handler.WhereParameter = WhereParameter.whereParameter;
 			handler.OrderByParameter = OrderByParameter.orderByParameter;

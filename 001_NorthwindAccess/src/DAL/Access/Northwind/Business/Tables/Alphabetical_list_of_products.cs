@@ -145,7 +145,7 @@ namespace Northwind.Business.Tables
 
         public List<Northwind.Entities.Tables.Alphabetical_list_of_products> Items()
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
+            DataHandler dataHandler = this;
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;

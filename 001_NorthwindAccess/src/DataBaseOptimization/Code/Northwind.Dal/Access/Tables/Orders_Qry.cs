@@ -165,7 +165,7 @@ namespace Northwind.Business.Tables
         public List<Northwind.Entities.Relations.Orders_Qry> Items()
         {
             // Items from database
-            DataHandler ds = new DataHandler(_dataItem);
+            DataHandler ds = this;
             ds.WhereParameter = Where.whereParameter;
             ds.OrderByParameter = OrderBy.orderByParameter;
             ds.GroupByParameter = GroupBy.groupByParameter;

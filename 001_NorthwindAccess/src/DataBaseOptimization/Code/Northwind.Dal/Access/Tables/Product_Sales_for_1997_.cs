@@ -148,7 +148,7 @@ namespace Northwind.Business.Tables
         public List<Northwind.Entities.Relations.Product_Sales_for_1997> Items()
         {
             // Items from database
-            DataHandler ds = new DataHandler(_dataItem);
+            DataHandler ds = this;
             ds.WhereParameter = Where.whereParameter;
             ds.OrderByParameter = OrderBy.orderByParameter;
             ds.GroupByParameter = GroupBy.groupByParameter;

@@ -94,7 +94,7 @@ namespace Northwind.Business.Tables
 
         public List<Northwind.Entities.Relations.Sales_Totals_by_Amount> Items()
         {
-            DataHandler handler = new DataHandler(_dataItem);
+            DataHandler handler = this;
             
             handler.WhereParameter      = Where.whereParameter;
             handler.OrderByParameter    = OrderBy.orderByParameter;

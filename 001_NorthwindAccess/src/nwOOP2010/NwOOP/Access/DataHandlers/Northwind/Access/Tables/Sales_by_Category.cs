@@ -95,7 +95,7 @@ namespace Northwind.Business.Tables
 
         public List<Northwind.Entities.Relations.Sales_by_Category> Items()
         {
-            DataHandler handler = new DataHandler(_dataItem);
+            DataHandler handler = this;
             
             handler.WhereParameter      = Where.whereParameter;
             handler.OrderByParameter    = OrderBy.orderByParameter;

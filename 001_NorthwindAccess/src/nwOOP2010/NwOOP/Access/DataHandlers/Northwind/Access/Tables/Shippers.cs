@@ -93,7 +93,7 @@ namespace Northwind.Business.Tables
 
         public List<Northwind.Entities.Tables.Shippers> Items()
         {
-            DataHandler handler = new DataHandler(_dataItem);
+            DataHandler handler = this;
             
             handler.WhereParameter      = Where.whereParameter;
             handler.OrderByParameter    = OrderBy.orderByParameter;
