@@ -42,6 +42,7 @@ namespace Northwind.Business.Tables
             OrderBy = new CustomOrderByParameter();
 
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
 
         }
 
@@ -60,6 +61,7 @@ namespace Northwind.Business.Tables
             OrderBy = new CustomOrderByParameter();
 
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion

@@ -189,6 +189,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         /// <summary>
@@ -204,6 +205,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         #endregion
         #region Cache Methods

@@ -185,6 +185,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         /// <summary>
@@ -200,6 +201,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         #endregion
         #region Cache Methods

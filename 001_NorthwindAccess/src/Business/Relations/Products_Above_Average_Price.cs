@@ -107,6 +107,7 @@ namespace Northwind.Business.Relations
 			this.WhereParameter = new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
+			this.AggregateParameter = new CustomAggregateParameter();
 		}
 		/// <summary>
 		/// This method adds an item to the cache.

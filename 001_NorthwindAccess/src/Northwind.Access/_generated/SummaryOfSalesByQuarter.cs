@@ -18,6 +18,7 @@ namespace Northwind.Business.Tables
             OrderBy = new CustomOrderByParameter();
             //Prepare GroupBy
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         public Summary_of_Sales_by_Quarter(IDataHandler dataHandler) : base(dataHandler)
@@ -30,6 +31,7 @@ namespace Northwind.Business.Tables
             OrderBy = new CustomOrderByParameter();
             //Prepare GroupBy
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion

@@ -28,6 +28,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		public Order_Details(IDataHandler dataHandler)
@@ -39,6 +40,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		//Local cache of items, that can be added later with UpdateCache

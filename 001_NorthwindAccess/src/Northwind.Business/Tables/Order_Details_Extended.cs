@@ -30,6 +30,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		public Order_Details_Extended(IDataHandler dataHandler)
@@ -41,6 +42,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		//Local cache of items, that can be added later with UpdateCache

@@ -25,6 +25,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		public Order_Subtotals(IDataHandler dataHandler)
@@ -36,6 +37,7 @@ namespace Northwind.Business.Tables
 			Where = new CustomWhereParameter();
 			OrderBy = new CustomOrderByParameter();
 			GroupBy = new CustomGroupByParameter();
+			Aggregate = new CustomAggregateParameter();
 		}
 
 		//Local cache of items, that can be added later with UpdateCache

@@ -125,6 +125,7 @@ namespace Northwind.Business.Relations
       WhereParameter = new CustomWhereParameter();
       OrderByParameter = new CustomOrderByParameter();
       GroupByParameter = new CustomGroupByParameter();
+      AggregateParameter = new CustomAggregateParameter();
     }
 
     

@@ -28,6 +28,7 @@ namespace Northwind.Business.Tables.dbo
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
         public Categories(IDataHandler dataHandler)
             : base(dataHandler)
@@ -37,6 +38,7 @@ namespace Northwind.Business.Tables.dbo
             this.Where = new CustomWhereParameter();
             this.OrderBy = new CustomOrderByParameter();
             this.GroupBy = new CustomGroupByParameter();
+            this.Aggregate = new CustomAggregateParameter();
         }
         #endregion
 

@@ -51,6 +51,7 @@ namespace Northwind.Business.Relations
 			WhereParameter = new CustomWhereParameter();
 			OrderByParameter = new CustomOrderByParameter();
 			GroupByParameter = new CustomGroupByParameter();
+			AggregateParameter = new CustomAggregateParameter();
 		}
 
 		public void AddToCache( Northwind.Entities.Relations.Order_Details_Extended item )

@@ -189,6 +189,7 @@ namespace Northwind.Business.Relations
             WhereParameter = new CustomWhereParameter();
             OrderByParameter = new CustomOrderByParameter();
             GroupByParameter = new CustomGroupByParameter();
+            AggregateParameter = new CustomAggregateParameter();
         }
         #endregion
 

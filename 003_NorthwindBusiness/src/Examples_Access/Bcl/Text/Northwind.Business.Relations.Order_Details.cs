@@ -23,6 +23,7 @@ namespace Northwind.Business.Relations.dbo
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
         }
 
         public void AddToCache(Northwind.Entities.Relations.dbo.Order_Details item)

@@ -33,6 +33,7 @@ namespace Northwind
 						WhereParameter = new CustomWhereParameter();
 						OrderByParameter = new CustomOrderByParameter();
 						GroupByParameter = new CustomGroupByParameter();
+						AggregateParameter = new CustomAggregateParameter();
 						
 					}
 					#endregion

@@ -84,6 +84,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         /// <summary>
         /// Use this constructor when you want to keep operations in the same transaction.
@@ -97,6 +98,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         /// <summary>

@@ -45,6 +45,7 @@ namespace Northwind.Business.Views.dbo
            Where = new CustomWhereParameter();
            OrderBy = new CustomOrderByParameter();
            GroupBy = new CustomGroupByParameter();
+           Aggregate = new CustomAggregateParameter();
         }
         
         public Customer_and_Suppliers_by_City(IDataHandler dataHandler) : base(dataHandler)
@@ -54,6 +55,7 @@ namespace Northwind.Business.Views.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         
         public void AddToCache(Northwind.Entities.Views.dbo.Customer_and_Suppliers_by_City item)

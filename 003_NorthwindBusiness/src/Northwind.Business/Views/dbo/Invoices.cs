@@ -67,6 +67,7 @@ namespace Northwind.Business.Views.dbo
            Where = new CustomWhereParameter();
            OrderBy = new CustomOrderByParameter();
            GroupBy = new CustomGroupByParameter();
+           Aggregate = new CustomAggregateParameter();
         }
         
         public Invoices(IDataHandler dataHandler) : base(dataHandler)
@@ -76,6 +77,7 @@ namespace Northwind.Business.Views.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
         
         public void AddToCache(Northwind.Entities.Views.dbo.Invoices item)

@@ -18,6 +18,7 @@ namespace Northwind.Business.Relations.dbo
 			this.WhereParameter	= new CustomWhereParameter();
 			this.OrderByParameter = new CustomOrderByParameter();
 			this.GroupByParameter = new CustomGroupByParameter();
+			this.AggregateParameter = new CustomAggregateParameter();
 		}
 
 		/// <summary> 

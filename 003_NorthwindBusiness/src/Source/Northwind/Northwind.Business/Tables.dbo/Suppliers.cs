@@ -25,6 +25,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
 		}
         public Suppliers(IDataHandler dataHandler) :
             base(dataHandler)
@@ -34,6 +35,7 @@ namespace Northwind.Business.Tables.dbo
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 		#endregion
 

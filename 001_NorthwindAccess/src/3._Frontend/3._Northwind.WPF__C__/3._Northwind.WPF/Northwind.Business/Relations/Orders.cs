@@ -119,6 +119,7 @@ namespace Northwind.Business.Relations {
             this.WhereParameter = new CustomWhereParameter();
             this.OrderByParameter = new CustomOrderByParameter();
             this.GroupByParameter = new CustomGroupByParameter();
+            this.AggregateParameter = new CustomAggregateParameter();
         }
 
 		public void AddToCache(EntitiesRelations.Orders item) {

@@ -104,6 +104,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         public Alphabetical_list_of_products(IDataHandler dataHandler) : base(dataHandler)
@@ -113,6 +114,7 @@ namespace Northwind.Business.Tables
             Where = new CustomWhereParameter();
             OrderBy = new CustomOrderByParameter();
             GroupBy = new CustomGroupByParameter();
+            Aggregate = new CustomAggregateParameter();
         }
 
         #endregion

@@ -64,6 +64,7 @@ namespace Northwind.Business.Tables
             Where           = new CustomWhereParameter();
             OrderBy         = new CustomOrderByParameter();
             GroupBy         = new CustomGroupByParameter();
+            Aggregate         = new CustomAggregateParameter();
         }
 
         public void AddToCache(Northwind.Entities.Relations.Sales_Totals_by_Amount item)

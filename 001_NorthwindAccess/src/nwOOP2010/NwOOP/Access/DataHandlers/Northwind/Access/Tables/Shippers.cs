@@ -52,6 +52,7 @@ namespace Northwind.Business.Tables
             Where       = new CustomWhereParameter();
             OrderBy     = new CustomOrderByParameter();
             GroupBy     = new CustomGroupByParameter();
+            Aggregate     = new CustomAggregateParameter();
         }
 
         public Shippers(IDataHandler dataHandler): base(dataHandler)
@@ -63,6 +64,7 @@ namespace Northwind.Business.Tables
             Where           = new CustomWhereParameter();
             OrderBy         = new CustomOrderByParameter();
             GroupBy         = new CustomGroupByParameter();
+            Aggregate         = new CustomAggregateParameter();
         }
 
         public void AddToCache(Northwind.Entities.Tables.Shippers item)
