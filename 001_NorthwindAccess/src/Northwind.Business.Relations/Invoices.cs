@@ -197,6 +197,7 @@ namespace Northwind.Business.Relations {
 				base.Add(dataItem);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Invoices Add(string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CustomerID, string CustomerName, string Address, string City, string Region, string PostalCode, string Country, string Salesperson, int OrderID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, string ShipperName, int ProductID, string ProductName, decimal UnitPrice, Int16 Quantity, float Discount, decimal ExtendedPrice, decimal Freight) {

@@ -159,6 +159,7 @@ namespace Northwind.Business.Relations
             }
 
             base.EndTransaction( true );
+            _cacheItemList.Clear();
         }
 		
 		#endregion 
@@ -393,6 +394,7 @@ namespace Northwind.Business.Relations
             }
 
             base.EndTransaction( true );
+            _cacheItemList.Clear();
         }
 		
 		#endregion 
@@ -626,6 +628,7 @@ namespace Northwind.Business.Relations
             }
 
             base.EndTransaction( true );
+            _cacheItemList.Clear();
         }
 		
 		#endregion 

@@ -229,6 +229,7 @@ namespace Northwind.Business.Tables
                 this.Add(item);
             }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         #endregion
 

@@ -127,6 +127,7 @@ namespace Northwind.Business.Relations
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		/// <summary>
 		/// Add method for the selected table..

@@ -73,6 +73,7 @@ namespace Northwind.Business.Relations
             this.BeginTransaction();
             foreach (IDataItem item in _cacheItemList) base.Add(item);
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         #region [ Add ]

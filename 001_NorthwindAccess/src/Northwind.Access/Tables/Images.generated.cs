@@ -154,6 +154,7 @@ namespace Northwind.Business.Tables
                 base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
         #endregion
 

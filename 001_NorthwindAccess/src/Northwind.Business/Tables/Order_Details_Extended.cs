@@ -61,6 +61,7 @@ namespace Northwind.Business.Tables
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Order_Details_Extended Add(int OrderID, int ProductID, string ProductName, decimal UnitPrice, short Quantity, float Discount, decimal ExtendedPrice)

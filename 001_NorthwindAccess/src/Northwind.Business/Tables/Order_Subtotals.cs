@@ -56,6 +56,7 @@ namespace Northwind.Business.Tables
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Order_Subtotals Add(int OrderID, decimal Subtotal)

@@ -171,6 +171,7 @@ namespace Northwind.Business.Tables.dbo
             }
 
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
 
         #endregion

@@ -164,6 +164,7 @@ namespace Northwind.Business.Tables.dbo
             }
 
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
 
         #endregion

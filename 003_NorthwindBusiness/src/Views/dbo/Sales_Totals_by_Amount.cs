@@ -107,6 +107,7 @@ namespace Northwind.Business
 				base.Add(item);
 			}
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public new Entities.Relations.Sales_Totals_by_Amount Add(decimal SaleAmount, int OrderID, string CompanyName, System.DateTime ShippedDate)

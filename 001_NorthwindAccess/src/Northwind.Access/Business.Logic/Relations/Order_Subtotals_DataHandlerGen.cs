@@ -65,6 +65,7 @@ namespace Northwind.Business.Relations
 			foreach( IDataItem item in _cacheItemList )
 				base.Add( item );
 			EndTransaction( true );
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Relations.Order_Subtotals Add( 

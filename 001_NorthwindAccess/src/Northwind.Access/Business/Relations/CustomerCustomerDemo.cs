@@ -214,6 +214,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             this.@EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         #endregion
 

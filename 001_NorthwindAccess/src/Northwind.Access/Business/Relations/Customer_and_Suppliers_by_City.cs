@@ -216,6 +216,7 @@ namespace Northwind.Business.Relations
                 base.Add(item);
             }
             this.@EndTransaction(true);
+            this._cacheItemList.Clear();
         }
         #endregion
 

@@ -112,6 +112,7 @@ namespace Northwind.Business.Tables.dbo
                     base.Add(cacheItem);
                 }
             this.EndTransaction(true);
+            this._cacheItemList.Clear();
         }
 
 

@@ -49,6 +49,7 @@ namespace Northwind.Business.Views.dbo
 			foreach(IDataItem item in _cacheItemList)
 				base.Add(item);
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Relations.Products_Above_Average_Price Add(string ProductName, decimal UnitPrice)

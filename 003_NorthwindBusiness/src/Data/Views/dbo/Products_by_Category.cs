@@ -49,6 +49,7 @@ namespace Northwind.Business.Views.dbo
 			foreach(IDataItem item in _cacheItemList)
 				base.Add(item);
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 		
 		public Northwind.Entities.Relations.Products_by_Category Add(string CategoryName, string ProductName, string QuantityPerUnit, short UnitsInStock, bool Discontinued)

@@ -75,6 +75,7 @@ namespace Northwind.Business.Views.dbo
                base.Add(item);
            }
            EndTransaction(true);
+           _cacheItemList.Clear();
         }
         
         /// <summary>

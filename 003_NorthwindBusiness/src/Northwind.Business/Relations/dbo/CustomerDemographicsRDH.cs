@@ -97,6 +97,7 @@ namespace Northwind
                             Add((IDataItem)item);
                         }
                         EndTransaction(true);
+                        _cacheItemList.Clear();
 					}
 				#endregion
 					

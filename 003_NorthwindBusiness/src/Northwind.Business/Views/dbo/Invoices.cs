@@ -93,6 +93,7 @@ namespace Northwind.Business.Views.dbo
                 base.Add(item);
             }            
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
         
         public Northwind.Entities.Views.dbo.Invoices Add(string ShipName, string ShipAddress, string ShipCity, string ShipRegion, string ShipPostalCode, string ShipCountry, string CustomerID, string CustomerName, string Address, string City, string Region, string PostalCode, string Country, string Salesperson, int OrderID, DateTime OrderDate, DateTime RequiredDate, DateTime ShippedDate, string ShipperName, int ProductID, string ProductName, decimal UnitPrice, short Quantity, float Discount, decimal ExtendedPrice, decimal Freight ) 

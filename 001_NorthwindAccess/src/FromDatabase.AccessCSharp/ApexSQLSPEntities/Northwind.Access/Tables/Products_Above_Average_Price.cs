@@ -79,6 +79,7 @@ namespace Northwind.Business.Tables
             foreach (IDataItem item in _cacheItemList)
                 base.Add(item);
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         /// <summary>

@@ -46,6 +46,7 @@ namespace Northwind.Business.Tables
 			foreach(IDataItem item in _cacheItemList)
 				base.Add(item);
 			EndTransaction(true);
+			_cacheItemList.Clear();
 		}
 
 		public Northwind.Entities.Tables.EmployeeTerritories Add(int EmployeeID, string TerritoryID)

@@ -102,6 +102,7 @@ namespace Northwind.Business.Relations.dbo
 				base.Add(entity);
 			}
 			this.EndTransaction(true);
+			this._cacheItemList.Clear();
 		}	
 
 		/// <summary>  Add a Region to the database. </summary>

@@ -137,6 +137,7 @@ namespace Northwind.Business.Relations.dbo
                 base.Add(item);
             }
             EndTransaction(true);
+            _cacheItemList.Clear();
         }      
         #endregion
 

@@ -132,6 +132,7 @@ namespace Northwind.Business.Tables
                 base.Add(item);
 
             EndTransaction(true);
+            _cacheItemList.Clear();
         }
 
         /// <summary>
