@@ -107,6 +107,7 @@ namespace Northwind.Tests
             first.BeginTransaction();
             Add(new CustomerHandler(first), "ALFKI", "Berlin", "Germany");
             Add(first, "BONAP", "Marseille", "France");
+            Assert.Equal(2, new CustomerHandler(first).Items().Count);
             first.EndTransaction(false);
             Assert.Empty(first.Items());
 
@@ -127,6 +128,11 @@ namespace Northwind.Tests
             customers.UpdateCache();
 
             Assert.Equal(new[] { "Hamburg", "Marseille" }, customers.Items().OrderBy(c => c.CustomerID).Select(c => c.City));
+
+            customers.Delete(customers.Items("BONAP").Single());
+            customers.AddToCache(new Customer("FRANK", "Frankenversand", null, null, null, "Munich", null, null, "Germany", null, null));
+            customers.UpdateCache();
+            Assert.Equal(new[] { "ALFKI", "FRANK" }, new CustomerHandler().Items().OrderBy(c => c.CustomerID).Select(c => c.CustomerID));
         }
     }
 }
