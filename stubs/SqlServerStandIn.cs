@@ -68,7 +68,7 @@ namespace SqlServerStandIn
                     Group text = arguments[i].Groups["text"];
                     string number = arguments[i].Groups["number"].Value;
                     Parameters.AddWithValue(procedure.Parameters[i], text.Success ? text.Value.Replace("''", "'")
-                        : long.TryParse(number, out long whole) ? whole : (object)double.Parse(number, CultureInfo.InvariantCulture));
+                        : number.Equals("NULL", StringComparison.OrdinalIgnoreCase) ? DBNull.Value : long.TryParse(number, out long whole) ? whole : (object)double.Parse(number, CultureInfo.InvariantCulture));
                 }
                 CommandText = procedure.Query;
             }
