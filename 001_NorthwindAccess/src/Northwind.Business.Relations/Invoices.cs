@@ -448,7 +448,6 @@ namespace Northwind.Business.Relations {
 
 #pragma warning disable 612,618
         public new Northwind.Entities.Relations.Invoices Add(Northwind.Entities.Relations.Invoices item) {
-			RelationsDataHandler dataHandler = new RelationsDataHandler(this._dataItem);
 			return (Northwind.Entities.Relations.Invoices)base.Add(item);
 		}
 #pragma warning restore 612,618

@@ -237,7 +237,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public new Northwind.Entities.Relations.Sales_by_Category Add(Northwind.Entities.Relations.Sales_by_Category item)
         {
-            RelationsDataHandler customDataHandler = new RelationsDataHandler(_dataItem);
 			return (Northwind.Entities.Relations.Sales_by_Category)base.Add(item);
         }
     }
@@ -472,7 +471,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public new Northwind.Entities.Relations.Sales_Totals_by_Amount Add(Northwind.Entities.Relations.Sales_Totals_by_Amount item)
         {
-            RelationsDataHandler customDataHandler = new RelationsDataHandler(_dataItem);
 			return (Northwind.Entities.Relations.Sales_Totals_by_Amount)base.Add(item);
         }
     }
@@ -702,7 +700,6 @@ namespace Northwind.Business.Relations
         /// <param name="item"></param>
         public new Northwind.Entities.Relations.Shippers Add(Northwind.Entities.Relations.Shippers item)
         {
-            RelationsDataHandler customDataHandler = new RelationsDataHandler(_dataItem);
 			return (Northwind.Entities.Relations.Shippers)base.Add(item);
         }
 	}

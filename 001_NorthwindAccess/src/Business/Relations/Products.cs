@@ -328,7 +328,6 @@ namespace Northwind.Business.Relations
 		/// <param name="item">This parameter of the type Northwind.Entities.Relations.Products class. </param>
 		public Northwind.Entities.Relations.Products Add(Northwind.Entities.Relations.Products item)
 		{
-			RelationsDataHandler tempBusheaders = new RelationsDataHandler(_dataItem);
 			return (Northwind.Entities.Relations.Products)base.Add(item);
 		}
 		#region User Code

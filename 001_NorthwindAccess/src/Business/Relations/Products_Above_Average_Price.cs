@@ -199,7 +199,6 @@ namespace Northwind.Business.Relations
 		/// <param name="item">This parameter of the type Northwind.Entities.Relations.Products_Above_Average_Price class. </param>
 		public Northwind.Entities.Relations.Products_Above_Average_Price Add(Northwind.Entities.Relations.Products_Above_Average_Price item)
 		{
-			RelationsDataHandler tempBusheaders = new RelationsDataHandler(_dataItem);
 			return (Northwind.Entities.Relations.Products_Above_Average_Price)base.Add(item);
 		}
 		#region User Code

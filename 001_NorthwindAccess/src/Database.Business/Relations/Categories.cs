@@ -164,7 +164,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public Entities.Relations.Categories Add(Entities.Relations.Categories item)
         {
-            RelationsDataHandler relationsDataHandler = new RelationsDataHandler(_dataItem);
 			return (Entities.Relations.Categories)base.Add(item);
         }
 		

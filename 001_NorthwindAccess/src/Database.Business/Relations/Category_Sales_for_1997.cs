@@ -138,7 +138,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public Entities.Relations.Category_Sales_for_1997 Add(Entities.Relations.Category_Sales_for_1997 item)
         {
-            RelationsDataHandler relationsDataHandler = new RelationsDataHandler(_dataItem);
 			return (Entities.Relations.Category_Sales_for_1997)base.Add(item);
         }
 		

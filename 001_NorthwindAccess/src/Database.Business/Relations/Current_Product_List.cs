@@ -138,7 +138,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public Entities.Relations.Current_Product_List Add(Entities.Relations.Current_Product_List item)
         {
-            RelationsDataHandler relationsDataHandler = new RelationsDataHandler(_dataItem);
 			return (Entities.Relations.Current_Product_List)base.Add(item);
         }
 		

@@ -219,7 +219,6 @@ namespace Northwind.Business.Relations {
         public List<Northwind.Entities.Relations.Orders_Qry> Result { get { return _entities; } }
 
         public Northwind.Entities.Relations.Orders_Qry Add(Northwind.Entities.Relations.Orders_Qry item) {
-            RelationsDataHandler dh = new RelationsDataHandler(_dataItem);
 
             return (Northwind.Entities.Relations.Orders_Qry)base.Add(item);
         }

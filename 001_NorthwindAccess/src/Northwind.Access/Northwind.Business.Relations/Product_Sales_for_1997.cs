@@ -83,7 +83,6 @@ namespace Northwind.Business.Relations {
         public List<Northwind.Entities.Relations.Product_Sales_for_1997> Result { get { return _entities; } }
 
         public Northwind.Entities.Relations.Product_Sales_for_1997 Add(Northwind.Entities.Relations.Product_Sales_for_1997 item) {
-            RelationsDataHandler dh = new RelationsDataHandler(_dataItem);
 
             return (Northwind.Entities.Relations.Product_Sales_for_1997)base.Add(item);
         }

@@ -104,7 +104,6 @@ namespace Northwind.Business.Relations
 		#region Update
 		public Entities.Relations.Products_by_Category Add(Entities.Relations.Products_by_Category item)
 		{
-			var handler = new RelationsDataHandler(_dataItem);
 			return base.Add(item) as Entities.Relations.Products_by_Category;
 		}
 		#endregion

@@ -98,7 +98,6 @@ namespace Northwind.Business.Relations
 		#region Update
 		public Entities.Relations.Quarterly_Orders Add(Entities.Relations.Quarterly_Orders item)
 		{
-			var handler = new RelationsDataHandler(_dataItem);
 			return base.Add(item) as Entities.Relations.Quarterly_Orders;
 		}
 		#endregion

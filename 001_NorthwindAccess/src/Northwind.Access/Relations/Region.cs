@@ -94,7 +94,6 @@ namespace Northwind.Business.Relations
 		#region Update
 		public Entities.Relations.Region Add(Entities.Relations.Region item)
 		{
-			var handler = new RelationsDataHandler(_dataItem);
 			return base.Add(item) as Entities.Relations.Region;
 		}
 		#endregion

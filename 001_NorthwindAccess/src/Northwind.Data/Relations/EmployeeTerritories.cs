@@ -226,7 +226,6 @@ namespace Northwind.Business.Relations
     /// </summary>
     public new Northwind.Entities.Relations.EmployeeTerritories Add(Northwind.Entities.Relations.EmployeeTerritories item)
     {
-      RelationsDataHandler dbTable = new RelationsDataHandler(_dataItem);
       return (Northwind.Entities.Relations.EmployeeTerritories)base.Add(item);
     }
   }

@@ -291,7 +291,6 @@ namespace Northwind.Business.Relations
     /// </summary>
     public new Northwind.Entities.Relations.Images Add(Northwind.Entities.Relations.Images item)
     {
-      RelationsDataHandler dbTable = new RelationsDataHandler(_dataItem);
       return (Northwind.Entities.Relations.Images)base.Add(item);
     }
   }

@@ -402,7 +402,6 @@ namespace Northwind.Business.Relations
         public Entities.Relations.Suppliers Add(Entities.Relations.Suppliers item)
         {
 
-            var tempItem = new RelationsDataHandler(_dataItem);
 
             // insert the item
             return (Entities.Relations.Suppliers)base.Add(item);

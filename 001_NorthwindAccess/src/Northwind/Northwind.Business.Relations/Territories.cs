@@ -216,7 +216,6 @@ namespace Northwind.Business.Relations
         public Entities.Relations.Territories Add(Entities.Relations.Territories item)
         {
 
-            var tempItem = new RelationsDataHandler(_dataItem);
 
             // insert the item
             return (Entities.Relations.Territories)base.Add(item);

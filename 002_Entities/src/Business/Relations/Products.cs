@@ -206,7 +206,6 @@ namespace Northwind.Business.Relations
         public List<Northwind.Entities.Relations.Products> Result { get => _entities; }
         public Northwind.Entities.Relations.Products Add(Northwind.Entities.Relations.Products item)
         {
-            RelationsDataHandler _internalHandler = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.Products)base.Add(item);
         }
         #endregion

@@ -110,7 +110,6 @@ namespace Northwind.Business.Relations
         public List<Northwind.Entities.Relations.Region> Result { get => _entities; }
         public Northwind.Entities.Relations.Region Add(Northwind.Entities.Relations.Region item)
         {
-            RelationsDataHandler _internalHandler = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.Region)base.Add(item);
         }
         #endregion

@@ -122,7 +122,6 @@ namespace Northwind.Business.Relations
         public List<Northwind.Entities.Relations.Shippers> Result { get => _entities; }
         public Northwind.Entities.Relations.Shippers Add(Northwind.Entities.Relations.Shippers item)
         {
-            RelationsDataHandler _internalHandler = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.Shippers)base.Add(item);
         }
         #endregion

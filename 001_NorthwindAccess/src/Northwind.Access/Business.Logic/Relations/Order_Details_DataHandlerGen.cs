@@ -207,7 +207,6 @@ namespace Northwind.Business.Relations
 
 		public Northwind.Entities.Relations.Order_Details Add( Northwind.Entities.Relations.Order_Details item )
 		{
-			RelationsDataHandler dh = new RelationsDataHandler( _dataItem );
 			return (Northwind.Entities.Relations.Order_Details)base.Add( item );
 		}
 	}

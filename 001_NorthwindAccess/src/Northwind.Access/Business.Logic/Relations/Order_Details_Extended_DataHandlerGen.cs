@@ -209,7 +209,6 @@ namespace Northwind.Business.Relations
 
 		public Northwind.Entities.Relations.Order_Details_Extended Add( Northwind.Entities.Relations.Order_Details_Extended item )
 		{
-			RelationsDataHandler dh = new RelationsDataHandler( _dataItem );
 			return (Northwind.Entities.Relations.Order_Details_Extended)base.Add( item );
 		}
 	}

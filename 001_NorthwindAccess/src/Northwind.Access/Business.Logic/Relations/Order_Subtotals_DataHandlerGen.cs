@@ -134,7 +134,6 @@ namespace Northwind.Business.Relations
 
 		public Northwind.Entities.Relations.Order_Subtotals Add( Northwind.Entities.Relations.Order_Subtotals item )
 		{
-			RelationsDataHandler dh = new RelationsDataHandler( _dataItem );
 			return (Northwind.Entities.Relations.Order_Subtotals)base.Add( item );
 		}
 	}

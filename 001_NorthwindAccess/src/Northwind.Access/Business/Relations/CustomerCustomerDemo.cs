@@ -286,7 +286,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public Northwind.Entities.Relations.CustomerCustomerDemo Add(Northwind.Entities.Relations.CustomerCustomerDemo item)
         {
-            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.CustomerCustomerDemo)base.Add(item);
         }
         #endregion

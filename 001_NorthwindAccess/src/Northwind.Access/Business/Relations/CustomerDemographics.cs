@@ -286,7 +286,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public Northwind.Entities.Relations.CustomerDemographics Add(Northwind.Entities.Relations.CustomerDemographics item)
         {
-            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.CustomerDemographics)base.Add(item);
         }
         #endregion

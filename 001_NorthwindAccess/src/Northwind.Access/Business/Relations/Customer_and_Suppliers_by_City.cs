@@ -310,7 +310,6 @@ namespace Northwind.Business.Relations
         /// </summary>
         public Northwind.Entities.Relations.Customer_and_Suppliers_by_City Add(Northwind.Entities.Relations.Customer_and_Suppliers_by_City item)
         {
-            RelationsDataHandler dao = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.Customer_and_Suppliers_by_City)base.Add(item);
         }
         #endregion

@@ -263,7 +263,6 @@ namespace Northwind.Business.Relations
 		/// </summary>
 		public Northwind.Entities.Relations.Summary_of_Sales_by_Year Add(Northwind.Entities.Relations.Summary_of_Sales_by_Year item)
 		{
-			RelationsDataHandler tmpDH = new RelationsDataHandler(this._dataItem);
 			return (Northwind.Entities.Relations.Summary_of_Sales_by_Year)base.Add(item);
 		}
 		#endregion

@@ -343,7 +343,6 @@ if(OrderID != null)
         }
         public new Northwind.Entities.Relations.Order_Details Add(Northwind.Entities.Relations.Order_Details item)
         {
-            RelationsDataHandler mdh = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.Order_Details)base.Add(item);
         }
 

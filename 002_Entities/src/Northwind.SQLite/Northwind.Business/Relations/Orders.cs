@@ -522,7 +522,6 @@ if(OrderID != null)
         }
         public new Northwind.Entities.Relations.Orders Add(Northwind.Entities.Relations.Orders item)
         {
-            RelationsDataHandler mdh = new RelationsDataHandler(_dataItem);
             return (Northwind.Entities.Relations.Orders)base.Add(item);
         }
 

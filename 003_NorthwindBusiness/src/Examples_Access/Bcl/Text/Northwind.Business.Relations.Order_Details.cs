@@ -172,7 +172,6 @@ namespace Northwind.Business.Relations.dbo
 		
 		public Northwind.Entities.Relations.dbo.Order_Details Add(Northwind.Entities.Relations.dbo.Order_Details item)
 		{
-			RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
 			return (Northwind.Entities.Relations.dbo.Order_Details)base.Add(item);
 		}
 

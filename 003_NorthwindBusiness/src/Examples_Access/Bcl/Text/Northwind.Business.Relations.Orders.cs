@@ -271,7 +271,6 @@ namespace Northwind.Business.Relations.dbo
 		
 		public Northwind.Entities.Relations.Orders Add(Northwind.Entities.Relations.Orders item)
 		{
-			RelationsDataHandler dataHandler = new RelationsDataHandler(_dataItem);
 			return (Northwind.Entities.Relations.Orders)base.Add(item);
 		}
 

@@ -141,7 +141,6 @@ namespace Northwind.Business.Views.dbo
         /// </summary>
         public override IDataItem Add( IDataItem item )
         {
-            DataHandler dataHandler = new DataHandler(_dataItem);
             return base.Add(item);
         }
 

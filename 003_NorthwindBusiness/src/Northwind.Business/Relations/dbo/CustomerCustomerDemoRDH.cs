@@ -171,7 +171,6 @@ namespace Northwind
 
 					public Northwind.Entities.Relations.dbo.CustomerCustomerDemo Add(Northwind.Entities.Relations.dbo.CustomerCustomerDemo item)
 					{
-						var handler = new RelationsDataHandler(_dataItem);
 						
 						return (Northwind.Entities.Relations.dbo.CustomerCustomerDemo)base.Add(item);
 					}

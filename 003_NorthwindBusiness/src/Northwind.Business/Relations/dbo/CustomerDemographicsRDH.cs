@@ -184,7 +184,6 @@ namespace Northwind
 
 					public Northwind.Entities.Relations.dbo.CustomerDemographics Add(Northwind.Entities.Relations.dbo.CustomerDemographics item)
 					{
-						var handler = new RelationsDataHandler(_dataItem);
 						
 						return (Northwind.Entities.Relations.dbo.CustomerDemographics)base.Add(item);
 					}

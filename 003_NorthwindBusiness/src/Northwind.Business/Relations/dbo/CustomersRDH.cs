@@ -247,7 +247,6 @@ namespace Northwind
 
 					public Northwind.Entities.Relations.dbo.Customers Add(Northwind.Entities.Relations.dbo.Customers item)
 					{
-						var handler = new RelationsDataHandler(_dataItem);
 						
 						return (Northwind.Entities.Relations.dbo.Customers)base.Add(item);
 					}

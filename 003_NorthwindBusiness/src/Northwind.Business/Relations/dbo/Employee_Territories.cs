@@ -253,7 +253,6 @@ namespace Northwind.Business.Relations.dbo
         public global::Northwind.Entities.Relations.dbo.Employee_Territories Add(
 		global::Northwind.Entities.Relations.dbo.Employee_Territories item)
 		{
-			RelationsDataHandler dataHandler = new RelationsDataHandler(this._dataItem);
 			return (global::Northwind.Entities.Relations.dbo.Employee_Territories)base.Add(item);
 		}
 		#endregion

@@ -477,7 +477,6 @@ namespace Northwind.Business.Relations.dbo
         public global::Northwind.Entities.Relations.dbo.Employees Add(
         global::Northwind.Entities.Relations.dbo.Employees item)
         {
-            RelationsDataHandler dataHandler = new RelationsDataHandler(this._dataItem);
             return (global::Northwind.Entities.Relations.dbo.Employees)base.Add(item);
         }
         #endregion

@@ -136,7 +136,6 @@ namespace Northwind.Business.Views.dbo
 
         public override IDataItem Add(IDataItem item) 
         {
-            DataHandler dataHandler = new DataHandler(this._dataItem);
             return base.Add(item);
         }
         

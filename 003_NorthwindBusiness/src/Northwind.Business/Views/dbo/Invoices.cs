@@ -356,7 +356,6 @@ namespace Northwind.Business.Views.dbo
 
         public override IDataItem Add(IDataItem item) 
         {
-            DataHandler dataHandler = new DataHandler(this._dataItem);
             return base.Add(item);
         }
         

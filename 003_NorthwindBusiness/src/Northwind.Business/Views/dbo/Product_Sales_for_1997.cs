@@ -112,7 +112,6 @@ namespace Northwind.Business.Views.dbo
 
 		public override IDataItem Add(IDataItem item)
 		{
-			DataHandler dataHandler = new DataHandler(_dataItem);
 
 			return base.Add(item);
 		}

@@ -189,7 +189,6 @@ namespace Northwind.Business
 		
 		public override IDataItem Add(IDataItem item)
 		{
-			DataHandler dataHandler = new DataHandler(_dataItem);
 			return base.Add(item);
 		}
 	}

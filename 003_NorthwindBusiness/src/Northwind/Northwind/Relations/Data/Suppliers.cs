@@ -333,7 +333,6 @@ namespace Northwind.Business.Relations.dbo
         }
         public Northwind.Entities.Relations.Suppliers Add(Northwind.Entities.Relations.Suppliers item)
         {
-            RelationsDataHandler needTransaction = new RelationsDataHandler(this._dataItem);
             return (Northwind.Entities.Relations.Suppliers)base.Add(item);
         }
 

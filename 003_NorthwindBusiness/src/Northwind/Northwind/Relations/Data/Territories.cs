@@ -225,7 +225,6 @@ namespace Northwind.Business.Relations.dbo
         }
         public Northwind.Entities.Relations.Territories Add(Northwind.Entities.Relations.Territories item)
         {
-            RelationsDataHandler needTransaction = new RelationsDataHandler(this._dataItem);
             return (Northwind.Entities.Relations.Territories)base.Add(item);
         }
 

@@ -306,7 +306,6 @@ namespace Northwind.Business.Relations {
 		}
 
 		public EntitiesRelations.Orders Add(EntitiesRelations.Orders item) {
-			RelationsDataHandler handler = new RelationsDataHandler(this._dataItem);
 			return (EntitiesRelations.Orders)base.Add(item);
 		}
 
