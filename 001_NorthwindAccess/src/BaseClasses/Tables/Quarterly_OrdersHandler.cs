@@ -172,7 +172,7 @@ namespace Northwind.Business.Tables
             /// <param name="column">Column name</param>
             public void Add(sqlEnum.FunctionEnum functionEnum, ColumnEnum column)
             {
-                this.aggregateParameter.Add((sqlEnum.FunctionEnum)functionEnum, System.Enum.GetName(typeof(ColumnEnum), column));
+                this.aggregateParameter.Add(functionEnum, System.Enum.GetName(typeof(ColumnEnum), column));
             }
         }
 

@@ -208,12 +208,12 @@ namespace Northwind.Business.Relations
         /// </summary>
         public void UpdateCache()
         {
-            this.@BeginTransaction();
+            this.BeginTransaction();
             foreach (Northwind.Entities.Relations.CustomerDemographics item in _cacheItemList)
             {
                 base.Add(item);
             }
-            this.@EndTransaction(true);
+            this.EndTransaction(true);
             _cacheItemList.Clear();
         }
         #endregion

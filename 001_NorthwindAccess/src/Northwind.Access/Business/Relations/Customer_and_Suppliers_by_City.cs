@@ -210,12 +210,12 @@ namespace Northwind.Business.Relations
         /// </summary>
         public void UpdateCache()
         {
-            this.@BeginTransaction();
+            this.BeginTransaction();
             foreach (Northwind.Entities.Relations.Customer_and_Suppliers_by_City item in _cacheItemList)
             {
                 base.Add(item);
             }
-            this.@EndTransaction(true);
+            this.EndTransaction(true);
             this._cacheItemList.Clear();
         }
         #endregion
