@@ -227,7 +227,7 @@ namespace Northwind.Business.Tables
         /// <returns>Returns added item.</returns>
         public new Northwind.Entities.Relations.Summary_of_Sales_by_Quarter Add(Northwind.Entities.Relations.Summary_of_Sales_by_Quarter item)
         {
-            return (Northwind.Entities.Relations.Summary_of_Sales_by_Quarter)(object)base.Add(item);
+            return (Northwind.Entities.Relations.Summary_of_Sales_by_Quarter)base.Add(item);
         }
 
         /// <summary>

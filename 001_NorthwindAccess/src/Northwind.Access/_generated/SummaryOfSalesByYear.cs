@@ -227,7 +227,7 @@ namespace Northwind.Business.Tables
         /// <returns>Returns added item.</returns>
         public new Northwind.Entities.Relations.Summary_of_Sales_by_Year Add(Northwind.Entities.Relations.Summary_of_Sales_by_Year item)
         {
-            return (Northwind.Entities.Relations.Summary_of_Sales_by_Year)(object)base.Add(item);
+            return (Northwind.Entities.Relations.Summary_of_Sales_by_Year)base.Add(item);
         }
 
         /// <summary>

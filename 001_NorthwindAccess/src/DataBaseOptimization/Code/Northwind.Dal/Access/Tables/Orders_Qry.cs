@@ -499,12 +499,12 @@ namespace Northwind.Business.Tables
 
         public long Update(Northwind.Entities.Relations.Orders_Qry item)
         {
-            return (long)base.Update(item);
+            return base.Update(item);
         }
 
         public long Delete(Northwind.Entities.Relations.Orders_Qry item)
         {
-            return (long)base.DeleteItem(item);
+            return base.DeleteItem(item);
         }
 
         /// <summary>

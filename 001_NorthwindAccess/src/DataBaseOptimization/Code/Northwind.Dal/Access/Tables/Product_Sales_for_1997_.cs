@@ -227,12 +227,12 @@ namespace Northwind.Business.Tables
 
         public long Update(Northwind.Entities.Relations.Product_Sales_for_1997 item)
         {
-            return (long)base.Update(item);
+            return base.Update(item);
         }
 
         public long Delete(Northwind.Entities.Relations.Product_Sales_for_1997 item)
         {
-            return (long)base.DeleteItem(item);
+            return base.DeleteItem(item);
         }
 
         /// <summary>
