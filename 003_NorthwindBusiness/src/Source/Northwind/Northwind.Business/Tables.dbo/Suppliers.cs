@@ -103,7 +103,7 @@ namespace Northwind.Business.Tables.dbo
                 Where.Add(
                     ColumnEnum.SupplierID, 
                     sqlEnum.OperandEnum.Equal, 
-                    (object)SupplierID);
+                    SupplierID);
             }
             else
             {
@@ -111,7 +111,7 @@ namespace Northwind.Business.Tables.dbo
                     sqlEnum.ConjunctionEnum.AND, 
                     ColumnEnum.SupplierID, 
                     sqlEnum.OperandEnum.Equal, 
-                    (object)SupplierID);
+                    SupplierID);
             }
             return Items();
         }
@@ -138,7 +138,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.SupplierID, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)SupplierID);
+                        SupplierID);
                 }
                 else
                 {
@@ -146,7 +146,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.SupplierID, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)SupplierID);
+                        SupplierID);
                 }
             }
             if (CompanyName != null)
@@ -156,7 +156,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.CompanyName, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)CompanyName);
+                        CompanyName);
                 }
                 else
                 {
@@ -164,7 +164,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.CompanyName, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)CompanyName);
+                        CompanyName);
                 }
             }
             if (ContactName != null)
@@ -174,7 +174,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.ContactName, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)ContactName);
+                        ContactName);
                 }
                 else
                 {
@@ -182,7 +182,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.ContactName, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)ContactName);
+                        ContactName);
                 }
             }
             if (ContactTitle != null)
@@ -192,7 +192,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.ContactTitle, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)ContactTitle);
+                        ContactTitle);
                 }
                 else
                 {
@@ -200,7 +200,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.ContactTitle, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)ContactTitle);
+                        ContactTitle);
                 }
             }
             if (Address != null)
@@ -210,7 +210,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.Address, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Address);
+                        Address);
                 }
                 else
                 {
@@ -218,7 +218,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.Address, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Address);
+                        Address);
                 }
             }
             if (City != null)
@@ -228,7 +228,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.City, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)City);
+                        City);
                 }
                 else
                 {
@@ -236,7 +236,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.City, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)City);
+                        City);
                 }
             }
             if (Region != null)
@@ -246,7 +246,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.Region, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Region);
+                        Region);
                 }
                 else
                 {
@@ -254,7 +254,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.Region, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Region);
+                        Region);
                 }
             }
             if (PostalCode != null)
@@ -264,7 +264,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.PostalCode, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)PostalCode);
+                        PostalCode);
                 }
                 else
                 {
@@ -272,7 +272,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.PostalCode, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)PostalCode);
+                        PostalCode);
                 }
             }
             if (Country != null)
@@ -282,7 +282,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.Country, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Country);
+                        Country);
                 }
                 else
                 {
@@ -290,7 +290,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.Country, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Country);
+                        Country);
                 }
             }
             if (Phone != null)
@@ -300,7 +300,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.Phone, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Phone);
+                        Phone);
                 }
                 else
                 {
@@ -308,7 +308,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.Phone, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Phone);
+                        Phone);
                 }
             }
             if (Fax != null)
@@ -318,7 +318,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.Fax, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Fax);
+                        Fax);
                 }
                 else
                 {
@@ -326,7 +326,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.Fax, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)Fax);
+                        Fax);
                 }
             }
             if (HomePage != null)
@@ -336,7 +336,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.HomePage, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)HomePage);
+                        HomePage);
                 }
                 else
                 {
@@ -344,7 +344,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.HomePage, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)HomePage);
+                        HomePage);
                 }
             }
             return Items();

@@ -87,7 +87,7 @@ namespace Northwind.Business.Tables.dbo
                 Where.Add(
                     ColumnEnum.TerritoryID, 
                     sqlEnum.OperandEnum.Equal, 
-                    (object)TerritoryID);
+                    TerritoryID);
             }
             else
             {
@@ -95,7 +95,7 @@ namespace Northwind.Business.Tables.dbo
                     sqlEnum.ConjunctionEnum.AND, 
                     ColumnEnum.TerritoryID, 
                     sqlEnum.OperandEnum.Equal, 
-                    (object)TerritoryID);
+                    TerritoryID);
             }
             return Items();
         }
@@ -113,7 +113,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.TerritoryID, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)TerritoryID);
+                        TerritoryID);
                 }
                 else
                 {
@@ -121,7 +121,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.TerritoryID, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)TerritoryID);
+                        TerritoryID);
                 }
             }
             if (TerritoryDescription != null)
@@ -131,7 +131,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.TerritoryDescription, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)TerritoryDescription);
+                        TerritoryDescription);
                 }
                 else
                 {
@@ -139,7 +139,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.TerritoryDescription, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)TerritoryDescription);
+                        TerritoryDescription);
                 }
             }
             if (RegionID != null)
@@ -149,7 +149,7 @@ namespace Northwind.Business.Tables.dbo
                     Where.Add(
                         ColumnEnum.RegionID, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)RegionID);
+                        RegionID);
                 }
                 else
                 {
@@ -157,7 +157,7 @@ namespace Northwind.Business.Tables.dbo
                         sqlEnum.ConjunctionEnum.AND, 
                         ColumnEnum.RegionID, 
                         sqlEnum.OperandEnum.Equal, 
-                        (object)RegionID);
+                        RegionID);
                 }
             }
             return Items();
