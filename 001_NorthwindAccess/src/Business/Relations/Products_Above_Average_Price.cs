@@ -143,11 +143,11 @@ namespace Northwind.Business.Relations
 		/// </summary>
 		public List<Northwind.Entities.Relations.Products_Above_Average_Price> Items()
 		{
-			RelationsDataHandler tempBusheaders = this;
-			tempBusheaders.WhereParameter = _whereParameter.whereParameter;
-			tempBusheaders.OrderByParameter = _orderByParameter.orderByParameter;
-			tempBusheaders.GroupByParameter = _groupByParameter.groupByParameter;
-			_entities = tempBusheaders.Items().Cast<Northwind.Entities.Relations.Products_Above_Average_Price>().ToList();
+			RelationsDataHandler dataHandler = this;
+			dataHandler.WhereParameter = _whereParameter.whereParameter;
+			dataHandler.OrderByParameter = _orderByParameter.orderByParameter;
+			dataHandler.GroupByParameter = _groupByParameter.groupByParameter;
+			_entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Products_Above_Average_Price>().ToList();
 			return _entities;
 		}
 		/// <summary>

@@ -143,11 +143,11 @@ namespace Northwind.Business.Tables
 		
 		public List<Northwind.Entities.Tables.Category_Sales_for_1997> Items()
 		{
-				DataHandler tempList = this;
-				tempList.WhereParameter = Where.whereParameter;
-				tempList.OrderByParameter = OrderBy.orderByParameter;
-				tempList.GroupByParameter = GroupBy.groupByParameter;
-				_entities = tempList.Items().Cast<Northwind.Entities.Tables.Category_Sales_for_1997>().ToList();
+				DataHandler dataHandler = this;
+				dataHandler.WhereParameter = Where.whereParameter;
+				dataHandler.OrderByParameter = OrderBy.orderByParameter;
+				dataHandler.GroupByParameter = GroupBy.groupByParameter;
+				_entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Category_Sales_for_1997>().ToList();
 				
 				return _entities;
 		}

@@ -143,11 +143,11 @@ namespace Northwind.Business.Tables
 		
 		public List<Northwind.Entities.Tables.Current_Product_List> Items()
 		{
-				DataHandler tempList = this;
-				tempList.WhereParameter = Where.whereParameter;
-				tempList.OrderByParameter = OrderBy.orderByParameter;
-				tempList.GroupByParameter = GroupBy.groupByParameter;
-				_entities = tempList.Items().Cast<Northwind.Entities.Tables.Current_Product_List>().ToList();
+				DataHandler dataHandler = this;
+				dataHandler.WhereParameter = Where.whereParameter;
+				dataHandler.OrderByParameter = OrderBy.orderByParameter;
+				dataHandler.GroupByParameter = GroupBy.groupByParameter;
+				_entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Current_Product_List>().ToList();
 				
 				return _entities;
 		}

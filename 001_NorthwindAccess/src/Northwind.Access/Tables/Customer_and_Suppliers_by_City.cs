@@ -147,11 +147,11 @@ namespace Northwind.Business.Tables
 		
 		public List<Northwind.Entities.Tables.Customer_and_Suppliers_by_City> Items()
 		{
-				DataHandler tempList = this;
-				tempList.WhereParameter = Where.whereParameter;
-				tempList.OrderByParameter = OrderBy.orderByParameter;
-				tempList.GroupByParameter = GroupBy.groupByParameter;
-				_entities = tempList.Items().Cast<Northwind.Entities.Tables.Customer_and_Suppliers_by_City>().ToList();
+				DataHandler dataHandler = this;
+				dataHandler.WhereParameter = Where.whereParameter;
+				dataHandler.OrderByParameter = OrderBy.orderByParameter;
+				dataHandler.GroupByParameter = GroupBy.groupByParameter;
+				_entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Customer_and_Suppliers_by_City>().ToList();
 				
 				return _entities;
 		}

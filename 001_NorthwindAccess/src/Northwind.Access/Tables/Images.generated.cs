@@ -176,11 +176,11 @@ namespace Northwind.Business.Tables
 
         public System.Collections.Generic.List<Northwind.Entities.Relations.Images> Items()
         {
-            DataHandler Items = this;
-            Items.WhereParameter = Where.whereParameter;
-            Items.OrderByParameter = OrderBy.orderByParameter;
-            Items.GroupByParameter = GroupBy.groupByParameter;
-            _entities = Items.Items().Cast<Northwind.Entities.Relations.Images>().ToList();
+            DataHandler dataHandler = this;
+            dataHandler.WhereParameter = Where.whereParameter;
+            dataHandler.OrderByParameter = OrderBy.orderByParameter;
+            dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Images>().ToList();
             return _entities;
         }
 

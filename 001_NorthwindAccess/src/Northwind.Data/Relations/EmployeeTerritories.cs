@@ -168,11 +168,11 @@ namespace Northwind.Business.Relations
     /// </summary>
     public List<Entities.EmployeeTerritories> Items()
     {
-      RelationsDataHandler dbTable = this;
-      dbTable.WhereParameter = WhereParameter.whereParameter; 
-      dbTable.OrderByParameter = OrderByParameter.orderByParameter;
-      dbTable.GroupByParameter = GroupByParameter.groupByParameter; 
-      _entities = dbTable.Items().Cast<Entities.EmployeeTerritories>().ToList();
+      RelationsDataHandler dataHandler = this;
+      dataHandler.WhereParameter = WhereParameter.whereParameter; 
+      dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
+      dataHandler.GroupByParameter = GroupByParameter.groupByParameter; 
+      _entities = dataHandler.Items().Cast<Entities.EmployeeTerritories>().ToList();
       return _entities;
     }
 

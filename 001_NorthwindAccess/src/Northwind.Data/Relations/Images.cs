@@ -172,11 +172,11 @@ namespace Northwind.Business.Relations
     /// </summary>
     public List<Entities.Images> Items()
     {
-      RelationsDataHandler dbTable = this;
-      dbTable.WhereParameter = WhereParameter.whereParameter; 
-      dbTable.OrderByParameter = OrderByParameter.orderByParameter;
-      dbTable.GroupByParameter = GroupByParameter.groupByParameter; 
-      _entities = dbTable.Items().Cast<Entities.Images>().ToList();
+      RelationsDataHandler dataHandler = this;
+      dataHandler.WhereParameter = WhereParameter.whereParameter; 
+      dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
+      dataHandler.GroupByParameter = GroupByParameter.groupByParameter; 
+      _entities = dataHandler.Items().Cast<Entities.Images>().ToList();
       return _entities;
     }
 

@@ -130,12 +130,12 @@ namespace Northwind.Business.Relations
 
         public List<Entities.Relations.Suppliers> Items()
         {
-            RelationsDataHandler baseItemList = this;
-            baseItemList.WhereParameter = WhereParameter.whereParameter;
-            baseItemList.OrderByParameter = OrderByParameter.orderByParameter;
-            baseItemList.GroupByParameter = GroupByParameter.groupByParameter;
+            RelationsDataHandler dataHandler = this;
+            dataHandler.WhereParameter = WhereParameter.whereParameter;
+            dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
+            dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
 
-            _entities = baseItemList.Items().Cast<Entities.Relations.Suppliers>().ToList();
+            _entities = dataHandler.Items().Cast<Entities.Relations.Suppliers>().ToList();
             
             return _entities;
         }

@@ -106,12 +106,12 @@ namespace Northwind.Business.Relations
 
         public List<Entities.Relations.Territories> Items()
         {
-            RelationsDataHandler baseItemList = this;
-            baseItemList.WhereParameter = WhereParameter.whereParameter;
-            baseItemList.OrderByParameter = OrderByParameter.orderByParameter;
-            baseItemList.GroupByParameter = GroupByParameter.groupByParameter;
+            RelationsDataHandler dataHandler = this;
+            dataHandler.WhereParameter = WhereParameter.whereParameter;
+            dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
+            dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
 
-            _entities = baseItemList.Items().Cast<Entities.Relations.Territories>().ToList();
+            _entities = dataHandler.Items().Cast<Entities.Relations.Territories>().ToList();
             
             return _entities;
         }

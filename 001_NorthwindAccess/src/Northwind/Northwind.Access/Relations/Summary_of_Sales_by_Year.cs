@@ -189,13 +189,13 @@ namespace Northwind.Business.Relations
         /// </summary>
         public List<Northwind.Entities.Relations.Summary_of_Sales_by_Year> Items()
         {
-            RelationsDataHandler tmpDH = this;
+            RelationsDataHandler dataHandler = this;
             
-            tmpDH.WhereParameter = WhereParameter.whereParameter;
-            tmpDH.OrderByParameter = OrderByParameter.orderByParameter;
-            tmpDH.GroupByParameter = GroupByParameter.groupByParameter;
+            dataHandler.WhereParameter = WhereParameter.whereParameter;
+            dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
+            dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
             
-            this._entities = tmpDH.Items().Cast<Northwind.Entities.Relations.Summary_of_Sales_by_Year>().ToList();
+            this._entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Summary_of_Sales_by_Year>().ToList();
 
             return this._entities;
         }

@@ -148,11 +148,11 @@ namespace Northwind.Business.Tables
         public List<Northwind.Entities.Relations.Product_Sales_for_1997> Items()
         {
             // Items from database
-            DataHandler ds = this;
-            ds.WhereParameter = Where.whereParameter;
-            ds.OrderByParameter = OrderBy.orderByParameter;
-            ds.GroupByParameter = GroupBy.groupByParameter;
-            _entities = ds.Items().Cast<Northwind.Entities.Relations.Product_Sales_for_1997>().ToList();
+            DataHandler dataHandler = this;
+            dataHandler.WhereParameter = Where.whereParameter;
+            dataHandler.OrderByParameter = OrderBy.orderByParameter;
+            dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Product_Sales_for_1997>().ToList();
 
             return _entities;
         }
