@@ -5,7 +5,7 @@ using Xunit;
 namespace Northwind.Tests
 {
     /// <summary>
-    /// Views computed from table rows (job 8), and the rules of insert, where and order by through the
+    /// Views computed from table rows (job 8), and the rules of insert, where, order by and aggregates through the
     /// handlers of 001, 002 and 003, on a field whose name differs from its property's too.
     /// </summary>
     public class ViewAndRuleTests : StandInDatabase
@@ -35,7 +35,7 @@ namespace Northwind.Tests
         }
 
         [Fact]
-        public void WhereBetweenAndOrderByDescending()
+        public void WhereBetweenOrderByDescendingAndSumPerGroup()
         {
             NorthwindRows rows = new NorthwindRows();
             rows.AddOrder(new DateTime(1997, 6, 1), new DateTime(1997, 6, 5), 10m);
@@ -47,6 +47,11 @@ namespace Northwind.Tests
             orders.Where.Add(sqlEnum.ConjunctionEnum.AND, Northwind.Business.Tables.Orders.ColumnEnum.Freight, sqlEnum.OperandEnum.GreaterThan, 20m);
             orders.OrderBy.Add(Northwind.Business.Tables.Orders.ColumnEnum.Freight, sqlEnum.DirEnum.DESC);
             Assert.Equal(new[] { 99m, 32.38m }, orders.Items().Select(o => o.Freight));
+
+            Northwind.Business.Tables.Orders freightByEmployee = new Northwind.Business.Tables.Orders();
+            freightByEmployee.GroupBy.Add(Northwind.Business.Tables.Orders.ColumnEnum.EmployeeID);
+            freightByEmployee.Aggregate.Add(sqlEnum.FunctionEnum.Sum, Northwind.Business.Tables.Orders.ColumnEnum.Freight);
+            Assert.Equal(191.38m, freightByEmployee.Items().Single().Freight);
         }
 
         [Fact]

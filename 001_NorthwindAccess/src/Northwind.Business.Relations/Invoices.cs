@@ -215,6 +215,7 @@ namespace Northwind.Business.Relations {
 			data.WhereParameter = WhereParameter.whereParameter;
 			data.OrderByParameter = OrderByParameter.orderByParameter;
 			data.GroupByParameter = GroupByParameter.groupByParameter;
+			data.AggregateParameter = AggregateParameter.aggregateParameter;
 
 			_entities = data.Items().Cast<Northwind.Entities.Relations.Invoices>().ToList<Northwind.Entities.Relations.Invoices>();
 

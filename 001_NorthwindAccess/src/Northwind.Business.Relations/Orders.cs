@@ -146,6 +146,7 @@ namespace Northwind.Business.Relations {
 			handler.WhereParameter = WhereParameter.whereParameter;
 			handler.OrderByParameter = OrderByParameter.orderByParameter;
 			handler.GroupByParameter = GroupByParameter.groupByParameter;
+			handler.AggregateParameter = AggregateParameter.aggregateParameter;
 
 			_entities = handler.Items().Cast<EntitiesRelations.Orders>().ToList();
 			return _entities;

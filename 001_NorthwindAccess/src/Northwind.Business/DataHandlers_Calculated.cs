@@ -186,6 +186,7 @@ namespace Northwind.Business.Relations
 			customDataHandler.WhereParameter = WhereParameter.whereParameter;
             customDataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             customDataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            customDataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
             _entities = customDataHandler.Items().Cast<Northwind.Entities.Relations.Sales_by_Category>().ToList() as List<Northwind.Entities.Relations.Sales_by_Category>;
             return _entities;
         }
@@ -420,6 +421,7 @@ namespace Northwind.Business.Relations
 			customDataHandler.WhereParameter = WhereParameter.whereParameter;
             customDataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             customDataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            customDataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
             _entities = customDataHandler.Items().Cast<Northwind.Entities.Relations.Sales_Totals_by_Amount>().ToList() as List<Northwind.Entities.Relations.Sales_Totals_by_Amount>;
             return _entities;
         }
@@ -652,6 +654,7 @@ namespace Northwind.Business.Relations
 			customDataHandler.WhereParameter = WhereParameter.whereParameter;
             customDataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             customDataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            customDataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
             _entities = customDataHandler.Items().Cast<Northwind.Entities.Relations.Shippers>().ToList() as List<Northwind.Entities.Relations.Shippers>;
             return _entities;
         }

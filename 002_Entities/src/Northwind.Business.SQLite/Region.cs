@@ -97,6 +97,7 @@ namespace Northwind.Business.Tables
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
             _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Region>().ToList<Northwind.Entities.Tables.Region>();
 

@@ -364,6 +364,7 @@ namespace Northwind.Business.Tables
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
+            dh.AggregateParameter = this.Aggregate.aggregateParameter;
 
             this._entities = dh.Items().Cast<Products_by_CategoryEntity>().ToList<Products_by_CategoryEntity>();
             return this._entities;

@@ -361,6 +361,7 @@ namespace Northwind.Business.Tables
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
+            dh.AggregateParameter = this.Aggregate.aggregateParameter;
 
             this._entities = dh.Items().Cast<Quarterly_OrdersEntity>().ToList<Quarterly_OrdersEntity>();
             return this._entities;

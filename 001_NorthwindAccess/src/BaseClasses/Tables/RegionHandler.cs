@@ -354,6 +354,7 @@ namespace Northwind.Business.Tables
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
+            dh.AggregateParameter = this.Aggregate.aggregateParameter;
 
             this._entities = dh.Items().Cast<RegionEntity>().ToList<RegionEntity>();
             return this._entities;

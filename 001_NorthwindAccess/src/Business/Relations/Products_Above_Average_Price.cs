@@ -147,6 +147,7 @@ namespace Northwind.Business.Relations
 			dataHandler.WhereParameter = _whereParameter.whereParameter;
 			dataHandler.OrderByParameter = _orderByParameter.orderByParameter;
 			dataHandler.GroupByParameter = _groupByParameter.groupByParameter;
+			dataHandler.AggregateParameter = _aggregateParameter.aggregateParameter;
 			_entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Products_Above_Average_Price>().ToList();
 			return _entities;
 		}

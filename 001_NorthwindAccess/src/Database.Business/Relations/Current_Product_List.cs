@@ -91,6 +91,7 @@ namespace Northwind.Business.Relations
             relationsDataHandler.WhereParameter = this.WhereParameter.whereParameter;
             relationsDataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             relationsDataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
+            relationsDataHandler.AggregateParameter = this.AggregateParameter.aggregateParameter;
             _entities = relationsDataHandler.Items().Cast<Entities.Relations.Current_Product_List>().ToList();
             return _entities; 
         }

@@ -47,6 +47,7 @@ namespace Northwind.Business.Relations {
             dh.WhereParameter = WhereParameter.whereParameter;
             dh.OrderByParameter = OrderByParameter.orderByParameter;
             dh.GroupByParameter = GroupByParameter.groupByParameter;
+            dh.AggregateParameter = AggregateParameter.aggregateParameter;
 
             _entities = dh.Items().Cast<Northwind.Entities.Relations.Orders_Qry>().ToList();
             return _entities;

@@ -60,6 +60,7 @@ namespace Northwind.Business.Relations
 			handler.WhereParameter = this.WhereParameter.whereParameter;
 			handler.OrderByParameter = this.OrderByParameter.orderByParameter;
 			handler.GroupByParameter = this.GroupByParameter.groupByParameter;
+			handler.AggregateParameter = this.AggregateParameter.aggregateParameter;
 			_entities = handler.Items().Cast<Entities.Relations.Region>().ToList();
 			return _entities;
 		}

@@ -147,6 +147,7 @@ namespace Northwind.Business.Tables
 				dataHandler.WhereParameter = Where.whereParameter;
 				dataHandler.OrderByParameter = OrderBy.orderByParameter;
 				dataHandler.GroupByParameter = GroupBy.groupByParameter;
+				dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 				_entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Current_Product_List>().ToList();
 				
 				return _entities;

@@ -151,6 +151,7 @@ namespace Northwind.Business.Tables
 				dataHandler.WhereParameter = Where.whereParameter;
 				dataHandler.OrderByParameter = OrderBy.orderByParameter;
 				dataHandler.GroupByParameter = GroupBy.groupByParameter;
+				dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 				_entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Customer_and_Suppliers_by_City>().ToList();
 				
 				return _entities;

@@ -180,6 +180,7 @@ namespace Northwind.Business.Tables
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Images>().ToList();
             return _entities;
         }

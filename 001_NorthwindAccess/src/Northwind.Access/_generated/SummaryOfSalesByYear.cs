@@ -173,6 +173,7 @@ namespace Northwind.Business.Tables
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
+            dh.AggregateParameter = this.Aggregate.aggregateParameter;
             _entities = dh.Items().Cast<Northwind.Entities.Relations.Summary_of_Sales_by_Year>().ToList();
             return _entities;
         }

@@ -78,6 +78,7 @@ namespace Northwind.Business.Tables
             dh.WhereParameter = this.Where.whereParameter;
             dh.OrderByParameter = this.OrderBy.orderByParameter;
             dh.GroupByParameter = this.GroupBy.groupByParameter;
+            dh.AggregateParameter = this.Aggregate.aggregateParameter;
 
             _entities = dh.Items().Cast<Northwind.Entities.Relations.Order_Details_Extended>().ToList();
             return _entities;

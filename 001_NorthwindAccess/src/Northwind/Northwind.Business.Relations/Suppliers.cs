@@ -134,6 +134,7 @@ namespace Northwind.Business.Relations
             dataHandler.WhereParameter = WhereParameter.whereParameter;
             dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            dataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
 
             _entities = dataHandler.Items().Cast<Entities.Relations.Suppliers>().ToList();
             

@@ -71,6 +71,7 @@ namespace Northwind.Business.Relations
             _internalHandler.WhereParameter = this.WhereParameter.whereParameter;
             _internalHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             _internalHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
+            _internalHandler.AggregateParameter = this.AggregateParameter.aggregateParameter;
             _entities = _internalHandler.Items().Cast<Northwind.Entities.Relations.Products>().ToList();
             return _entities;
         }

@@ -210,6 +210,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
             _entities = dataHandler.Items().Cast<Entities.Tables.Products>().ToList();
             return _entities;

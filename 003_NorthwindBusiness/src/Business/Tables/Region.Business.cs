@@ -188,6 +188,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
             _entities = dataHandler.Items().Cast<Entities.Relations.Region>().ToList();
             return _entities;

@@ -189,6 +189,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
             _entities = dataHandler.Items().Cast<Entities.Tables.Shippers>().ToList();
             return _entities;

@@ -177,6 +177,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = this.Where.whereParameter;
             dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
             dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = this.Aggregate.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.dbo.Categories>().ToList();
             return _entities;
         }

@@ -96,6 +96,7 @@ namespace Northwind.Business.Relations
 			dh.WhereParameter = WhereParameter.whereParameter;
 			dh.OrderByParameter = OrderByParameter.orderByParameter;
 			dh.GroupByParameter = GroupByParameter.groupByParameter;
+			dh.AggregateParameter = AggregateParameter.aggregateParameter;
 
 			return _entities = dh.Items().Cast<Northwind.Entities.Relations.Order_Details_Extended>().ToList();
 		}

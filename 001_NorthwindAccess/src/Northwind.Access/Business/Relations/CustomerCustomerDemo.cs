@@ -237,6 +237,7 @@ namespace Northwind.Business.Relations
             dao.WhereParameter = this.WhereParameter.whereParameter;
             dao.OrderByParameter = this.OrderByParameter.orderByParameter;
             dao.GroupByParameter = this.GroupByParameter.groupByParameter;
+            dao.AggregateParameter = this.AggregateParameter.aggregateParameter;
             _entities = dao.Items().Cast<Northwind.Entities.Relations.CustomerCustomerDemo>().ToList();
             return _entities;
         }

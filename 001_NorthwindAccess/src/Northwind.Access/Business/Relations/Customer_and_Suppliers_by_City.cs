@@ -239,6 +239,7 @@ namespace Northwind.Business.Relations
             dao.WhereParameter = this.WhereParameter.whereParameter;
             dao.OrderByParameter = this.OrderByParameter.orderByParameter;
             dao.GroupByParameter = this.GroupByParameter.groupByParameter;
+            dao.AggregateParameter = this.AggregateParameter.aggregateParameter;
             _entities = dao.Items().Cast<Northwind.Entities.Relations.Customer_and_Suppliers_by_City>().ToList();
             return _entities;
         }

@@ -65,6 +65,7 @@ namespace Northwind.Business.Relations
             dataHandler.WhereParameter = this.WhereParameter.whereParameter;
              dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
+            dataHandler.AggregateParameter = this.AggregateParameter.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Customers>().ToList();
             return _entities;
         }

@@ -166,6 +166,7 @@ namespace Northwind.Business.Tables
             WhereParameter = this.Where.whereParameter;
             OrderByParameter = this.OrderBy.orderByParameter;
             GroupByParameter = this.GroupBy.groupByParameter;
+            AggregateParameter = this.Aggregate.aggregateParameter;
             _entities = base.Items().Cast<Northwind.Entities.Tables.dbo.Orders>().ToList();
             return _entities;
         }

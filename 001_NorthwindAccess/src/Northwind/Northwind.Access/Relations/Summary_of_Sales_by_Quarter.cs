@@ -194,6 +194,7 @@ namespace Northwind.Business.Relations
             dataHandler.WhereParameter = WhereParameter.whereParameter;
             dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            dataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
             
             this._entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Summary_of_Sales_by_Quarter>().ToList();
 

@@ -185,6 +185,7 @@ namespace Northwind.Business.Relations
             mdh.WhereParameter = this.WhereParameter.whereParameter;
             mdh.OrderByParameter = this.OrderByParameter.orderByParameter;
             mdh.GroupByParameter = this.GroupByParameter.groupByParameter;
+            mdh.AggregateParameter = this.AggregateParameter.aggregateParameter;
             this._entities = mdh.Items().Cast<Northwind.Entities.Relations.Orders>().ToList();
             return this._entities;
         }

@@ -63,6 +63,7 @@ namespace Northwind.Business.Views.dbo
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 			
 			List<Northwind.Entities.Relations.Products_Above_Average_Price> products = new List<Northwind.Entities.Relations.Products_Above_Average_Price>();
 			products = dataHandler.Items().Cast<Northwind.Entities.Relations.Products_Above_Average_Price>().ToList();

@@ -63,6 +63,7 @@ namespace Northwind.Business.Views.dbo
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 			
 			List<Northwind.Entities.Relations.Quarterly_Orders> products = new List<Northwind.Entities.Relations.Quarterly_Orders>();
 			products = dataHandler.Items().Cast<Northwind.Entities.Relations.Quarterly_Orders>().ToList();

@@ -65,6 +65,7 @@ namespace Northwind.Business.Relations.dbo
 
             // Use the defined groupby parameter
             dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            dataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
            
             _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.dbo.Order_Details>().ToList();
             return _entities;

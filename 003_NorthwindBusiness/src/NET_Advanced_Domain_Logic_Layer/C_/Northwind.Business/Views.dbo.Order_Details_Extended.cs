@@ -97,6 +97,7 @@ namespace Northwind.Business.Views.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
             List<Northwind.Entities.Views.dbo.Order_Details_Extended> Items = new List<Northwind.Entities.Views.dbo.Order_Details_Extended>();
             Items = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Order_Details_Extended>().ToList<Northwind.Entities.Views.dbo.Order_Details_Extended>();

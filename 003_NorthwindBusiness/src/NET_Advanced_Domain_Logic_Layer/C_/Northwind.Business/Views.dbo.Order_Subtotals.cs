@@ -97,6 +97,7 @@ namespace Northwind.Business.Views.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
             List<Northwind.Entities.Views.dbo.Order_Subtotals> Items = new List<Northwind.Entities.Views.dbo.Order_Subtotals>();
             Items = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Order_Subtotals>().ToList<Northwind.Entities.Views.dbo.Order_Subtotals>();

@@ -129,6 +129,7 @@ namespace Northwind
 						handler.WhereParameter = WhereParameter.whereParameter;
 						handler.OrderByParameter = OrderByParameter.orderByParameter;
 						handler.GroupByParameter = GroupByParameter.groupByParameter;
+						handler.AggregateParameter = AggregateParameter.aggregateParameter;
 
 						//Delegated execution to an internal hander
                         _entities = handler.Items().Cast<Northwind.Entities.Relations.dbo.Customers>().ToList();

@@ -162,6 +162,7 @@ namespace Northwind.Business.Relations.dbo
             dataHandler.WhereParameter = WhereParameter.whereParameter;
             dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            dataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
 
             this._entities = dataHandler.Items().Cast<global::Northwind.Entities.Relations.dbo.Employee_Territories>().ToList<global::Northwind.Entities.Relations.dbo.Employee_Territories>();
             return _entities;

@@ -218,6 +218,7 @@ namespace Northwind.Business.Relations.dbo
             dataHandler.WhereParameter = WhereParameter.whereParameter;
             dataHandler.OrderByParameter = OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = GroupByParameter.groupByParameter;
+            dataHandler.AggregateParameter = AggregateParameter.aggregateParameter;
 
             this._entities = dataHandler.Items().Cast<global::Northwind.Entities.Relations.dbo.Employees>().ToList<global::Northwind.Entities.Relations.dbo.Employees>();
             return _entities;

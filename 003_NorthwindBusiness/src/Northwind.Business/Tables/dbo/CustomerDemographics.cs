@@ -139,6 +139,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.dbo.CustomerDemographics>().ToList<Northwind.Entities.Tables.dbo.CustomerDemographics>();
             return _entities;
         }

@@ -157,6 +157,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.dbo.Customers>().ToList<Northwind.Entities.Tables.dbo.Customers>();
             return _entities;
         }

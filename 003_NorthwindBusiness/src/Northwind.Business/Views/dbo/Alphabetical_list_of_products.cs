@@ -131,6 +131,7 @@ namespace Northwind.Business.Views.dbo
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 			var list = new List<Northwind.Entities.Relations.Alphabetical_list_of_products>();
 			list = dataHandler.Items().Cast<Northwind.Entities.Relations.Alphabetical_list_of_products>().ToList();
 			return list;

@@ -122,6 +122,7 @@ namespace Northwind.Business.Views.dbo
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 			var list = new List<Northwind.Entities.Views.dbo.Category_Sales_for_1997>();
 			list = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Category_Sales_for_1997>().ToList();
 			return list;

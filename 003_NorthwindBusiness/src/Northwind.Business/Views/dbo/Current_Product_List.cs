@@ -122,6 +122,7 @@ namespace Northwind.Business.Views.dbo
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 			var list = new List<Northwind.Entities.Views.dbo.Current_Product_List>();
 			list = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Current_Product_List>().ToList();
 			return list;

@@ -86,6 +86,7 @@ namespace Northwind.Business.Views.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
             
             List<Northwind.Entities.Views.dbo.Customer_and_Suppliers_by_City> list = new List<Northwind.Entities.Views.dbo.Customer_and_Suppliers_by_City>();
             list = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Customer_and_Suppliers_by_City>().ToList();

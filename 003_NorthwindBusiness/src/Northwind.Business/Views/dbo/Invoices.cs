@@ -108,6 +108,7 @@ namespace Northwind.Business.Views.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
             
             List<Northwind.Entities.Views.dbo.Invoices> list = new List<Northwind.Entities.Views.dbo.Invoices>();
             list = dataHandler.Items().Cast<Northwind.Entities.Views.dbo.Invoices>().ToList();

@@ -65,6 +65,7 @@ namespace Northwind.Business.Views.dbo
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
 			var List = new List<Northwind.Entities.Relations.Orders_Qry>();
 			List = dataHandler.Items().Cast<Northwind.Entities.Relations.Orders_Qry>().ToList();

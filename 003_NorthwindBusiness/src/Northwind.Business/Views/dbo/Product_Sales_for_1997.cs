@@ -65,6 +65,7 @@ namespace Northwind.Business.Views.dbo
 			dataHandler.WhereParameter = Where.whereParameter;
 			dataHandler.OrderByParameter = OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = Aggregate.aggregateParameter;
 
 			var List = new List<Northwind.Entities.Relations.Product_Sales_for_1997>();
 			List = dataHandler.Items().Cast<Northwind.Entities.Relations.Product_Sales_for_1997>().ToList();

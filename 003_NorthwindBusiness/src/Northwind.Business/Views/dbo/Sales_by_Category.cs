@@ -123,6 +123,7 @@ namespace Northwind.Business
 			dataHandler.WhereParameter = this.Where.whereParameter;
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = this.Aggregate.aggregateParameter;
 
 			var result = new System.Collections.Generic.List<Entities.Relations.Sales_by_Category>();
 			result = System.Linq.Enumerable.ToList(

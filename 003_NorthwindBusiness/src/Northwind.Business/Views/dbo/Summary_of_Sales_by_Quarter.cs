@@ -122,6 +122,7 @@ namespace Northwind.Business
 			dataHandler.WhereParameter = this.Where.whereParameter;
 			dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
+			dataHandler.AggregateParameter = this.Aggregate.aggregateParameter;
 
 			var result = new System.Collections.Generic.List<Entities.Relations.Summary_of_Sales_by_Quarter>();
 			result = System.Linq.Enumerable.ToList(

@@ -116,6 +116,7 @@ namespace Northwind.Business.Tables
             db.WhereParameter = Where.whereParameter;
             db.OrderByParameter = OrderBy.orderByParameter;
             db.GroupByParameter = GroupBy.groupByParameter;
+            db.AggregateParameter = Aggregate.aggregateParameter;
             _entities = db.Items().Cast<Entities.Tables.Products>().ToList();
             return _entities;
         }

@@ -101,6 +101,7 @@ namespace Northwind.Business.Tables
             db.WhereParameter = Where.whereParameter;
             db.OrderByParameter = OrderBy.orderByParameter;
             db.GroupByParameter = GroupBy.groupByParameter;
+            db.AggregateParameter = Aggregate.aggregateParameter;
             _entities = db.Items().Cast<Entities.Relations.Products_Above_Average_Price>().ToList();
             return _entities;
         }

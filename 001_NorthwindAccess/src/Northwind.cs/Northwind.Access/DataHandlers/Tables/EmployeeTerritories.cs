@@ -60,6 +60,7 @@ namespace Northwind.Business.Tables
 			dh.WhereParameter = Where.whereParameter;
 			dh.OrderByParameter = OrderBy.orderByParameter;
 			dh.GroupByParameter = GroupBy.groupByParameter;
+			dh.AggregateParameter = Aggregate.aggregateParameter;
 			_entities = dh.Items().Cast<Northwind.Entities.Tables.EmployeeTerritories>().ToList();
 			return _entities;
 		}

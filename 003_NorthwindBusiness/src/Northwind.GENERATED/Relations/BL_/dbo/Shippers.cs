@@ -142,6 +142,7 @@ namespace Northwind.Business.Relations.dbo
 			dataHandler.WhereParameter = this.WhereParameter.whereParameter;
 			dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
 			dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
+			dataHandler.AggregateParameter = this.AggregateParameter.aggregateParameter;
 			
 			_entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Shippers>().ToList();
 

@@ -140,6 +140,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = this.Where.whereParameter;
             dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
             dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = this.Aggregate.aggregateParameter;
             this._entities = dataHandler.Items().Cast<Northwind.Entities.Tables.dbo.Order_Details>().ToList();
             return this._entities;
         }

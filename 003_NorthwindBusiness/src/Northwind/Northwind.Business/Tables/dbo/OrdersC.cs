@@ -142,6 +142,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = this.Where.whereParameter;
             dataHandler.OrderByParameter = this.OrderBy.orderByParameter;
             dataHandler.GroupByParameter = this.GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = this.Aggregate.aggregateParameter;
             this._entities = dataHandler.Items().Cast<Northwind.Entities.Tables.dbo.Orders>().ToList();
             return this._entities;
         }

@@ -167,6 +167,7 @@ namespace Northwind.Business.Relations.dbo
             dataHandler.WhereParameter = this.WhereParameter.whereParameter;
             dataHandler.OrderByParameter = this.OrderByParameter.orderByParameter;
             dataHandler.GroupByParameter = this.GroupByParameter.groupByParameter;
+            dataHandler.AggregateParameter = this.AggregateParameter.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Suppliers>().ToList();
             return _entities;
         }

@@ -91,6 +91,7 @@ namespace Northwind.Business.Tables.dbo
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Tables.Suppliers>().ToList();
             return _entities;
         }

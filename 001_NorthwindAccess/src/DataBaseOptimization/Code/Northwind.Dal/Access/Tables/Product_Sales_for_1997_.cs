@@ -152,6 +152,7 @@ namespace Northwind.Business.Tables
             dataHandler.WhereParameter = Where.whereParameter;
             dataHandler.OrderByParameter = OrderBy.orderByParameter;
             dataHandler.GroupByParameter = GroupBy.groupByParameter;
+            dataHandler.AggregateParameter = Aggregate.aggregateParameter;
             _entities = dataHandler.Items().Cast<Northwind.Entities.Relations.Product_Sales_for_1997>().ToList();
 
             return _entities;

@@ -100,6 +100,7 @@ namespace Northwind.Business.Tables
             handler.WhereParameter      = Where.whereParameter;
             handler.OrderByParameter    = OrderBy.orderByParameter;
             handler.GroupByParameter    = GroupBy.groupByParameter;
+            handler.AggregateParameter  = Aggregate.aggregateParameter;
 
             _entities                   = handler.Items().Cast<Northwind.Entities.Tables.Shippers>().ToList();
 

@@ -10,12 +10,14 @@ public class DataHandler : DataHandlerBase, IDataHandler
     public WhereParameter WhereParameter { get; set; }
     public OrderByParameter OrderByParameter { get; set; }
     public GroupByParameter GroupByParameter { get; set; }
+    public AggregateParameter AggregateParameter { get; set; }
 
     public DataHandler()
     {
         WhereParameter = new WhereParameter();
         OrderByParameter = new OrderByParameter();
         GroupByParameter = new GroupByParameter();
+        AggregateParameter = new AggregateParameter();
     }
     public DataHandler(IDataItem dataItem)
         : this()
@@ -106,7 +108,7 @@ public class DataHandler : DataHandlerBase, IDataHandler
     public List<IDataItem> Items()
     {
         List<object> parameters = new List<object>();
-        string columns = GroupByParameter.Columns(GetFieldName);
+        string columns = string.Join(", ", new[] { GroupByParameter.Columns(GetFieldName), AggregateParameter.Columns(GetFieldName) }.Where(column => column.Length > 0));
         _commandText = "SELECT " + (columns.Length > 0 ? columns : "*") + " FROM " + GetFullDataEntityName()
             + WhereParameter.ToSql(parameters, GetFieldName) + GroupByParameter.ToSql(GetFieldName) + OrderByParameter.ToSql(GetFieldName);
         _datareader = ExecuteReader(_commandText, _transaction, parameters);

@@ -91,10 +91,17 @@ public class GroupByParameter
 }
 public class AggregateParameter
 {
-    private readonly List<string> m_aggregates = new List<string>();
+    private readonly List<KeyValuePair<FunctionEnum, string>> m_aggregates = new List<KeyValuePair<FunctionEnum, string>>();
 
     public void Add(FunctionEnum functionEnum, string column)
     {
-        m_aggregates.Add(functionEnum + "([" + column + "])");
+        m_aggregates.Add(new KeyValuePair<FunctionEnum, string>(functionEnum, column));
+    }
+    /// <summary>
+    /// Returns the aggregates, each under its column's field name, so that it fills the column's property.
+    /// </summary>
+    internal string Columns(Func<string, string> fieldName)
+    {
+        return string.Join(", ", m_aggregates.Select(aggregate => aggregate.Key + "([" + fieldName(aggregate.Value) + "]) AS [" + fieldName(aggregate.Value) + "]"));
     }
 }
