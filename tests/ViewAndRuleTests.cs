@@ -23,7 +23,7 @@ namespace Northwind.Tests
         }
 
         [Fact]
-        public void InsertWithTheKeyLeftAtZeroReadsBackTheDatabasesKey()
+        public void InsertReadsBackTheDatabasesKeyAndAnEmptyShippedDate()
         {
             Northwind.Business.Tables.Shippers shippers = new Northwind.Business.Tables.Shippers();
             Northwind.Entities.Tables.Shippers speedy = shippers.Add("Speedy Express", "(503) 555-9831");
@@ -32,6 +32,11 @@ namespace Northwind.Tests
             Assert.True(speedy.ShipperID > 0);
             Assert.NotEqual(speedy.ShipperID, united.ShipperID);
             Assert.Equal("United Package", shippers.Items(united.ShipperID).Single().CompanyName);
+
+            NorthwindRows rows = new NorthwindRows();
+            Northwind.Business.Tables.dbo.Orders orders = new Northwind.Business.Tables.dbo.Orders();
+            Northwind.Entities.Tables.dbo.Orders unshipped = orders.Add(new Northwind.Entities.Tables.dbo.Orders("ALFKI", rows.EmployeeID, new DateTime(1998, 5, 6), new DateTime(1998, 6, 3), null, rows.ShipperID, 8.53m, "Alfreds Futterkiste", "Obere Str. 57", "Berlin", null, "12209", "Germany"));
+            Assert.Null(orders.Items(unshipped.OrderID).Single().ShippedDate);
         }
 
         [Fact]
